@@ -1,0 +1,14 @@
+namespace Cymetra
+{
+	/// <summary>
+	/// None means no edge is selected.
+	/// </summary>
+	public enum Edge
+	{
+		None,
+		Left,
+		Right,
+		Top,
+		Bottom,
+	}
+}

@@ -1,0 +1,33 @@
+using System.Net.Sockets;
+using System.Net.NetworkInformation;
+
+
+namespace Cymetra.Network
+{
+	/// <summary>
+	/// Each member is a single bit (1, 2, 4, 8), so values combine with |, e.g. Reachable|IsWWAN =
+	/// 5. The enum lacks [Flags], so ToString on a combination prints the number.
+	/// </summary>
+	public enum NetworkReachabilityFlags
+	{
+		/// <summary>
+		/// Specifies that the network destination is reachable and no
+		/// connection is required.
+		/// </summary>
+		Reachable           = 1 << 0,
+
+		IsDirect            = 1 << 1,
+
+		/// <summary>
+		/// Specifies that the network destination is reachable over the
+		/// WWAN connection.
+		/// </summary>
+		IsWWAN              = 1 << 2,		
+
+		/// <summary>
+		/// Specifies that the network destination is reachable, but a 
+		/// connection must first e established.  
+		/// </summary>
+		ConnectionRequired  = 1 << 3,
+	}
+}

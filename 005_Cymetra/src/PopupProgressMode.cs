@@ -1,0 +1,11 @@
+namespace Cymetra
+{
+	/// <summary>
+	/// Indeterminate is the default value.
+	/// </summary>
+	public enum PopupProgressMode
+	{
+		Indeterminate,
+		Determinate,
+	}
+}

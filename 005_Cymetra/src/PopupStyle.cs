@@ -1,0 +1,12 @@
+namespace Cymetra
+{
+	/// <summary>
+	/// Full is the default value.
+	/// </summary>
+	public enum PopupStyle
+	{
+		Full,
+		Window,
+		Sheet,
+	}
+}

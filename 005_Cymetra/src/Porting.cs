@@ -1,0 +1,9 @@
+namespace Cymetra
+{
+	/// <summary>
+	/// Holds no members.
+	/// </summary>
+	public static class Porting
+	{
+	}
+}

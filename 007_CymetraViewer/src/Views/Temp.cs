@@ -1,0 +1,9 @@
+namespace Cymetra.Viewer.Views
+{
+	public class Temp
+	{
+		public Temp ()
+		{
+		}
+	}
+}
