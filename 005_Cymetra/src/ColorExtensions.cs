@@ -27,14 +27,14 @@ namespace Cymetra
         }
 
         /// <summary>
-        /// Alpha is dropped; each channel is cast to int and written as two uppercase hex digits.
+        /// Alpha is dropped; each channel is scaled to 0-255 and written as two uppercase hex digits.
         /// </summary>
         public static string ToHex(this Color color)
         {
             float red, green, blue, alpha;
             color.GetRGBA(out red, out green, out blue, out alpha);
 
-            return string.Format("{0:X2}{1:X2}{2:X2}", (int)red, (int)green, (int)blue);
+            return string.Format("{0:X2}{1:X2}{2:X2}", (int)System.Math.Round(red * 255), (int)System.Math.Round(green * 255), (int)System.Math.Round(blue * 255));
         }
 
         public static string ToCssString(this Color color)

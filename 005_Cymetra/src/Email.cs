@@ -60,6 +60,7 @@ namespace Cymetra
 		{
 			foreach (var attach in this.Attachments) {
 			}
+			this.Attachments.Clear ();
 		}
 
 		#endregion

@@ -154,9 +154,8 @@ namespace Cymetra
 						break;
 
 					case 4:
-						// The three digits are repeated as a whole, not doubled per digit, e.g.
-						// "#abc" gives "ffabcabc".
-						hexText = (string)("ff" + colorRef.Replace("#", "") + colorRef.Replace("#", ""));
+						// Each digit is doubled, e.g. "#abc" gives "ffaabbcc".
+						hexText = (string)("ff" + colorRef[1] + colorRef[1] + colorRef[2] + colorRef[2] + colorRef[3] + colorRef[3]);
 						break;
 
 					case 9:

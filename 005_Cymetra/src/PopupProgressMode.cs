@@ -7,5 +7,7 @@ namespace Cymetra
 	{
 		Indeterminate,
 		Determinate,
+		Indefinite = Indeterminate,
+		Pulsing,
 	}
 }

@@ -8,5 +8,8 @@ namespace Cymetra
 		Full,
 		Window,
 		Sheet,
+		FullScreen,
+		Sized,
+		Translucent,
 	}
 }

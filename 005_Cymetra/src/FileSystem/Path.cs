@@ -17,11 +17,13 @@ namespace Cymetra.FileSystem
         {
             switch (folder)
             {
-                // Personal resolves to the MyDocuments folder.
+                // Personal and Document resolve to the MyDocuments folder.
                 case SpecialFolder.Personal:
+                case SpecialFolder.Document:
                     return System.Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
                 case SpecialFolder.InternetCache:
+                case SpecialFolder.Cache:
                     return System.Environment.GetFolderPath(Environment.SpecialFolder.InternetCache);
 
                 case SpecialFolder.ApplicationData:

@@ -11,5 +11,7 @@ namespace Cymetra.FileSystem
 		/// </summary>
 		ApplicationData,
 		InternetCache,
+		Document,
+		Cache,
 	}
 }

@@ -9,6 +9,13 @@ namespace Cymetra.Interfaces
 	}
 
 	/// <summary>
+	/// The popup menu of MenuItem entries that UI.Factory creates.
+	/// </summary>
+	public interface IPopupMenu : IPopupMenuBase<MenuItem>
+	{
+	}
+
+	/// <summary>
 	/// Width is read-only, while MinWidth and MaxWidth bound it. Show takes either an element with
 	/// a frame or a single item, plus a callback that receives the chosen entry.
 	/// </summary>

@@ -10,6 +10,8 @@ namespace Cymetra.Network
 	/// </summary>
 	public enum NetworkReachabilityFlags
 	{
+		None                = 0,
+
 		/// <summary>
 		/// Specifies that the network destination is reachable and no
 		/// connection is required.
@@ -29,5 +31,7 @@ namespace Cymetra.Network
 		/// connection must first e established.  
 		/// </summary>
 		ConnectionRequired  = 1 << 3,
+
+		IsLocalAddress      = 1 << 4,
 	}
 }

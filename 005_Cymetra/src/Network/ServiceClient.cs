@@ -9,7 +9,6 @@ using Cymetra;
 
 using System.Linq;
 
-using Cymetra.Collections;
 using System.Collections;
 
 namespace Cymetra.Network

@@ -90,7 +90,16 @@ namespace Cymetra.UI
 		X,
 		YouTube,
 		ZoomIn,
-		ZoomOut
+		ZoomOut,
+		Error,
+		Warning,
+		Play,
+		Share,
+		Share2,
+		Filters,
+		InsertSlide,
+		EditSlide,
+		iEmpty
 	}
 
 	public static class Constants

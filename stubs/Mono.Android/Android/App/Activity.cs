@@ -1,0 +1,187 @@
+// Stands in for the Android platform: activities and their stack (started by type on the UI thread, lifecycle, results on Finish).
+using System;
+using System.Reflection;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.App
+{
+	public class Activity : Context
+	{
+		private readonly FrameLayout _content;
+		private Activity _caller;
+		private int _requestCode = -1;
+		private Result _resultCode = Result.Canceled;
+		private Intent _resultData;
+		private bool _resumed;
+
+		public Activity ()
+		{
+			_content = new FrameLayout (this) { Id = Android.Resource.Id.Content };
+		}
+
+		public Intent Intent { get; set; }
+
+		public string Title { get; set; }
+
+		public bool IsFinishing { get; private set; }
+
+		public Application Application {
+			get { return AppRuntime.Application; }
+		}
+
+		public LayoutInflater LayoutInflater {
+			get { return LayoutInflater.From (this); }
+		}
+
+		protected internal virtual void OnCreate (Bundle savedInstanceState)
+		{
+		}
+
+		protected internal virtual void OnResume ()
+		{
+		}
+
+		protected internal virtual void OnPause ()
+		{
+		}
+
+		protected internal virtual void OnDestroy ()
+		{
+		}
+
+		protected internal virtual void OnActivityResult (int requestCode, Result resultCode, Intent data)
+		{
+		}
+
+		public virtual void OnBackPressed ()
+		{
+			Finish ();
+		}
+
+		public virtual void SetContentView (int layoutResID)
+		{
+			_content.RemoveAllViews ();
+			LayoutInflater.Inflate (layoutResID, _content, true);
+		}
+
+		public virtual void SetContentView (View view)
+		{
+			_content.RemoveAllViews ();
+			_content.AddView (view);
+		}
+
+		/// <summary>Searches the content; Android.Resource.Id.Content gives the content frame itself.</summary>
+		public View FindViewById (int id)
+		{
+			return _content.FindViewById (id);
+		}
+
+		public T FindViewById<T> (int id) where T : View
+		{
+			return (T) FindViewById (id);
+		}
+
+		public void RunOnUiThread (Action action)
+		{
+			if (Looper.MainLooper.IsCurrentThread)
+				action ();
+			else
+				Looper.MainLooper.Enqueue (action, 0);
+		}
+
+		public void SetResult (Result resultCode)
+		{
+			SetResult (resultCode, null);
+		}
+
+		public void SetResult (Result resultCode, Intent data)
+		{
+			_resultCode = resultCode;
+			_resultData = data;
+		}
+
+		public override void StartActivity (Intent intent)
+		{
+			Launch (intent, null, -1);
+		}
+
+		public virtual void StartActivityForResult (Intent intent, int requestCode)
+		{
+			Launch (intent, this, requestCode);
+		}
+
+		/// <summary>Closes the activity on the UI thread; the caller gets OnActivityResult, then OnResume.</summary>
+		public virtual void Finish ()
+		{
+			if (IsFinishing)
+				return;
+			IsFinishing = true;
+			Looper.MainLooper.Enqueue (Close, 0);
+		}
+
+		internal static void Launch (Intent intent, Activity caller, int requestCode)
+		{
+			if (intent.ComponentType == null) {
+				Console.Error.WriteLine ("I/ActivityManager: no activity here handles " + intent);
+				return;
+			}
+			Looper.MainLooper.Enqueue (() => Open (intent, caller, requestCode), 0);
+		}
+
+		private static void Open (Intent intent, Activity caller, int requestCode)
+		{
+			var type = intent.ComponentType;
+			var activity = (Activity) Activator.CreateInstance (type);
+			activity.Intent = intent;
+			activity._caller = caller;
+			activity._requestCode = requestCode;
+			activity.Title = DefaultTitle (type);
+
+			var previous = AppRuntime.CurrentActivity;
+			if (previous != null && previous._resumed) {
+				previous._resumed = false;
+				previous.OnPause ();
+			}
+			AppRuntime.AddActivity (activity);
+			activity.OnCreate (null);
+			if (!activity.IsFinishing) {
+				activity._resumed = true;
+				activity.OnResume ();
+			}
+		}
+
+		private void Close ()
+		{
+			bool wasOnTop = AppRuntime.CurrentActivity == this;
+			if (_resumed) {
+				_resumed = false;
+				OnPause ();
+			}
+			AppRuntime.RemoveActivity (this);
+			foreach (var dialog in AppRuntime.Dialogs)
+				if (dialog.Context == this)
+					dialog.Dismiss ();
+
+			if (_caller != null && _requestCode >= 0)
+				_caller.OnActivityResult (_requestCode, _resultCode, _resultData);
+			var top = AppRuntime.CurrentActivity;
+			if (wasOnTop && top != null && !top._resumed && !top.IsFinishing) {
+				top._resumed = true;
+				top.OnResume ();
+			}
+			OnDestroy ();
+		}
+
+		private static string DefaultTitle (Type type)
+		{
+			var attribute = type.GetCustomAttribute<ActivityAttribute> ();
+			if (attribute != null && attribute.Label != null)
+				return AppRuntime.Resources.ResolveString (attribute.Label);
+			return AppRuntime.ApplicationLabel;
+		}
+	}
+}

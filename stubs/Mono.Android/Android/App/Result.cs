@@ -1,0 +1,10 @@
+// Stands in for the Android platform: activity result codes.
+namespace Android.App
+{
+	public enum Result
+	{
+		Canceled = 0,
+		FirstUser = 1,
+		Ok = -1
+	}
+}

@@ -1,0 +1,15 @@
+// Stands in for the Android platform: file and preference modes (all files here are private).
+using System;
+
+namespace Android.Content
+{
+	[Flags]
+	public enum FileCreationMode
+	{
+		Private = 0,
+		WorldReadable = 1,
+		WorldWriteable = 2,
+		MultiProcess = 4,
+		Append = 32768
+	}
+}

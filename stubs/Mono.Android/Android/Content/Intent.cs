@@ -1,0 +1,77 @@
+// Stands in for the Android platform: an intent naming an activity (by type) or an action, with extras.
+using System;
+using Android.OS;
+
+namespace Android.Content
+{
+	public class Intent : Java.Lang.Object
+	{
+		private readonly Bundle _extras = new Bundle ();
+
+		public Intent (Context packageContext, Type type)
+		{
+			ComponentType = type;
+		}
+
+		public Intent (string action)
+		{
+			Action = action;
+		}
+
+		public Intent (string action, Android.Net.Uri uri)
+		{
+			Action = action;
+			Data = uri;
+		}
+
+		public string Action { get; private set; }
+
+		public Android.Net.Uri Data { get; private set; }
+
+		/// <summary>The activity class this intent starts, if it names one.</summary>
+		internal Type ComponentType { get; private set; }
+
+		/// <summary>Null while no extra has been put, as on Android.</summary>
+		public Bundle Extras {
+			get { return _extras.IsEmpty ? null : _extras; }
+		}
+
+		public Intent PutExtra (string name, string value)
+		{
+			_extras.PutString (name, value);
+			return this;
+		}
+
+		public Intent PutExtra (string name, int value)
+		{
+			_extras.PutInt (name, value);
+			return this;
+		}
+
+		public Intent PutExtra (string name, bool value)
+		{
+			_extras.PutBoolean (name, value);
+			return this;
+		}
+
+		public string GetStringExtra (string name)
+		{
+			return _extras.GetString (name);
+		}
+
+		public int GetIntExtra (string name, int defaultValue)
+		{
+			return _extras.GetInt (name, defaultValue);
+		}
+
+		public bool GetBooleanExtra (string name, bool defaultValue)
+		{
+			return _extras.GetBoolean (name, defaultValue);
+		}
+
+		public override string ToString ()
+		{
+			return "Intent { " + (ComponentType != null ? "cmp=" + ComponentType.FullName : "act=" + Action + (Data != null ? " dat=" + Data : "")) + " }";
+		}
+	}
+}

@@ -1,0 +1,34 @@
+// Stands in for the Android platform: package facts, read from the app's AndroidManifest.xml.
+using System;
+using Android.Runtime;
+
+namespace Android.Content.PM
+{
+	public enum PackageInfoFlags
+	{
+	}
+
+	public class PackageInfo : Java.Lang.Object
+	{
+		public string PackageName { get; internal set; }
+
+		public string VersionName { get; internal set; }
+	}
+
+	public class PackageManager : Java.Lang.Object
+	{
+		public PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags)
+		{
+			if (packageName != AppRuntime.PackageName)
+				throw new NameNotFoundException (packageName);
+			return new PackageInfo { PackageName = packageName, VersionName = AppRuntime.VersionName };
+		}
+
+		public class NameNotFoundException : Exception
+		{
+			public NameNotFoundException (string name) : base (name)
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,31 @@
+// Stands in for the Android platform: posts actions to a looper's thread.
+using System;
+
+namespace Android.OS
+{
+	public class Handler : Java.Lang.Object
+	{
+		private readonly Looper _looper;
+
+		public Handler (Looper looper)
+		{
+			_looper = looper ?? throw new ArgumentNullException (nameof (looper));
+		}
+
+		public Looper Looper {
+			get { return _looper; }
+		}
+
+		public bool Post (Action action)
+		{
+			_looper.Enqueue (action, 0);
+			return true;
+		}
+
+		public bool PostDelayed (Action action, long delayMillis)
+		{
+			_looper.Enqueue (action, delayMillis);
+			return true;
+		}
+	}
+}

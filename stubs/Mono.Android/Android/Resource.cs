@@ -1,0 +1,22 @@
+// Stands in for the Android platform: the framework resource ids (android.R) that the project uses.
+namespace Android
+{
+	public sealed class Resource
+	{
+		public sealed class Drawable
+		{
+			public const int IcDialogAlert = 0x01080027;
+		}
+
+		public sealed class Id
+		{
+			/// <summary>The activity's content frame that SetContentView fills.</summary>
+			public const int Content = 0x01020002;
+		}
+
+		public sealed class String
+		{
+			public const int DialogAlertTitle = 0x01040014;
+		}
+	}
+}

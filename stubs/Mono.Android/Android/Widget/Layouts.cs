@@ -1,0 +1,34 @@
+// Stands in for the Android platform: layout containers (they only hold children; nothing is measured or drawn).
+using Android.Content;
+using Android.Views;
+
+namespace Android.Widget
+{
+	public class LinearLayout : ViewGroup
+	{
+		public LinearLayout (Context context) : base (context)
+		{
+		}
+	}
+
+	public class RelativeLayout : ViewGroup
+	{
+		public RelativeLayout (Context context) : base (context)
+		{
+		}
+	}
+
+	public class FrameLayout : ViewGroup
+	{
+		public FrameLayout (Context context) : base (context)
+		{
+		}
+	}
+
+	public class ScrollView : FrameLayout
+	{
+		public ScrollView (Context context) : base (context)
+		{
+		}
+	}
+}

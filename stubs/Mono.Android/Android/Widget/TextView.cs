@@ -1,0 +1,37 @@
+// Stands in for the Android platform: text views, edit boxes and buttons keep their text.
+using Android.Content;
+using Android.Graphics;
+using Android.Views;
+
+namespace Android.Widget
+{
+	public class TextView : View
+	{
+		private Color _textColor;
+
+		public TextView (Context context) : base (context)
+		{
+		}
+
+		public virtual string Text { get; set; } = "";
+
+		public virtual void SetTextColor (Color color)
+		{
+			_textColor = color;
+		}
+	}
+
+	public class EditText : TextView
+	{
+		public EditText (Context context) : base (context)
+		{
+		}
+	}
+
+	public class Button : TextView
+	{
+		public Button (Context context) : base (context)
+		{
+		}
+	}
+}
