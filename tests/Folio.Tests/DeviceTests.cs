@@ -39,5 +39,21 @@ namespace Folio.Tests
 			Assert.Null (device.Execute ("back"));
 			Assert.False (device.IsRunning);
 		}
+
+		[Fact]
+		public void AnUnreachableServerIsReportedToTheUser ()
+		{
+			var device = new Device (typeof (folio_android.MyApp).Assembly);
+			Assert.Null (device.Start ());
+
+			bool available = true;
+			new Handler (Looper.MainLooper).Post (() => available = Cymetra.Network.Availability.IsServerAvailable ("http://127.0.0.2:1/", false, "sync"));
+			Assert.True (Looper.MainLooper.WaitForIdle (10000));
+
+			Assert.False (available);
+			Assert.Contains ("connection to sync.", device.Screen ());
+			Assert.Null (device.Execute ("press OK"));
+			device.Execute ("back");
+		}
 	}
 }
