@@ -148,8 +148,6 @@ namespace AndroidHost
 
 		private string Tap (string id)
 		{
-			if (TopDialog != null)
-				return "a dialog is open: press one of its buttons, or back";
 			View view;
 			string error = FindVisible (id, out view);
 			if (error != null)
@@ -162,8 +160,6 @@ namespace AndroidHost
 
 		private string TapItem (string id, int row)
 		{
-			if (TopDialog != null)
-				return "a dialog is open: press one of its buttons, or back";
 			View view;
 			string error = FindVisible (id, out view);
 			if (error != null)
@@ -180,8 +176,6 @@ namespace AndroidHost
 
 		private string Type (string id, string text)
 		{
-			if (TopDialog != null)
-				return "a dialog is open: press one of its buttons, or back";
 			View view;
 			string error = FindVisible (id, out view);
 			if (error != null)
@@ -233,10 +227,12 @@ namespace AndroidHost
 		}
 
 		// Finds the first visible view with the id (a name from the app's resources, or a number) in
-		// the current activity, list rows included.
+		// the current activity, list rows included; views can't be reached while a dialog is open.
 		private static string FindVisible (string id, out View found)
 		{
 			found = null;
+			if (TopDialog != null)
+				return "a dialog is open: press one of its buttons, or back";
 			var activity = AppRuntime.CurrentActivity;
 			if (activity == null)
 				return "no activity is on screen";
