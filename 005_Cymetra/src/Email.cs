@@ -19,6 +19,18 @@ namespace Cymetra
 
 		#endregion
 
+		#region Static methods
+
+		/// <summary>
+		/// The image as PNG data under the given file name.
+		/// </summary>
+		public static EmailAttachment FromImage (UI.Image image, string filename)
+		{
+			return new EmailAttachment (image.ToByteArray (), filename, "image/png");
+		}
+
+		#endregion
+
 		#region Properties
 
 		public byte[] Data { get; set; }

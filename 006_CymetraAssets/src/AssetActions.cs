@@ -52,7 +52,7 @@ namespace Cymetra.Assets
 
             if (_menu.IsDisplayed == true)
             {
-                _menu.Dismiss();
+                _menu.Dismiss(true);
             }
             else
             {

@@ -224,7 +224,7 @@ namespace Cymetra.Assets
             // Dispose of any existing
             if (_currentPopup != null) {
                 if (_currentPopup.IsDisplayed == true) {
-                    _currentPopup.Dismiss();
+                    _currentPopup.Dismiss(true);
                 }
 
                 _currentPopup.Dispose();

@@ -4,7 +4,8 @@ namespace Cymetra.Assets
 {
     public enum PageContentType
     {
-        Unknown, Image, Html, Pdf
+        Unknown, Image, Html, Pdf,
+        BuiltIn = Pdf, Native = Pdf, ContentImage = Image
     }
 
     /// <summary>

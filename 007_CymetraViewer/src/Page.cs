@@ -12,7 +12,8 @@ namespace Cymetra.Viewer
 	public enum PageImageType {
 		PageSource,
 		PageScaled,
-		PageProgressive
+		PageProgressive,
+		Source = PageSource, Screen = PageScaled, Thumb = PageProgressive
 	}
 	
 	public class Page : IDisposable

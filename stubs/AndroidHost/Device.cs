@@ -130,7 +130,7 @@ namespace AndroidHost
 			}
 			if (!idle)
 				messages.Add ("! the app is still busy after " + StepTimeoutMs / 1000 + " s");
-			return messages.Count == 0 ? null : string.Join (Environment.NewLine, messages);
+			return messages.Count == 0 ? null : string.Join (System.Environment.NewLine, messages);
 		}
 
 		private bool OnUiThread (Action action)

@@ -81,7 +81,8 @@ namespace Cymetra.Assets.ContentHandlers
         // Handles the "email" action
         public virtual void HandleEmailVerb(IAssetPageProvider provider, Asset asset, AssetVerb verb, EmailAttachment attachment, Action<AssetResult> completed)
         {
-            // Needs to be implemented by a sub-class to provide specific asset content in the email/sends
+            // Sub-classes provide the specific asset content as the attachment
+            AssetActions.EmailItem(provider.Element, "", asset.Title, "", attachment == null ? null : new EmailAttachment[] { attachment }, completed);
         }
 
         // Handles the "open" action for an arbitrary HTML-based asset

@@ -51,8 +51,8 @@ namespace Cymetra.Assets.ContentHandlers
             {
                 HandlePrintVerb(provider, asset, verb, img, completed);                    
             }
-    
-            base.Run(provider, asset, verb, completed);
+            else
+                base.Run(provider, asset, verb, completed);
         }
     }
 }
