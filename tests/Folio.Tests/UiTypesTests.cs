@@ -121,13 +121,13 @@ namespace Folio.Tests
 			Assert.Equal (new[] { "c" }, cache.Select (p => p.Key).ToArray ());
 		}
 
-		static int PixelAt (Image image, int x, int y)
+		internal static int PixelAt (Image image, int x, int y)
 		{
 			byte[] png = image.ToByteArray ();
 			return BitmapFactory.DecodeByteArray (png, 0, png.Length).GetPixel (x, y);
 		}
 
-		static byte[] MakePdf (string content)
+		internal static byte[] MakePdf (string content)
 		{
 			var objects = new[] {
 				"<< /Type /Catalog /Pages 2 0 R >>",
