@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 
 using Android.Graphics;
 using Android.Support.V4.Print;
