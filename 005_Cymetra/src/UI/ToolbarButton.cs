@@ -3,12 +3,9 @@ using System;
 namespace Cymetra.UI
 {
 	/// <summary>
-	/// An item of a toolbar: a button or a space.
+	/// An item of a toolbar: a button or a space; it is a Button, so it can anchor a popover.
 	/// </summary>
-	public class ToolbarButton
+	public class ToolbarButton : Button
 	{
-		public bool IsEnabled { get; set; }
-		public int Tag { get; set; }
-		public double Width { get; set; }
 	}
 }

@@ -1,0 +1,45 @@
+using System;
+
+using Cymetra.UI;
+
+namespace Cymetra.And.Controls
+{
+	/// <summary>
+	/// A toolbar button with an image and a title; a tap raises Click with the handler given.
+	/// </summary>
+	public class CommandBarButton : ToolbarButton
+	{
+		public Image Image { get; private set; }
+		public string Title { get; private set; }
+
+		public event EventHandler Click;
+
+		public CommandBarButton (IconType icon, string title, EventHandler handler)
+			: this (Image.FromIconType (icon), title, handler)
+		{
+		}
+
+		public CommandBarButton (Image image, string title, EventHandler handler)
+		{
+			Image = image;
+			Title = title;
+			IsEnabled = true;
+			Click += handler;
+		}
+
+		public void PerformClick ()
+		{
+			var handler = Click;
+			if (IsEnabled && handler != null) {
+				handler (this, EventArgs.Empty);
+			}
+		}
+	}
+
+	/// <summary>
+	/// A flexible gap between toolbar buttons.
+	/// </summary>
+	public class CommandBarSpace : ToolbarButton
+	{
+	}
+}
