@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml.Linq;
-using Cymetra.Assets;
-using Cymetra.Viewer;
 using Cymetra.FileSystem;
 using Cymetra.UI;
 
