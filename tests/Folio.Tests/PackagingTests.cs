@@ -66,6 +66,10 @@ namespace Folio.Tests
 		}
 	}
 
+	/// <summary>
+	/// In the Device collection with PackageManagerTests, whose resets empty the app's package
+	/// folder that one of these tests installs into.
+	/// </summary>
 	[Collection ("Device")]
 	public class PackagingTests
 	{
