@@ -1,8 +1,6 @@
 using System;
 using Cymetra;
-using Cymetra.Diagnostics;
 using Cymetra.Loggr;
-using Cymetra.Packaging;
 using Cymetra.Viewer;
 using Cyvetix.Folio.Controllers;
 

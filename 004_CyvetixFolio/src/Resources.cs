@@ -1,7 +1,5 @@
 using Cymetra;
-using Cymetra.Ranging;
 using Cymetra.UI;
-using Cymetra.UI.Effects;
 
 namespace Cyvetix.Folio
 {

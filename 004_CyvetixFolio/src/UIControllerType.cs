@@ -1,4 +1,3 @@
-using Cymetra.Android;
 
 namespace Cyvetix.Folio {
     /// <summary>

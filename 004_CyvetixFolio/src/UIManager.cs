@@ -3,7 +3,6 @@ using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Controllers;
 using Cyvetix.Folio.Models;
 using Cyvetix.Folio.Stores;
-using Cyvetix.Folio.Views;
 using Cymetra.Interfaces;
 using Cymetra.UI;
 using Cymetra.And.Viewer;

@@ -1,5 +1,4 @@
 using Cyvetix.Folio.Controllers;
-using Cyvetix.Folio.Views;
 using Cyvetix.Folio.Presentations;
 using System.Diagnostics.CodeAnalysis;
 using Cymetra.Assets;

@@ -2,7 +2,6 @@ using System;
 using Cymetra.Assets;
 using Cymetra.Assets.ContentHandlers;
 using Cymetra.And;
-using Cymetra.Data;
 
 namespace Cyvetix.Folio.Assets
 {

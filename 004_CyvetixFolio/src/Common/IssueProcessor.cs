@@ -1,7 +1,6 @@
 using System;
 using Cyvetix.Folio.Api;
 using Cymetra;
-using Cymetra.And.Loggr;
 using Cyvetix.Folio.Models;
 
 namespace Cyvetix.Folio.Common

@@ -1,13 +1,10 @@
 using System;
 using Cymetra;
 using Cymetra.And.Viewer;
-using Cyvetix.Folio.ContentParsers;
 using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Controllers;
-using Cyvetix.Folio.Extensions;
 using Cyvetix.Folio.Models;
 using Cyvetix.Folio.Stores;
-using Cyvetix.Folio.Views;
 
 namespace Cyvetix.Folio.Controllers
 {

@@ -2,7 +2,6 @@ using System;
 
 using Cyvetix.Folio;
 using Cymetra;
-using Cymetra.Controls;
 using Cymetra.Interfaces;
 using Cymetra.Validation;
 using Cyvetix.Folio.Models;

@@ -4,7 +4,6 @@ using Cyvetix.Folio.Api;
 using Cymetra;
 using Cymetra.And.Packaging;
 using Cymetra.Network;
-using Cymetra.Tracking;
 
 namespace Cyvetix.Folio.Controllers
 {

@@ -1,5 +1,3 @@
-using Android.Text;
-using Cyvetix.Folio.Applicators;
 using Android.Graphics;
 
 namespace Cyvetix.Folio.Forms

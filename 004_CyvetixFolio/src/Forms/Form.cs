@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cyvetix.Folio.Api;
-using Cymetra.Packaging;
 
 namespace Cyvetix.Folio.Forms
 {

@@ -1,5 +1,4 @@
 using Cyvetix.Folio.Api;
-using Cyvetix.Folio.Applicators;
 using Cymetra;
 
 namespace Cyvetix.Folio.Forms

@@ -1,6 +1,5 @@
 using Android.Util;
 using Android.Widget;
-using Cymetra.Controls;
 
 namespace Cyvetix.Folio.Forms
 {
@@ -10,5 +9,10 @@ namespace Cyvetix.Folio.Forms
         /// Created for Emails fields, with the value looked up by field id.
         /// </summary>
         public FormEmailsElement(FormField field, string value) : base (field, value) { }
+
+        protected override Element CreateElement(string value)
+        {
+            return new EntryElement(Field.Label, Field.Placeholder, value, Field.Type == FormFieldType.Password);
+        }
     }
 }

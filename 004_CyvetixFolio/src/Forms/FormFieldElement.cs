@@ -1,8 +1,6 @@
 using Android.OS;
-using Android.Text;
 using Android.Views.InputMethods;
 using Android.Widget;
-using Cymetra.Controls;
 
 namespace Cyvetix.Folio.Forms
 {
@@ -12,5 +10,10 @@ namespace Cyvetix.Folio.Forms
     public class FormFieldElement : FormElement
     {
         public FormFieldElement(FormField field, string value) : base (field, value) { }
+
+        protected override Element CreateElement(string value)
+        {
+            return new EntryElement(Field.Label, Field.Placeholder, value, Field.Type == FormFieldType.Password);
+        }
     }
 }

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Views;
 using Cyvetix.Folio.Api;
 using Cymetra.And.Controls;
-using Cyvetix.Folio.Applicators;
 using Android.Widget;
 
 namespace Cyvetix.Folio.Forms

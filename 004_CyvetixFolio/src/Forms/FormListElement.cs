@@ -1,8 +1,6 @@
 using Android.Graphics;
-using Android.Text;
 using Android.Views;
 using Android.Widget;
-using Cymetra.Controls;
 
 namespace Cyvetix.Folio.Forms
 {
@@ -12,5 +10,10 @@ namespace Cyvetix.Folio.Forms
         /// Created for List fields, with the value looked up by field id.
         /// </summary>
         public FormListElement(FormField field, string value) : base (field, value) { }
+
+        protected override Element CreateElement(string value)
+        {
+            return new EntryElement(Field.Label, Field.Placeholder, value, Field.Type == FormFieldType.Password);
+        }
     }
 }

@@ -1,10 +1,7 @@
 using Android.OS;
-using Android.Text;
-using Android.Text.Style;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using Cymetra.Controls;
 
 namespace Cyvetix.Folio.Forms
 {
@@ -14,5 +11,10 @@ namespace Cyvetix.Folio.Forms
         /// Created for Memo fields, with the value looked up by field id.
         /// </summary>
         public FormMemoElement(FormField field, string value) : base (field, value) { }
+
+        protected override Element CreateElement(string value)
+        {
+            return new EntryElement(Field.Label, Field.Placeholder, value, Field.Type == FormFieldType.Password);
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Cymetra;
 using Cymetra.UI;
-using Managment.Tracker;
 using System.Xml.Linq;
 using Cyvetix.Folio.Api;
 

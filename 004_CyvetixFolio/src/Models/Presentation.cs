@@ -2,7 +2,6 @@ using System;
 
 using Cymetra.Viewer;
 using Cymetra.SQLite;
-using Cymetra.Logging;
 
 using Cyvetix.Folio.Forms;
 using Cyvetix.Folio.Stores;

@@ -6,7 +6,6 @@ using System.Xml.Linq;
 
 using Cymetra.UI;
 using Cymetra.SQLite;
-using Cymetra.Logging;
 
 using Cyvetix.Folio.Stores;
 using Cyvetix.Folio.Forms;

@@ -1,4 +1,3 @@
-using Cymetra.Xml;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System;

@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using Cymetra;
 using Cymetra.Assets;
-using Cymetra.Converters;
 using Cymetra.Viewer;
 using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Models;

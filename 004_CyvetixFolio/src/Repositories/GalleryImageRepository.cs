@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using Cymetra;
 using Cymetra.Assets;
-using Cymetra.Converters;
 using Cymetra.Viewer;
 using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Models;

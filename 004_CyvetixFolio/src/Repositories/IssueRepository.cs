@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using Cymetra;
 using Cymetra.Assets;
-using Cymetra.ContentParsers;
-using Cymetra.Converters;
 using Cymetra.Viewer;
 using Cyvetix.ContentParsers;
 using Cyvetix.Folio.Api;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Cymetra.Converters;
 using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Models;
 

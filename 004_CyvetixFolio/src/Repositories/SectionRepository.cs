@@ -5,11 +5,9 @@ using System.Collections.Generic;
 using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Models;
 using Cyvetix.ContentParsers;
-using Cyvetix.Data;
 using Cymetra.UI;
 using Cymetra.Assets;
 using Cymetra.Validation;
-using Cymetra.Utilities;
 
 namespace Cyvetix.Folio.Repositories
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Models;
 using Cyvetix.ContentParsers;
-using Cyvetix.Data;
 using Cymetra.UI;
 using Cymetra.Viewer;
 using Cymetra.Assets;

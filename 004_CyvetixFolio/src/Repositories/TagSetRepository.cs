@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Cyvetix.Folio.Api;
 using Cyvetix.ContentParsers;
-using Cymetra.Utilities;
 
 namespace Cyvetix.Folio.Repositories
 {

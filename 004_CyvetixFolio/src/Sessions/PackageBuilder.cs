@@ -5,7 +5,6 @@ using Cymetra;
 using Cyvetix.Folio.Models;
 using Cyvetix.Folio.Mspec;
 using Cyvetix.Folio.Stores;
-using Cymetra.ContentParsers;
 using Cymetra.And.Packaging;
 
 namespace Cyvetix.Folio.Sessions

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Cymetra;
 using Cyvetix.Folio.Models;
 using System.Linq;
-using Cymetra.Utilities;
 using System.Linq.Expressions;
 
 namespace Cyvetix.Folio.Stores

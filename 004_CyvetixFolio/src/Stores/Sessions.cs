@@ -1,7 +1,5 @@
 using Cyvetix.Folio.Models;
 using Cymetra;
-using Cymetra.Data;
-using Cymetra.Database;
 using System.Linq;
 
 namespace Cyvetix.Folio.Stores {

@@ -49,7 +49,16 @@ namespace Android.App
 		{
 		}
 
+		protected internal virtual void OnStop ()
+		{
+		}
+
 		protected internal virtual void OnDestroy ()
+		{
+		}
+
+		/// <summary>Called when SetContentView has replaced the content.</summary>
+		public virtual void OnContentChanged ()
 		{
 		}
 
@@ -66,12 +75,14 @@ namespace Android.App
 		{
 			_content.RemoveAllViews ();
 			LayoutInflater.Inflate (layoutResID, _content, true);
+			OnContentChanged ();
 		}
 
 		public virtual void SetContentView (View view)
 		{
 			_content.RemoveAllViews ();
 			_content.AddView (view);
+			OnContentChanged ();
 		}
 
 		/// <summary>Searches the content; Android.Resource.Id.Content gives the content frame itself.</summary>
@@ -145,6 +156,7 @@ namespace Android.App
 			if (previous != null && previous._resumed) {
 				previous._resumed = false;
 				previous.OnPause ();
+				previous.OnStop ();
 			}
 			AppRuntime.AddActivity (activity);
 			activity.OnCreate (null);
@@ -161,6 +173,8 @@ namespace Android.App
 				_resumed = false;
 				OnPause ();
 			}
+			if (wasOnTop)
+				OnStop ();
 			AppRuntime.RemoveActivity (this);
 			foreach (var dialog in AppRuntime.Dialogs)
 				if (dialog.Context == this)

@@ -1,0 +1,8 @@
+using System;
+
+namespace Cyvetix.Folio.Api
+{
+	public class ModuleContext
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+using Cyvetix.Folio.Api;
+
+namespace Cyvetix.Folio.Models
+{
+	public class Link : ModuleItem
+	{
+	}
+}

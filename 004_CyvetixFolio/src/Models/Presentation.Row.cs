@@ -1,0 +1,12 @@
+using System;
+
+namespace Cyvetix.Folio.Models
+{
+	public class Presentation
+	{
+	}
+
+	public class PresentationItem
+	{
+	}
+}
