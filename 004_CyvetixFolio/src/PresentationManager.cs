@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 using Cymetra;
 using Cymetra.And;
+using Cymetra.And.Controls;
 using Cymetra.Network;
 using Cymetra.Interfaces;
 using Cymetra.UI;
@@ -144,6 +145,37 @@ namespace Cyvetix.Folio
 				AppManager.Events.FirePresentationsChanged();
 				box.Hide(true);
 			});
+		}
+		
+		/// <summary>
+		/// A Clip button: a tap offers the context's choices (none asked when there is only one),
+		/// then a presentation to clip the chosen items to.
+		/// </summary>
+		public ToolbarButton CreateClipButton(PinItemContext context)
+		{
+			CommandBarButton button = null;
+			button = new CommandBarButton(IconType.PaperClip, "Clip", (s, e) =>
+			{
+				var types = Enum.GetValues(typeof(PinItemType)).Cast<PinItemType>().Where(t => context.HasType(t)).ToList();
+				Action<PinItemType> clip = type => PickPresentation((picked, id) =>
+				{
+					if (picked) HandlePinningTypes(context, id, type);
+				});
+				
+				if (types.Count == 1)
+				{
+					clip(types[0]);
+					return;
+				}
+				
+				var menu = Factory.CreatePopupMenu();
+				menu.SetItems(types.Select(t => new MenuItem(context.GetType(t), t.ToString())).ToList());
+				menu.Show(button, PopoverArrowDirection.Any, item =>
+				{
+					if (item != null) clip((PinItemType)Enum.Parse(typeof(PinItemType), item.Key));
+				});
+			});
+			return button;
 		}
 		
 		public static Presentation GetPresentation(int presentationId)

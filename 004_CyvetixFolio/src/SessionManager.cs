@@ -53,7 +53,7 @@ namespace Cyvetix.Folio
             {
                 if (created)
                 {
-                    using (var presentations = new Presentations())
+                    using (var presentations = new Stores.Presentations())
                     {
                         var sessionIntroPresentation = new Presentation();
                         // session.ID is only valid here because created is true; when it is false,
@@ -230,7 +230,7 @@ namespace Cyvetix.Folio
             
             // A session counts as sendable if it has favourites, an intro or other content,
             // checked in that order; if all three are empty the send stops with an alert.
-            using (var presentations = new Presentations())
+            using (var presentations = new Stores.Presentations())
             {
                 var data = presentations.GetBySession(SessionController.SessionId, PresentationSpecialType.SessionFavorites);
                 if (data.Count() == 0)
@@ -301,7 +301,7 @@ namespace Cyvetix.Folio
             }
             
             Presentation favoritesPresentation = null;
-            using (var presentations = new Presentations())
+            using (var presentations = new Stores.Presentations())
             {
                 var data = presentations.GetBySession(SessionController.SessionId, PresentationSpecialType.SessionFavorites);
                 // The favourites presentation is created lazily on the first favourite and reused
@@ -343,7 +343,7 @@ namespace Cyvetix.Folio
 
             try
             {
-                using (var presentations = new Presentations())
+                using (var presentations = new Stores.Presentations())
                 {
                     var sessionPresentation = presentations.GetById(presentationId);
                     sessionPresentation.SessionID = SessionController.SessionId;
@@ -376,7 +376,7 @@ namespace Cyvetix.Folio
                 EndSession();
             }
 
-            using (var presentations = new Presentations())
+            using (var presentations = new Stores.Presentations())
             {
                 // Intro and favourites presentations are deleted together with their items;
                 // SessionOther presentations are not deleted here.
@@ -392,7 +392,7 @@ namespace Cyvetix.Folio
                 }
             }
 
-            using (var presentations2 = new Presentations())
+            using (var presentations2 = new Stores.Presentations())
             {
                 var favoritePresentations = presentations2.GetBySession(sessionId, PresentationSpecialType.SessionFavorites);
                 foreach (var presentation in favoritePresentations)

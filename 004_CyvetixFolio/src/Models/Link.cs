@@ -6,5 +6,8 @@ namespace Cyvetix.Folio.Models
 {
 	public class Link : ModuleItem
 	{
+		public string Title { get; set; }
+
+		public string Url { get; set; }
 	}
 }

@@ -325,7 +325,7 @@ namespace Cyvetix.Folio.Mspec
 				// One pass runs for each distinct non-slide module type. Documents and issues then
 				// give one addendum per item, while every other type gives one addendum that holds
 				// all its items.
-				foreach (var pi in items.Where(i => i.IsSlide == false).DistinctBy(i => i.ModuleType))
+				foreach (var pi in Compare.DistinctBy(items.Where(i => i.IsSlide == false), i => i.ModuleType))
 				{
 					var moduleItemsForPI = items.Where(i => i.ModuleType == pi.ModuleType && i.IsSlide == false).ToList();
 

@@ -67,7 +67,7 @@ namespace Cyvetix.Folio.Presentations
                         for (int i = 1; i <= issue.Collection.PDFDocumentHelper.PageCount; i++)
                         {
                             var page = new Viewer.Page("pg" + i.ToString(), issue.Collection);
-                            page.Type = Assets.PageContentType.Pdf;
+                            page.Type = Cymetra.Assets.PageContentType.Pdf;
                             page.Definition = i.ToString();
 
                             var fileNameNoExt = Path.GetFileNameWithoutExtension(filePath);

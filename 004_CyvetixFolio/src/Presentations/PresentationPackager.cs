@@ -317,7 +317,7 @@ namespace Cyvetix.Folio.Presentations
 			this.Info = new Dictionary<string, string> ();
 		}
 
-		public PresentationPackage CreatePackage (string packageServer)
+		public Package CreatePackage (string packageServer)
 		{
 			// Let's figure out our package version number
 			AppManager.UI.GetCurrentProgressPopup ().DetailText = "Checking for existing versions...";
@@ -333,9 +333,9 @@ namespace Cyvetix.Folio.Presentations
 		/// Builds the package in a temp folder named after PackageId. That folder is removed
 		/// afterwards whether or not packing succeeds.
 		/// </summary>
-		public PresentationPackage CreatePackage (SemanticVersion version)
+		public Package CreatePackage (SemanticVersion version)
 		{
-			PresentationPackage package = null;
+			Package package = null;
 
 			// A version whose text is empty is rejected the same way as null.
 			if (version == null || String.IsNullOrEmpty (version.ToString ()))
@@ -354,7 +354,7 @@ namespace Cyvetix.Folio.Presentations
 				using (var p = new Packager (AppManager.Packages.PackageServerUrl)) {
 					var packageRef = p.PackPackage (folder, output);
 
-					package = PresentationPackage.FromPackageRef (packageRef);
+					package = Package.FromPackageRef (packageRef);
 				}
 			} finally {
 				CleanupBuildFolder ();
@@ -492,7 +492,7 @@ namespace Cyvetix.Folio.Presentations
 				// One pass per module type among non-slide items. Documents and issues get one
 				// addendum issue per item, with an id such as "{PackageId}_documents_3". Every
 				// other type gets one addendum issue, "{PackageId}_{type}", holding all its items.
-				foreach (var groupItem in items.Where (i => !i.IsSlide).DistinctBy (i => i.ModuleType))
+				foreach (var groupItem in Compare.DistinctBy (items.Where (i => !i.IsSlide), i => i.ModuleType))
 				{
 					var subset = items.Where (i => i.ModuleType == groupItem.ModuleType && !i.IsSlide).ToList ();
 					if (groupItem.ModuleType == "documents")

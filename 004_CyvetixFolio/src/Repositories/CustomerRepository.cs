@@ -45,7 +45,7 @@ namespace Cyvetix.Folio.Repositories
 		public void Delete(Customer item)
 		{
 			using (var db = new BasketDatabase()) {
-				db.Delete<Customer>(item);
+				db.Delete(item);
 			}
 		}
 
@@ -58,7 +58,7 @@ namespace Cyvetix.Folio.Repositories
 			using (var db = new BasketDatabase()) {
 				var customers = this.GetAll();
 				foreach(var customer in customers) {
-					db.Delete<Customer>(customer);
+					db.Delete(customer);
 				}
 			}
 		}

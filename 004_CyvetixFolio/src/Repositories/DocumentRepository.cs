@@ -90,7 +90,7 @@ namespace Cyvetix.Folio.Repositories
 					if(!string.IsNullOrEmpty(doc.FilePath)) {
 						//Check first if there's a ripped version
 						doc.FilePath		= this.MakePathValue(module.Path, doc.FilePath + "r", "", false);
-						if(!string.IsNullOrEmpty(doc.FilePath)) {
+						if(Directory.Exists(doc.FilePath)) {
 							doc.IsRipped	= true;
 						}
 						else

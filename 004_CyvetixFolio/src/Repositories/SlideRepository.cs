@@ -95,7 +95,7 @@ namespace Cyvetix.Folio.Repositories
 				{
 					// Reads SelectedIndex when the resolver runs, not when it is built, so it pins
 					// whatever page is showing then.
-					items.Add(new PinItem(slides[pages.SelectedIndex]));
+					items.Add(new PinItem(slides[pages.SelectedIndex], slides[pages.SelectedIndex].Position));
 				}
 				else if (type == PinItemType.AllToSlides)
 				{

@@ -273,7 +273,7 @@ namespace Cyvetix.Folio.Stores
 			// Correct any bad ordering afterwards
 
 			var items = GetByPresentationId(item.PresentationID);
-			FixupOrdersForPresentationItemsByType(items, item.ModuleType);
+			FixupOrdersForPresentationItemsByType(items, item.IsSlide ? "slides" : item.ModuleType);
 		}
 
 		public void DeleteForPresentationByType(int presentationId, string type, int index)
