@@ -1,4 +1,5 @@
 using System;
+using Cymetra;
 using Cyvetix.Folio.Api;
 using System.Linq;
 using Cymetra.And;

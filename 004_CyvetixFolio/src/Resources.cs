@@ -9,6 +9,12 @@ namespace Cyvetix.Folio
     /// </summary>
     public static class Resources
     {
+        // Menu list colours, from the text colour palette below.
+        public static Color ColorMenuBackground = Color.FromRGB(255, 255, 255);
+        public static Color ColorMenuTitle = Color.FromRGB(0, 0, 0);
+        public static Color ColorMenuDescription = Color.FromRGB(50, 50, 50);
+        public static Color ColorMenuPrice = Color.FromRGB(150, 150, 150);
+
         public static void Init()
         {
             // Only colours are filled here, because Fonts.Init does nothing and the font fields

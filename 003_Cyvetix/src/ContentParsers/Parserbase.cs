@@ -134,6 +134,8 @@ namespace Cyvetix.ContentParsers
 			return av;
 		}
 
+		public string LoadAttribute(XElement item, string attribute) { return LoadAttribute(item, attribute, false); }
+
 		/// <summary>
 		/// A null item is allowed and simply yields the default, unless the value is required.
 		/// </summary>
@@ -155,6 +157,8 @@ namespace Cyvetix.ContentParsers
 			}
 			return cv;
 		}
+
+		public string LoadChildValue(XElement item, string key) { return LoadChildValue(item, key, false); }
 
 		public T LoadChildValue<T>(XElement item, string key, bool required, T def = default(T))
 		{
@@ -366,6 +370,8 @@ namespace Cyvetix.ContentParsers
 			}
 			return val;
 		}
+
+		public string MakeFileValue(string rootPath, string val) { return MakeFileValue(rootPath, val, "", false); }
 
 		/// <summary>
 		/// The returned count is never incremented, so it is always 0. A later key replaces an

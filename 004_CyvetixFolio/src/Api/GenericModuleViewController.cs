@@ -10,6 +10,10 @@ namespace Cyvetix.Folio.Api
 		/// <summary>
 		/// The "no content" title is passed to the base constructor.
 		/// </summary>
+		public GenericModuleViewController()
+		{
+		}
+
 		public GenericModuleViewController(Module module) : base(module, "no content")
 		{
 			// Starts at the first item instead of the default -1.

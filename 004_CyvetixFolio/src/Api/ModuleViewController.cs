@@ -22,6 +22,8 @@ namespace Cyvetix.Folio.Api
 		private Boolean _itemsLoaded;
 		private String _formattedSubTitle;
 		private ISectionController _sectionViewController;
+		private Module _module;
+		private static ModuleViewController _launching;
 
 		private Context _androidContext;
 		private Intent _intent;
@@ -86,6 +88,11 @@ namespace Cyvetix.Folio.Api
 			get { return _sectionViewController; }
 		}
 
+		/// <summary>
+		/// The presentation controller that hosts this view; null outside a presentation.
+		/// </summary>
+		public IPresentationController ParentViewController { get; set; }
+
 		public void SetSubTitle(String subTitle)
 		{
 			// Adds a marker to the subtitle when the module's filters differ from their defaults.
@@ -111,11 +118,13 @@ namespace Cyvetix.Folio.Api
 
 		public void PushActivity()
 		{
+			_launching = this;
 			_androidContext.StartActivity(_intent);
 		}
 
 		public void PushActivityForResult(Activity activity, int iCode)
 		{
+			_launching = this;
 			activity.StartActivityForResult(_intent, iCode);
 		}
 
@@ -137,13 +146,13 @@ namespace Cyvetix.Folio.Api
 			}
 
 			viewController._sectionViewController = sectionViewController as ISectionController;
+			viewController.ParentViewController = sectionViewController as IPresentationController;
 			viewController._androidContext = sectionViewController;
 
-			// Android creates a fresh instance from this intent; only the extras reach it.
+			// Android creates a fresh instance from this intent; OnCreate takes the rest from the
+			// instance that pushed it.
 			viewController._intent = new Intent(sectionViewController, viewController.GetType());
 			viewController._intent.PutExtra("module-id", module.Id);
-			// Done after construction, so _defaultMenuTitle is still null here for the
-			// constructors shown.
 			viewController._intent.PutExtra("menu-title", viewController._defaultMenuTitle);
 
 			return viewController;
@@ -160,10 +169,12 @@ namespace Cyvetix.Folio.Api
 
 		public ModuleViewController(Module module)
 		{
+			_module = module;
 		}
 
-		public ModuleViewController(Module module, String menuTitle)
+		public ModuleViewController(Module module, String menuTitle) : this(module)
 		{
+			_defaultMenuTitle = menuTitle;
 		}
 
 		protected override void OnCreate(Bundle bundle)
@@ -172,8 +183,17 @@ namespace Cyvetix.Folio.Api
 
 			String sMenuTitle = Intent.GetStringExtra("menu-title") ?? "module";
 			String sModuleID = Intent.GetStringExtra("module-id") ?? "Data not available";
+			var launching = _launching != null && _launching._intent == Intent ? _launching : null;
+			if (launching != null)
+			{
+				_launching = null;
+				_sectionViewController = launching._sectionViewController;
+				_androidContext = launching._androidContext;
+				_intent = Intent;
+				ParentViewController = launching.ParentViewController;
+			}
 			// An unknown id leaves module null, and Module then throws on first use.
-			Module module = AppManager.Content.Shell.Modules.Where(m => m.Id == sModuleID).FirstOrDefault();
+			Module module = launching?._module ?? AppManager.Content.Shell.Modules.Where(m => m.Id == sModuleID).FirstOrDefault();
 
 			Context = new ModuleContext(module, this);
 			_itemsLoaded = false;

@@ -37,6 +37,9 @@ namespace Cyvetix.Folio.Common
 
 				foreach (var element in items)
 				{
+					if (LoadAttribute(element, "id") != Id)
+						continue;
+
 					var contentParser = new Cyvetix.ContentParsers.IssueParser(AppManager.Content.Diagnostics);
 					
 					var issue = contentParser.ParseIssue(Id, Path, element);

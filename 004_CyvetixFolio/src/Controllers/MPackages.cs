@@ -132,7 +132,7 @@ namespace Cyvetix.Folio.Controllers
             foreach (string sDir in tmpDir)
             {
                 
-                string[] tmpFile = Directory.GetFiles(sDir, "*.mspec");
+                string[] tmpFile = Directory.GetFiles(sDir, "*.mspec").Concat(Directory.GetFiles(sDir, "*.mpkg.1.xml")).ToArray();
                 if (tmpFile.Length > 0)
                 {
                     PackageInfo pi = new PackageInfo();
@@ -347,7 +347,6 @@ namespace Cyvetix.Folio.Controllers
         public static void DirectoryCopy(string sourceDirName, string destDirName, bool copySubDirs)
         {
             DirectoryInfo dir = new DirectoryInfo(sourceDirName);
-            DirectoryInfo[] dirs = dir.GetDirectories();
 
             if (!dir.Exists)
             {
@@ -355,6 +354,7 @@ namespace Cyvetix.Folio.Controllers
                     "Source directory does not exist or could not be found: "
                     + sourceDirName);
             }
+            DirectoryInfo[] dirs = dir.GetDirectories();
 
             // If the destination directory doesn't exist, create it. 
             if (!Directory.Exists(destDirName))
@@ -441,8 +441,8 @@ namespace Cyvetix.Folio.Controllers
                             if (InstallPackage(piRemoteMain))
                             {
                                 List<AsyncDependency> lst2 = (List<AsyncDependency>) GetAsyncDependencies(piRemoteMain.ID);
-                                List<AsyncDependency> lst = lst2.Where(o => o.ClientDownload == true).ToList();
-                                if (lst != null && lst.Count>0)
+                                List<AsyncDependency> lst = (lst2 ?? new List<AsyncDependency>()).Where(o => o.ClientDownload == true).ToList();
+                                if (lst != null)
                                 {
                                     int n = lst.Count;
                                     int nInstalled = 0;
@@ -488,7 +488,7 @@ namespace Cyvetix.Folio.Controllers
                     return EnsurePackagesAreInstalled(updateCallback);
                 }
                 List<AsyncDependency> lst2 = (List<AsyncDependency>)GetAsyncDependencies(piLocalMain.ID);
-                List<AsyncDependency> lst = lst2.Where(o => o.ClientDownload == true).ToList();
+                List<AsyncDependency> lst = (lst2 ?? new List<AsyncDependency>()).Where(o => o.ClientDownload == true).ToList();
                 bool bDownloadMissingPackages = false;
                 if (lst.Count + 1 != piLocal.Count)
                 {
@@ -504,6 +504,7 @@ namespace Cyvetix.Folio.Controllers
                     List<PackageInfo> piRemote = GetRemoteAllPackagesInfo();
                     if (piRemote != null)
                     {
+                        result = true;
                         foreach (AsyncDependency dependency in lst)
                         {
                             PackageInfo piLocatInner1 = piLocal.Where(q => (q.ID.Equals(dependency.ID))).FirstOrDefault();

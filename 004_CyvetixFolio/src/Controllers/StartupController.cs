@@ -70,7 +70,7 @@ namespace Cyvetix.Folio.Controllers
 					{
 						if (allowCheckOnServer)
 						{
-							_updatePending = AppManager.Packages.CheckForUpdate(AppManager.Config.ShellPackageKey);
+							_updatePending = AppManager.Packages.CheckForUpdate(AppManager.Config.ShellPackageKey, AppManager.Packages.Available.Where(p => p.Id == AppManager.Config.ShellPackageKey).Select(p => p.Version.ToString()).FirstOrDefault());
 						}
 						else
 						{

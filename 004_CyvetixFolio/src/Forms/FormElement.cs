@@ -4,7 +4,8 @@ using Cymetra;
 namespace Cyvetix.Folio.Forms
 {
 	/// <summary>
-	/// Binds a FormField to a platform Element, creating the Element lazily from the initial value.
+	/// Binds a FormField to a platform Element, creating the Element lazily from the initial value;
+	/// once the Element exists, Value reads the entered text from it.
 	/// </summary>
 	public abstract class FormElement
 	{
@@ -19,7 +20,7 @@ namespace Cyvetix.Folio.Forms
 		{ 
 			get 
 			{ 
-				return _value;
+				return _element != null ? _element.Value : _value;
 			}
 		}
 

@@ -1,3 +1,4 @@
+using Android.Text;
 using Android.Util;
 using Android.Widget;
 
@@ -10,9 +11,14 @@ namespace Cyvetix.Folio.Forms
         /// </summary>
         public FormEmailsElement(FormField field, string value) : base (field, value) { }
 
+        /// <summary>
+        /// One address a line.
+        /// </summary>
         protected override Element CreateElement(string value)
         {
-            return new EntryElement(Field.Label, Field.Placeholder, value, Field.Type == FormFieldType.Password);
+            var element = new EntryElement(Field.Label, Field.Placeholder, value, false);
+            element.Entry.InputType = InputTypes.ClassText | InputTypes.TextVariationEmailAddress | InputTypes.TextFlagMultiLine;
+            return element;
         }
     }
 }

@@ -1,4 +1,5 @@
 using Android.OS;
+using Android.Text;
 using Android.Views.InputMethods;
 using Android.Widget;
 
@@ -13,7 +14,23 @@ namespace Cyvetix.Folio.Forms
 
         protected override Element CreateElement(string value)
         {
-            return new EntryElement(Field.Label, Field.Placeholder, value, Field.Type == FormFieldType.Password);
+            var element = new EntryElement(Field.Label, Field.Placeholder, value, Field.Type == FormFieldType.Password);
+            switch (Field.Type)
+            {
+                case FormFieldType.CapitalString:
+                    element.Entry.InputType = InputTypes.ClassText | InputTypes.TextFlagCapWords;
+                    break;
+                case FormFieldType.Email:
+                    element.Entry.InputType = InputTypes.ClassText | InputTypes.TextVariationEmailAddress;
+                    break;
+                case FormFieldType.Number:
+                    element.Entry.InputType = InputTypes.ClassNumber;
+                    break;
+                case FormFieldType.Phone:
+                    element.Entry.InputType = InputTypes.ClassPhone;
+                    break;
+            }
+            return element;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Android.App;
 using Android.Views;
 using Cyvetix.Folio.Api;
@@ -7,20 +8,24 @@ using Android.Widget;
 namespace Cyvetix.Folio.Forms
 {
 	/// <summary>
-	/// The forms settings argument is not stored.
+	/// Links to the nested form that the field names among the forms settings.
 	/// </summary>
 	public class FormLinkElement : FormElement
 	{
+		private FormsSettings _formsSettings;
+
 		public FormLinkElement(FormField field, string value, FormsSettings formsSettings) : base(field, value)
 		{
+			_formsSettings = formsSettings;
 		}
 
 		/// <summary>
-		/// Returns null, so Element stays null and is rebuilt on every access.
+		/// A form the settings lack (or no settings) gives an empty nested form.
 		/// </summary>
 		protected override Element CreateElement(string value)
 		{
-			return null;
+			var form = _formsSettings == null ? null : _formsSettings.FindForm(Field.Form);
+			return new Form(Field.Label, form == null ? new List<FormField>() : form.Fields);
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace Cyvetix.Folio.Forms
 
         protected override Element CreateElement(string value)
         {
-            return new EntryElement(Field.Label, Field.Placeholder, value, Field.Type == FormFieldType.Password);
+            return new ListElement(Field.Label, Field.Values, value);
         }
     }
 }

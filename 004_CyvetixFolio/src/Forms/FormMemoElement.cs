@@ -1,4 +1,5 @@
 using Android.OS;
+using Android.Text;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
@@ -14,7 +15,9 @@ namespace Cyvetix.Folio.Forms
 
         protected override Element CreateElement(string value)
         {
-            return new EntryElement(Field.Label, Field.Placeholder, value, Field.Type == FormFieldType.Password);
+            var element = new EntryElement(Field.Label, Field.Placeholder, value, false);
+            element.Entry.InputType = InputTypes.ClassText | InputTypes.TextFlagMultiLine;
+            return element;
         }
     }
 }

@@ -8,6 +8,12 @@ namespace Android
 			public const int IcDialogAlert = 0x01080027;
 		}
 
+		public sealed class Layout
+		{
+			/// <summary>A row of one text view (android.R.layout.simple_list_item_1).</summary>
+			public const int SimpleListItem1 = 0x01090003;
+		}
+
 		public sealed class Id
 		{
 			/// <summary>The activity's content frame that SetContentView fills.</summary>

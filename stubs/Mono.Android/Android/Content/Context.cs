@@ -28,6 +28,11 @@ namespace Android.Content
 			}
 		}
 
+		/// <summary>The app's Application once the device has created it, else this context.</summary>
+		public virtual Context ApplicationContext {
+			get { return (Context) AppRuntime.Application ?? this; }
+		}
+
 		public virtual PackageManager PackageManager {
 			get { return new PackageManager (); }
 		}

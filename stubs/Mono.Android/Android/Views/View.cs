@@ -21,6 +21,8 @@ namespace Android.Views
 	{
 		public const int NoId = -1;
 
+		private static int _nextGeneratedId;
+
 		private Color _backgroundColor;
 
 		public View (Context context)
@@ -29,6 +31,12 @@ namespace Android.Views
 		}
 
 		public Context Context { get; private set; }
+
+		/// <summary>A fresh id for a view made in code (1, 2, ...; below the ids aapt gives).</summary>
+		public static int GenerateViewId ()
+		{
+			return System.Threading.Interlocked.Increment (ref _nextGeneratedId);
+		}
 
 		public virtual int Id { get; set; } = NoId;
 

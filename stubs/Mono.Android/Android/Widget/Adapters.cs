@@ -1,4 +1,6 @@
 // Stands in for the Android platform: adapters that make the rows of a list.
+using System.Collections.Generic;
+using Android.Content;
 using Android.Views;
 
 namespace Android.Widget
@@ -38,6 +40,39 @@ namespace Android.Widget
 		{
 			object item = this [position];
 			return item as Java.Lang.Object ?? (item is string s ? (Java.Lang.Object) s : null);
+		}
+	}
+
+	/// <summary>Rows of one text view each, showing the item's ToString (the layout id is not inflated).</summary>
+	public class ArrayAdapter<T> : BaseAdapter<T>
+	{
+		private readonly Context _context;
+		private readonly IList<T> _objects;
+
+		public ArrayAdapter (Context context, int textViewResourceId, IList<T> objects)
+		{
+			_context = context;
+			_objects = objects;
+		}
+
+		public override int Count {
+			get { return _objects.Count; }
+		}
+
+		public override T this [int position] {
+			get { return _objects [position]; }
+		}
+
+		public override long GetItemId (int position)
+		{
+			return position;
+		}
+
+		public override View GetView (int position, View convertView, ViewGroup parent)
+		{
+			var view = convertView as TextView ?? new TextView (_context);
+			view.Text = _objects [position] == null ? "" : _objects [position].ToString ();
+			return view;
 		}
 	}
 }

@@ -4,11 +4,19 @@ using Android.Views;
 
 namespace Android.Widget
 {
+	public enum Orientation
+	{
+		Horizontal = 0,
+		Vertical = 1
+	}
+
 	public class LinearLayout : ViewGroup
 	{
 		public LinearLayout (Context context) : base (context)
 		{
 		}
+
+		public Orientation Orientation { get; set; }
 	}
 
 	public class RelativeLayout : ViewGroup

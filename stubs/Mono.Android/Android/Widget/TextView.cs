@@ -1,6 +1,7 @@
 // Stands in for the Android platform: text views, edit boxes and buttons keep their text.
 using Android.Content;
 using Android.Graphics;
+using Android.Text;
 using Android.Views;
 
 namespace Android.Widget
@@ -14,6 +15,10 @@ namespace Android.Widget
 		}
 
 		public virtual string Text { get; set; } = "";
+
+		public virtual string Hint { get; set; }
+
+		public virtual InputTypes InputType { get; set; } = InputTypes.ClassText;
 
 		public virtual void SetTextColor (Color color)
 		{
