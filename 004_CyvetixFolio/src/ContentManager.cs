@@ -274,9 +274,6 @@ namespace Cyvetix.Folio
 				}
 			
 				shell.Options.SetAsFile("help-image", MakeFileValue (shellPath, shell.Options.GetAsString("help-image", "")));
-
-				//Kiosk
-				shell.KioskSettings.PostLoad(shell, this.Diagnostics);
 			}
 			catch(Exception exc)
 			{
@@ -314,6 +311,9 @@ namespace Cyvetix.Folio
 
 			// Modules are parsed in check mode too, on the throwaway shell.
 			ParseModules(shell);
+
+			//Kiosk (its gallery module needs the parsed items)
+			shell.KioskSettings.PostLoad(shell, this.Diagnostics);
 
 			currentStep++;
 			AppManager.Events.FireContentLoadingUpdate("Modules loaded", (int)Math.Floor(((float)currentStep * 100f / (float)steps)));

@@ -42,6 +42,12 @@ namespace Cyvetix.Folio.Api
 			base.Add (item);
 		}
 		
+		public new void Clear ()
+		{
+			_map.Clear ();
+			base.Clear ();
+		}
+		
 		/// <summary>
 		/// Returns the default value, null for reference types, when the key is not present.
 		/// </summary>
