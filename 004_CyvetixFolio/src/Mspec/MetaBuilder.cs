@@ -117,8 +117,8 @@ namespace Cyvetix.Folio.Mspec
 
             // setup meta xml
             Xml = new XDocument();
-            // Reloads the written skeleton; later changes live only in Xml and are not written
-            // back to MspecFile here.
+            // Reloads the written skeleton; later changes are written back to MspecFile by
+            // Update.
             using (var file = File.OpenRead(Folder + "/Package.mspec"))
             {
                 Xml = XDocument.Load(file);
@@ -153,6 +153,7 @@ namespace Cyvetix.Folio.Mspec
 
         private void Update()
         {
+            Xml.Save(MspecFile);
         }
 
         private void WriteFileElement(string srcPath, string destPath = "", string placeholderPath = "")

@@ -135,10 +135,7 @@ namespace Cyvetix.Folio.Presentations
 						// recovered by dropping that word.
 						pres.Category = ParseCategory(packageRef.Tags);
 						pres.Username = packageRef.Authors;
-						Threading.InvokeOnMainThread(() =>
-						{
-							pres.IconImage = Image.FromFile (Path.Combine (packagePath, "contents/icon.png"));
-						});
+						pres.IconImage = Image.FromFile (Path.Combine (packagePath, "contents/icon.png"));
 
 						// Fall back to the default when the package carried no icon file.
 						if (pres.Icon == null) {
@@ -206,7 +203,7 @@ namespace Cyvetix.Folio.Presentations
 								var moduleItem = AppManager.Modules.ResolvePresentationItem (obj, true);
 								// An unresolved item is still saved, but the caller is told the
 								// import was incomplete.
-								if (string.IsNullOrEmpty (moduleItem.Id))
+								if (AppManager.Modules.ResolvePresentationItem (obj, false) == null)
 								{
 									success = false;
 								}

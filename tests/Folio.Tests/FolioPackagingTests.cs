@@ -1,0 +1,141 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Xml.Linq;
+using Cymetra.And.Packaging;
+using Cyvetix.Folio.Models;
+using Cyvetix.Folio.Mspec;
+using Cyvetix.Folio.Presentations;
+using Cyvetix.Folio.Stores;
+using Xunit;
+using static Folio.Tests.FolioStoresTests;
+
+namespace Folio.Tests
+{
+	/// <summary>
+	/// Presentation packages: the next version from the replacement server, and a shared
+	/// presentation's package published there and imported again. In the Device collection: the
+	/// import fills the app's stores, and a publish goes through the app's package folder.
+	/// </summary>
+	[Collection ("Device")]
+	public class FolioPackagingTests
+	{
+		static XElement Item (string moduleType, string moduleId, string moduleItemId, int order, bool slide)
+		{
+			return new XElement ("item", new XAttribute ("moduleType", moduleType), new XAttribute ("moduleId", moduleId),
+				new XAttribute ("packageId", "pkg"), new XAttribute ("moduleItemId", moduleItemId), new XAttribute ("moduleItemKey", ""),
+				new XAttribute ("moduleItemPosition", "1"), new XAttribute ("description", moduleItemId),
+				new XAttribute ("order", order), new XAttribute ("isSlide", slide ? "true" : "false"));
+		}
+
+		static string Describe (PresentationItem item)
+		{
+			return string.Join (" ", item.ModuleType, item.ModuleId, item.Order, item.IsSlide);
+		}
+
+		[Fact]
+		public async Task TheNextVersionIsOneMajorAboveTheServersLatest ()
+		{
+			using (var server = new TestServer ()) {
+				string id = Unique ("next");
+				Assert.Equal (new SemanticVersion ("1.0"), await PackageBuilder.GetNextVersion (server.Url, id));
+
+				server.Add (id, "2.3");
+				Assert.Equal (new SemanticVersion ("3.0"), await PackageBuilder.GetNextVersion (server.Url, id));
+			}
+		}
+
+		[Fact]
+		public void ASharedPresentationIsPublishedAndImportedWithItsItems ()
+		{
+			string id = Unique ("share"), author = Unique ("sharer");
+			var slide = NewCustomSlide ("Welcome");
+			var state = CustomSlideState.FromId (slide.Id);
+			using (var server = new TestServer ()) {
+				// Built as the presentation packager builds one: the metadata, the icon, a custom
+				// slide's files under slides/<order> and the list of items.
+				var meta = new Metadata { Id = id, Version = "1.0", Authors = author, Description = "Deck", Summary = "For the fair", Tags = "presentation sales" };
+				var builder = new MetaBuilder (meta, TestServer.NewFolder ());
+				builder.AddFileAsPNG (NewImage (16, 12), "icon.png");
+				builder.AddFile (state.GeneratedImagePath, "slides/0");
+				builder.AddFile (state.SpecPath, "slides/0");
+				builder.AddContent (new XElement ("presentationItems", Item ("slides", "custom", slide.Id, 0, true), Item ("gallery", "not-loaded", "pic", 0, false)));
+				using (var packager = new Packager (server.Url))
+				using (var package = Package.FromPackageRef (packager.PackPackage (builder.MspecFile, TestServer.NewFolder ())))
+					package.Publish (server.Url, TestServer.ApiKey);
+				CustomSlideState.Delete (slide.Id);
+
+				string folder = TestServer.NewFolder ();
+				using (var packager = new Packager (server.Url, folder)) {
+					Assert.True (packager.InstallPackage (id, null, false));
+					var shared = packager.GetAvailablePackages (true).Single (p => p.Id == id);
+					// The gallery item's module is not loaded, so the import is reported incomplete.
+					Assert.False (PresentationPackager.UnpackagePackage (shared, server.Url, folder));
+				}
+			}
+
+			using (var presentations = new Presentations ())
+			using (var items = new PresentationItems ()) {
+				var imported = presentations.GetByUsername (author).Single ();
+				Assert.Equal ("Deck|For the fair|sales|True", string.Join ("|", imported.Title, imported.Description, imported.Category.Trim (), imported.Imported));
+				Assert.Equal (new Cymetra.UI.Size (16, 12), imported.IconImage.Size);
+
+				var stored = items.GetByPresentationId (imported.ID).OrderBy (i => i.ID).ToList ();
+				Assert.Equal (new [] { "slides custom 0 True", "gallery not-loaded 0 False" }, stored.Select (Describe));
+				// The slide's files are copied into a new slide of its own.
+				Assert.NotEqual (slide.Id, stored [0].ModuleItemId);
+				Assert.Equal ("Welcome", CustomSlideState.FromId (stored [0].ModuleItemId).Title);
+				items.DeleteAllForPresentation (imported.ID);
+				presentations.Delete (imported);
+			}
+		}
+
+		[Fact]
+		public void AnOldPackagesIssuePagesBecomeCustomSlides ()
+		{
+			string folder = TestServer.NewFolder (), id = Unique ("old"), author = Unique ("old");
+			string contents = Path.Combine (folder, id, "contents");
+			Directory.CreateDirectory (contents);
+			NewImage (20, 10).SaveAsPng (Path.Combine (contents, "page1.png"));
+			var pages = new XElement ("pages", new [] { "page1.png", "../../outside.png" }.Select (r => new XElement ("page", new XElement ("ref", r))));
+			var issue = new XElement ("issue", new XElement ("options", new XElement ("option", new XAttribute ("key", "imagesDir"), "/contents")), pages);
+			new XElement ("content", new XElement ("presentationItems"), issue).Save (Path.Combine (folder, id, "content.xml"));
+
+			var old = new PackageRef { Id = id, Authors = author, Description = "Old deck", Tags = "presentation" };
+			Assert.True (PresentationPackager.UnpackagePackage (old, "http://127.0.0.1:1/", folder));
+
+			using (var presentations = new Presentations ())
+			using (var items = new PresentationItems ()) {
+				var imported = presentations.GetByUsername (author).Single ();
+				Assert.Equal ("None", imported.Category);
+				var slide = items.GetByPresentationId (imported.ID).Single ();
+				Assert.Equal ("slides custom 0 True", Describe (slide));
+				using (var image = Cymetra.UI.Image.FromFile (CustomSlideState.FromId (slide.ModuleItemId).GeneratedImagePath))
+					Assert.Equal (new Cymetra.UI.Size (20, 10), image.Size);
+				items.DeleteAllForPresentation (imported.ID);
+				presentations.Delete (imported);
+			}
+		}
+
+		[Fact]
+		public void AnImportThatFailsOrLiesOutsideThePackageFolderLeavesNoPresentation ()
+		{
+			string parent = TestServer.NewFolder (), folder = Path.Combine (parent, "packages"), id = Unique ("bad"), author = Unique ("bad");
+			var content = new XElement ("content", new XElement ("presentationItems", Item ("gallery", "m", "pic", 0, false)));
+			Directory.CreateDirectory (Path.Combine (parent, id));
+			content.Save (Path.Combine (parent, id, "content.xml"));
+			// An item without its order cannot be read.
+			content.Element ("presentationItems").Element ("item").Attribute ("order").Remove ();
+			Directory.CreateDirectory (Path.Combine (folder, id));
+			content.Save (Path.Combine (folder, id, "content.xml"));
+
+			Assert.Throws<FormatException> (() => PresentationPackager.UnpackagePackage (new PackageRef { Id = id, Authors = author, Tags = "" }, "http://127.0.0.1:1/", folder));
+			Assert.True (PresentationPackager.UnpackagePackage (new PackageRef { Id = "../" + id, Authors = author, Tags = "" }, "http://127.0.0.1:1/", folder));
+			Assert.True (PresentationPackager.UnpackagePackage (new PackageRef { Id = "missing", Authors = author, Tags = "" }, "http://127.0.0.1:1/", folder));
+
+			using (var presentations = new Presentations ())
+				Assert.Empty (presentations.GetByUsername (author));
+		}
+	}
+}
