@@ -20,12 +20,14 @@ namespace Cyvetix.Folio.Parsers
 		public List<Theme> LoadThemesFromXml(XElement root, string packageId, string packagePath)
 		{
 			var result = new List<Theme>();
+			var themeId = "";
 			
 			try
 			{
 				foreach(var themeEl in TryParseItems(root, "theme"))
 				{
 					var theme = new Theme();
+					themeId = LoadAttribute(themeEl, "id");
 					
 					LoadOptions(themeEl, ref theme.Options);
 					
@@ -162,9 +164,7 @@ namespace Cyvetix.Folio.Parsers
 			}
 			catch(Exception ex)
 			{
-				// The theme is named by the fixed text "theme-id" here, not by the id of the theme
-				// that failed.
-				this.Diagnostics.WriteWarning("Theme '{0}' threw exception '{1}'", "theme-id", ex.Message);
+				this.Diagnostics.WriteWarning("Theme '{0}' threw exception '{1}'", themeId, ex.Message);
 			}
 			
 			return result;

@@ -34,7 +34,7 @@ namespace Cyvetix.Folio.Parsers
 						settings.Authentication.Enabled = LoadAttributeAsBool(authEl, "enabled", false, defaultEnabled);
 						
 						var bypassEl = authEl.Element("bypass");
-						var usernameEls = TryParseItems(bypassEl, "username");
+						var usernameEls = TryParseItems(bypassEl, "username", false);
 						foreach(var usernameEl in usernameEls)
 						{
 							// Usernames listed under bypass are added to whatever the bypass list
