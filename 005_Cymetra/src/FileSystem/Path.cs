@@ -10,8 +10,8 @@ namespace Cymetra.FileSystem
         }
 
         /// <summary>
-        /// Maps the library's own folder enum onto System.Environment folders. Any unhandled value
-        /// throws NotSupportedException.
+        /// Maps the library's own folder enum onto System.Environment folders, Cache onto the app's
+        /// cache folder. Any unhandled value throws NotSupportedException.
         /// </summary>
         public static string GetSpecialFolder(SpecialFolder folder)
         {
@@ -22,8 +22,11 @@ namespace Cymetra.FileSystem
                 case SpecialFolder.Document:
                     return System.Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
-                case SpecialFolder.InternetCache:
+                // The app's cache folder (Context.CacheDir).
                 case SpecialFolder.Cache:
+                    return App.Current.CacheDir.AbsolutePath;
+
+                case SpecialFolder.InternetCache:
                     return System.Environment.GetFolderPath(Environment.SpecialFolder.InternetCache);
 
                 case SpecialFolder.ApplicationData:
