@@ -1,7 +1,6 @@
 using System;
 using Cyvetix.Folio.Api;
 using Cymetra;
-using Cymetra.And.Loggr;
 using Cyvetix.Folio.Models;
 
 namespace Cyvetix.Folio.Common
@@ -38,6 +37,9 @@ namespace Cyvetix.Folio.Common
 
 				foreach (var element in items)
 				{
+					if (LoadAttribute(element, "id") != Id)
+						continue;
+
 					var contentParser = new Cyvetix.ContentParsers.IssueParser(AppManager.Content.Diagnostics);
 					
 					var issue = contentParser.ParseIssue(Id, Path, element);

@@ -1,10 +1,8 @@
 using Android.OS;
 using Android.Text;
-using Android.Text.Style;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using Cymetra.Controls;
 
 namespace Cyvetix.Folio.Forms
 {
@@ -14,5 +12,12 @@ namespace Cyvetix.Folio.Forms
         /// Created for Memo fields, with the value looked up by field id.
         /// </summary>
         public FormMemoElement(FormField field, string value) : base (field, value) { }
+
+        protected override Element CreateElement(string value)
+        {
+            var element = new EntryElement(Field.Label, Field.Placeholder, value, false);
+            element.Entry.InputType = InputTypes.ClassText | InputTypes.TextFlagMultiLine;
+            return element;
+        }
     }
 }

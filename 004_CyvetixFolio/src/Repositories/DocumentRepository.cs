@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using Cymetra;
 using Cymetra.Assets;
-using Cymetra.Converters;
 using Cymetra.Viewer;
 using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Models;
@@ -91,7 +90,7 @@ namespace Cyvetix.Folio.Repositories
 					if(!string.IsNullOrEmpty(doc.FilePath)) {
 						//Check first if there's a ripped version
 						doc.FilePath		= this.MakePathValue(module.Path, doc.FilePath + "r", "", false);
-						if(!string.IsNullOrEmpty(doc.FilePath)) {
+						if(Directory.Exists(doc.FilePath)) {
 							doc.IsRipped	= true;
 						}
 						else

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Models;
 using Cyvetix.ContentParsers;
-using Cyvetix.Data;
 using Cymetra.UI;
 using Cymetra.Viewer;
 using Cymetra.Assets;
@@ -96,7 +95,7 @@ namespace Cyvetix.Folio.Repositories
 				{
 					// Reads SelectedIndex when the resolver runs, not when it is built, so it pins
 					// whatever page is showing then.
-					items.Add(new PinItem(slides[pages.SelectedIndex]));
+					items.Add(new PinItem(slides[pages.SelectedIndex], slides[pages.SelectedIndex].Position));
 				}
 				else if (type == PinItemType.AllToSlides)
 				{

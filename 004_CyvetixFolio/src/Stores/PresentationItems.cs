@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Cymetra;
 using Cyvetix.Folio.Models;
 using System.Linq;
-using Cymetra.Utilities;
 using System.Linq.Expressions;
 
 namespace Cyvetix.Folio.Stores
@@ -274,7 +273,7 @@ namespace Cyvetix.Folio.Stores
 			// Correct any bad ordering afterwards
 
 			var items = GetByPresentationId(item.PresentationID);
-			FixupOrdersForPresentationItemsByType(items, item.ModuleType);
+			FixupOrdersForPresentationItemsByType(items, item.IsSlide ? "slides" : item.ModuleType);
 		}
 
 		public void DeleteForPresentationByType(int presentationId, string type, int index)
