@@ -192,7 +192,7 @@ namespace Cyvetix.Ios
         public bool IsPackageServerAvailable()
         {
             Uri serverUri = new Uri(PackageServerUrl);
-            return Reachability.IsHostReachable(serverUri.Host);
+            return Reachability.IsHostReachable(serverUri.Host, serverUri.Port);
         }
 
         #endregion

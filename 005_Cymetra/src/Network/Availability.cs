@@ -81,7 +81,7 @@ namespace Cymetra.Network
             System.Uri uri = new System.Uri(serverURL);
 
             // HasInternet is checked first, so the host probe is skipped when offline.
-            if (!HasInternet || !Reachability.IsHostReachable(uri.Host))
+            if (!HasInternet || !Reachability.IsHostReachable(uri.Host, uri.Port))
             {
                 if (showAlert)
                 {

@@ -11,11 +11,13 @@ namespace Cymetra.Network
     {
         private IPAddress _iPAddress;
         private string _host;
+        private int _port;
         private Action<NetworkReachabilityFlags> _changeCallback;
 
-        public NetworkReachability(string host)
+        public NetworkReachability(string host, int port = 80)
         {
             _host = host;
+            _port = port;
         }
 
         public NetworkReachability(IPAddress iPAddress)
@@ -54,13 +56,13 @@ namespace Cymetra.Network
                     // Instances built from an IPAddress have no host, so nothing is probed and
                     // true is returned.
                     if (!string.IsNullOrEmpty(_host))
-                        inetSocketAddress = new InetSocketAddress(_host, 80);
+                        inetSocketAddress = new InetSocketAddress(_host, _port);
                     else
                         inetSocketAddress = null;
 
                     if (inetSocketAddress != null)
                     {
-                        // TCP connect to port 80 with a 2000 ms timeout. A refusal or timeout
+                        // TCP connect to the port (80 unless given) with a 2000 ms timeout. A refusal or timeout
                         // throws and yields false.
                         Java.Net.Socket socket = new Java.Net.Socket();
                         int timeout = 2000;

@@ -40,14 +40,14 @@ namespace Cymetra.Network
 			}
 		}
 
-		public static bool IsHostReachable (string host)
+		public static bool IsHostReachable (string host, int port = 80)
 		{
 			if (string.IsNullOrEmpty (host)) {
 				return false;
 			}
 
 			NetworkReachabilityFlags flags;
-			return new NetworkReachability (host).TryGetFlags (out flags);
+			return new NetworkReachability (host, port).TryGetFlags (out flags);
 		}
 
 		public static NetworkStatus InternetConnectionStatus ()
