@@ -10,8 +10,10 @@ namespace PackageServer
 {
 	/// <summary>
 	/// Settings, each from the command line (--port 80) or else the environment (PACKAGESERVER_PORT):
-	/// port (default 80, the port the app's reachability check probes), folder (default
-	/// ~/.folio-packages) and apikey (default folio-api-key).
+	/// port (default 80, the port of the app's Config.xml server), folder (default
+	/// ~/.folio-packages), apikey (default folio-api-key) and sample (a package source folder
+	/// packed into the folder at start unless that version is there; default the sample shell
+	/// package next to the program, empty for none).
 	/// </summary>
 	public static class Program
 	{
@@ -21,8 +23,12 @@ namespace PackageServer
 			int port = int.Parse (config ["port"] ?? "80");
 			string folder = config ["folder"] ?? Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.UserProfile), ".folio-packages");
 			string apiKey = config ["apikey"] ?? "folio-api-key";
+			string sample = config ["sample"] ?? Path.Combine (AppContext.BaseDirectory, "sample");
 
 			using (var server = new Server (folder, apiKey)) {
+				if (sample.Length > 0) {
+					Console.WriteLine ("Sample package: {0}", server.PackFolder (sample));
+				}
 				server.Start (port);
 				Console.WriteLine ("Package server on {0}, serving {1}", server.Url, Path.GetFullPath (folder));
 				server.WaitForShutdown ();

@@ -1,5 +1,6 @@
 // Replaces the outside package server (a NuGet v2 OData feed server): serves the packages of a
-// folder as the feed, their downloads, and takes pushes that carry the right API key.
+// folder as the feed, their downloads, and takes pushes that carry the right API key; it packs
+// a package source folder (such as sample/) into its folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -258,25 +259,55 @@ namespace PackageServer
 				if (entry == null) {
 					throw new InvalidDataException ("no manifest");
 				}
-				XElement root;
 				using (var s = entry.Open ()) {
-					root = XDocument.Load (s).Root;
+					return FromManifest (XDocument.Load (s).Root, file);
 				}
-				var metadata = root.Element (root.Name.Namespace + "metadata");
-				if (metadata == null) {
-					throw new InvalidDataException ("no metadata");
-				}
-				string id = (string) metadata.Element (metadata.Name.Namespace + "id");
-				if (string.IsNullOrEmpty (id) || id.IndexOfAny (Path.GetInvalidFileNameChars ()) >= 0) {
-					throw new InvalidDataException ("no valid id");
-				}
-				return new Package {
-					File = file,
-					Id = id,
-					Version = NuGetVersion.Parse ((string) metadata.Element (metadata.Name.Namespace + "version")),
-					Metadata = metadata
-				};
 			}
+		}
+
+		private static Package FromManifest (XElement root, string file)
+		{
+			var metadata = root.Element (root.Name.Namespace + "metadata");
+			if (metadata == null) {
+				throw new InvalidDataException ("no metadata");
+			}
+			string id = (string) metadata.Element (metadata.Name.Namespace + "id");
+			if (string.IsNullOrEmpty (id) || id.IndexOfAny (Path.GetInvalidFileNameChars ()) >= 0) {
+				throw new InvalidDataException ("no valid id");
+			}
+			return new Package {
+				File = file,
+				Id = id,
+				Version = NuGetVersion.Parse ((string) metadata.Element (metadata.Name.Namespace + "version")),
+				Metadata = metadata
+			};
+		}
+
+		/// <summary>
+		/// Packs a package's source folder (its .mspec manifest, content.xml and contents/) into
+		/// &lt;id&gt;.&lt;version&gt;.mpkg in the served folder, unless the folder has that version
+		/// already; returns the package file.
+		/// </summary>
+		public string PackFolder (string source)
+		{
+			string manifest = Directory.GetFiles (source, "*.mspec").Single ();
+			var package = FromManifest (XDocument.Load (manifest).Root, null);
+			string file = Path.Combine (_folder, package.Id + "." + package.Version.ToNormalizedString () + ".mpkg");
+			lock (_lock) {
+				var existing = ReadPackages ().FirstOrDefault (p => p.Id.Equals (package.Id, StringComparison.OrdinalIgnoreCase) && p.Version == package.Version);
+				if (existing != null) {
+					return existing.File;
+				}
+				using (var zip = ZipFile.Open (file, ZipArchiveMode.Create)) {
+					zip.CreateEntryFromFile (manifest, package.Id + ".mspec");
+					foreach (string path in Directory.GetFiles (source, "*", SearchOption.AllDirectories)) {
+						if (path != manifest) {
+							zip.CreateEntryFromFile (path, Path.GetRelativePath (source, path).Replace ('\\', '/'));
+						}
+					}
+				}
+			}
+			return file;
 		}
 
 		#endregion
