@@ -18,7 +18,9 @@ namespace AndroidHost
 {
 	/// <summary>
 	/// Does what Android does for the app, and no more: creates its [Application], starts its
-	/// [Activity(MainLauncher = true)], runs each action on the UI thread, waits for it to go idle.
+	/// [Activity(MainLauncher = true)], runs each action on the UI thread, waits for it to go idle
+	/// and, as a user would, for as long as the screen shows the app at work (a progress bar or a
+	/// progress dialog); toasts shown meanwhile are reported.
 	/// Actions: tap &lt;view-id&gt;, tapitem &lt;list-view-id&gt; &lt;row&gt;, type &lt;view-id&gt; &lt;text&gt;,
 	/// press &lt;dialog button text&gt;, back (quit is the console's).
 	/// </summary>
@@ -123,6 +125,10 @@ namespace AndroidHost
 			var messages = new List<string> ();
 			if (error != null)
 				messages.Add ("error: " + error);
+			if (idle)
+				idle = WaitWhileBusy ();
+			foreach (string toast in AppRuntime.TakeToasts ())
+				messages.Add ("toast: " + toast);
 			var last = Looper.MainLooper.LastException;
 			if (last != null && last != _lastSeen) {
 				_lastSeen = last;
@@ -144,6 +150,29 @@ namespace AndroidHost
 				}
 			});
 			return done.Wait (StepTimeoutMs) && Looper.MainLooper.WaitForIdle (StepTimeoutMs);
+		}
+
+		// Waits, within the step's time, until no progress bar or progress dialog is on screen.
+		private bool WaitWhileBusy ()
+		{
+			var clock = System.Diagnostics.Stopwatch.StartNew ();
+			while (true) {
+				bool busy = false;
+				OnUiThread (() => busy = IsBusy ());
+				if (!busy)
+					return true;
+				if (clock.ElapsedMilliseconds >= StepTimeoutMs)
+					return false;
+				Thread.Sleep (20);
+			}
+		}
+
+		private static bool IsBusy ()
+		{
+			if (AppRuntime.Dialogs.Any (d => d is ProgressDialog))
+				return true;
+			var activity = AppRuntime.CurrentActivity;
+			return activity != null && Walk (activity.FindViewById (Android.Resource.Id.Content), 0, false).Any (e => e.Key is ProgressBar);
 		}
 
 		private string Tap (string id)
@@ -294,6 +323,8 @@ namespace AndroidHost
 				sb.AppendLine ("-- dialog: " + dialog.Title + " --");
 				if (!string.IsNullOrEmpty (dialog.Message))
 					sb.AppendLine (dialog.Message);
+				if (dialog is ProgressDialog progress && !progress.Indeterminate)
+					sb.AppendLine ("progress: " + progress.Progress + " of " + progress.Max);
 				if (dialog.Items != null)
 					for (int i = 0; i < dialog.Items.Length; i++)
 						sb.AppendLine ("  [" + i + "] " + dialog.Items [i]);

@@ -19,7 +19,6 @@ using Serranos;
 using Serranos.Models;
 
 using Cymetra;
-using Cymetra.Controls;
 
 namespace folio_android.Widgets
 {

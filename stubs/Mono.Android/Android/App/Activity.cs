@@ -1,4 +1,4 @@
-// Stands in for the Android platform: activities and their stack (started by type on the UI thread, lifecycle, results on Finish).
+// Stands in for the Android platform: activities and their stack (started by type on the UI thread, lifecycle told to the Application's callbacks, results on Finish).
 using System;
 using System.Reflection;
 using Android.Content;
@@ -39,22 +39,36 @@ namespace Android.App
 
 		protected internal virtual void OnCreate (Bundle savedInstanceState)
 		{
+			Tell (c => c.OnActivityCreated (this, savedInstanceState));
 		}
 
 		protected internal virtual void OnResume ()
 		{
+			Tell (c => c.OnActivityResumed (this));
 		}
 
 		protected internal virtual void OnPause ()
 		{
+			Tell (c => c.OnActivityPaused (this));
 		}
 
 		protected internal virtual void OnStop ()
 		{
+			Tell (c => c.OnActivityStopped (this));
 		}
 
 		protected internal virtual void OnDestroy ()
 		{
+			Tell (c => c.OnActivityDestroyed (this));
+		}
+
+		// Tells the Application's lifecycle callbacks, as the base lifecycle methods do on Android.
+		private static void Tell (Action<Application.IActivityLifecycleCallbacks> call)
+		{
+			var app = AppRuntime.Application;
+			if (app != null)
+				foreach (var callback in app.LifecycleCallbacks)
+					call (callback);
 		}
 
 		/// <summary>Called when SetContentView has replaced the content.</summary>

@@ -15,7 +15,7 @@ namespace Android.App
 		private const int ButtonNegative = -2;
 		private const int ButtonNeutral = -3;
 
-		private AlertDialog (Context context) : base (context)
+		protected AlertDialog (Context context) : base (context)
 		{
 		}
 
@@ -27,6 +27,16 @@ namespace Android.App
 
 		/// <summary>Stand-in only: the list items shown, or null.</summary>
 		public string[] Items { get; private set; }
+
+		public void SetTitle (string title)
+		{
+			Title = title;
+		}
+
+		public void SetMessage (string message)
+		{
+			Message = message;
+		}
 
 		/// <summary>The button for -1 (positive), -2 (negative) or -3 (neutral), or null if it was not set.</summary>
 		public Button GetButton (int whichButton)

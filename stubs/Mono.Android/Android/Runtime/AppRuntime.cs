@@ -1,4 +1,4 @@
-// Stands in for the Android platform: what the system keeps for the running app (its files, data folder, activities, dialogs).
+// Stands in for the Android platform: what the system keeps for the running app (its files, data folder, activities, dialogs, toasts).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,6 +19,7 @@ namespace Android.Runtime
 		private static readonly object _lock = new object ();
 		private static readonly List<Activity> _activities = new List<Activity> ();
 		private static readonly List<Dialog> _dialogs = new List<Dialog> ();
+		private static readonly List<string> _toasts = new List<string> ();
 		private static string _appDirectory;
 		private static XElement _manifest;
 		private static ResourceTable _resources;
@@ -94,6 +95,16 @@ namespace Android.Runtime
 			}
 		}
 
+		/// <summary>The toast messages shown since the last call, oldest first.</summary>
+		public static string[] TakeToasts ()
+		{
+			lock (_lock) {
+				var toasts = _toasts.ToArray ();
+				_toasts.Clear ();
+				return toasts;
+			}
+		}
+
 		/// <summary>What killing the app's own process does; ends the program unless replaced.</summary>
 		public static Action ExitHandler { get; set; } = () => Environment.Exit (0);
 
@@ -103,6 +114,7 @@ namespace Android.Runtime
 			lock (_lock) {
 				_activities.Clear ();
 				_dialogs.Clear ();
+				_toasts.Clear ();
 				_manifest = null;
 				_resources = null;
 				Application = null;
@@ -154,6 +166,12 @@ namespace Android.Runtime
 		{
 			lock (_lock)
 				return _dialogs.Remove (dialog);
+		}
+
+		internal static void AddToast (string text)
+		{
+			lock (_lock)
+				_toasts.Add (text);
 		}
 
 		internal static bool IsShowing (Dialog dialog)

@@ -1,4 +1,5 @@
 // Stands in for the Android platform: text views, edit boxes and buttons keep their text.
+using System.Net;
 using Android.Content;
 using Android.Graphics;
 using Android.Text;
@@ -15,6 +16,12 @@ namespace Android.Widget
 		}
 
 		public virtual string Text { get; set; } = "";
+
+		/// <summary>Styled text; the view keeps its plain text.</summary>
+		public virtual Java.Lang.ICharSequence TextFormatted {
+			get { return Html.FromHtml (WebUtility.HtmlEncode (Text)); }
+			set { Text = value == null ? "" : value.ToString (); }
+		}
 
 		public virtual string Hint { get; set; }
 

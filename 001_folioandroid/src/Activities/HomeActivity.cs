@@ -1,0 +1,127 @@
+using System.Collections.Generic;
+
+using Android.App;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+
+using Cyvetix.Folio;
+using Cyvetix.Folio.Api;
+
+using folio_android.Controllers;
+using folio_android.Controls;
+
+namespace folio_android.Activities
+{
+	/// <summary>
+	/// The home screen: the loaded shell's title and its sections, each followed by its modules
+	/// as tiles; a tile opens its module's view.
+	/// </summary>
+	[Activity (Label = "@string/app_name", Theme = "@style/Theme.Splash")]
+	public class HomeActivity : Activity
+	{
+		protected override void OnCreate (Bundle bundle)
+		{
+			base.OnCreate (bundle);
+			SetContentView (Resource.Layout.home);
+
+			var shell = AppManager.Content.Shell;
+			FindViewById<TextView> (Resource.Id.home_title).Text = string.IsNullOrEmpty (shell.Title) ? shell.Name : shell.Title;
+			FindViewById<TextView> (Resource.Id.home_subtitle).Text = shell.SubTitle;
+			AndroidShellController.ApplyTheme (this, shell.CurrentTheme);
+
+			var adapter = new HomeAdapter (this, shell.Sections);
+			var list = FindViewById<ListView> (Resource.Id.home_sections);
+			list.Adapter = adapter;
+			list.ItemClick += (sender, e) => {
+				var module = adapter [e.Position];
+				if (module != null) {
+					OpenModule (module);
+				}
+			};
+			FindViewById (Resource.Id.home_empty).Visibility = adapter.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
+
+			FindViewById (Resource.Id.home_user).Click += (sender, e) => {
+				AppManager.Users.EditUser (null, (saved) => ShowUser ());
+			};
+		}
+
+		protected override void OnResume ()
+		{
+			base.OnResume ();
+			ShowUser ();
+		}
+
+		/// <summary>
+		/// Starts the module's view: its type's own view controller, or the generic one.
+		/// </summary>
+		public void OpenModule (Module module)
+		{
+			ModuleViewController.CreateFromModule (this, module).PushActivity ();
+		}
+
+		// The user summary tile, while the user controller has it enabled.
+		private void ShowUser ()
+		{
+			var user = FindViewById<TextView> (Resource.Id.home_user);
+			user.Visibility = AndroidUserController.SummaryTileEnabled ? ViewStates.Visible : ViewStates.Gone;
+			if (AndroidUserController.SummaryTileEnabled) {
+				user.Text = AppManager.Users.CurrentUser.FullName.Trim ();
+			}
+		}
+
+		#region HomeAdapter
+		/// <summary>
+		/// One row per section (its title) followed by a row per module of that section (its
+		/// tile); the item of a section row is null.
+		/// </summary>
+		private class HomeAdapter : BaseAdapter<Module>
+		{
+			private HomeActivity m_context;
+			private List<Section> m_sections = new List<Section> ();
+			private List<Module> m_modules = new List<Module> ();
+
+			public HomeAdapter (HomeActivity context, IEnumerable<Section> sections)
+			{
+				m_context = context;
+				foreach (var section in sections) {
+					m_sections.Add (section);
+					m_modules.Add (null);
+					foreach (var module in section.Modules) {
+						m_sections.Add (section);
+						m_modules.Add (module);
+					}
+				}
+			}
+
+			public override long GetItemId (int position)
+			{
+				return position;
+			}
+
+			public override Module this [int position] {
+				get { return m_modules [position]; }
+			}
+
+			public override int Count {
+				get { return m_modules.Count; }
+			}
+
+			public override View GetView (int position, View convertView, ViewGroup parent)
+			{
+				var module = m_modules [position];
+				if (module == null) {
+					var header = m_context.LayoutInflater.Inflate (Resource.Layout.home_section, null);
+					header.FindViewById<TextView> (Resource.Id.home_section_title).Text = m_sections [position].Title;
+					return header;
+				}
+
+				var tile = m_context.LayoutInflater.Inflate (Resource.Layout.home_module, null);
+				tile.FindViewById<FrameLayout> (Resource.Id.home_module_content).AddView (new GenericModule (m_context, module));
+				tile.Click += (sender, e) => m_context.OpenModule (module);
+				return tile;
+			}
+		}
+		#endregion
+	}
+}
