@@ -115,9 +115,11 @@ namespace Folio.Tests
 		/// </summary>
 		public string Quit ()
 		{
-			if (!_process.HasExited) {
+			try {
 				_process.StandardInput.WriteLine ("quit");
 				_process.StandardInput.Close ();
+			} catch (IOException) {
+				// The app closed and the device with it.
 			}
 			Assert.True (_process.WaitForExit (TimeoutMs), "the device did not end");
 			_process.WaitForExit ();
