@@ -9,6 +9,13 @@ namespace folio_android
 	[Application (Label = "@string/app_name", Icon = "@drawable/icon")]
 	public class MyApp : Application
 	{
+		/// <summary>
+		/// The screen's width in pixels.
+		/// </summary>
+		public int ScreenWidth {
+			get { return Resources.DisplayMetrics.WidthPixels; }
+		}
+
 		public override void OnCreate ()
 		{
 			base.OnCreate ();

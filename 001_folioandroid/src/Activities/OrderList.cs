@@ -79,7 +79,7 @@ namespace folio_android.Activities
 			var pm = this.PackageManager;
 			// The call button appears only on devices with telephony and when the current location
 			// has a phone number.
-			if (pm.HasSystemFeature (PackageManager.FeatureTelephony)) {
+			if (pm.HasSystemFeature (Android.Content.PM.PackageManager.FeatureTelephony)) {
 				if (!string.IsNullOrEmpty (Globals.Locations.Current.Info.Contact.Phone)) {
 					FindViewById<Button> (Resource.Id.order_list_contact).Visibility = ViewStates.Visible;
 					FindViewById<Button>(Resource.Id.order_list_contact).Click +=
@@ -200,17 +200,17 @@ namespace folio_android.Activities
 				// Null when a saved id no longer matches a menu item.
 				var mi = m_menuItems.Where(m => m.Uid.Equals(Ids[position])).FirstOrDefault();
 
-				view.SetBackgroundColor ((Color)Resources.ColorMenuBackground);
+				view.SetBackgroundColor ((Color)Cyvetix.Folio.Resources.ColorMenuBackground);
 
 				view.FindViewById (Resource.Id.menu_listing_descrip_layout).Visibility = ViewStates.Gone;
 				view.FindViewById (Resource.Id.menu_layout).Visibility = ViewStates.Gone;
 				view.FindViewById (Resource.Id.menu_layout_2).Visibility = ViewStates.Visible;
 				view.FindViewById (Resource.Id.menu_listing_keep_layout).Visibility = ViewStates.Visible;
 
-				view.FindViewById<TextView> (Resource.Id.menu_listing_name).SetTextColor((Color)Resources.ColorMenuTitle);
+				view.FindViewById<TextView> (Resource.Id.menu_listing_name).SetTextColor((Color)Cyvetix.Folio.Resources.ColorMenuTitle);
 				view.FindViewById<TextView>(Resource.Id.menu_listing_name).Selected = true;
-				view.FindViewById<TextView> (Resource.Id.menu_listing_descrip).SetTextColor ((Color)Resources.ColorMenuDescription);
-				view.FindViewById<TextView> (Resource.Id.menu_item_price).SetTextColor ((Color)Resources.ColorMenuPrice);
+				view.FindViewById<TextView> (Resource.Id.menu_listing_descrip).SetTextColor ((Color)Cyvetix.Folio.Resources.ColorMenuDescription);
+				view.FindViewById<TextView> (Resource.Id.menu_item_price).SetTextColor ((Color)Cyvetix.Folio.Resources.ColorMenuPrice);
 
 				view.FindViewById<TextView>(Resource.Id.menu_listing_name).Text = mi.Name;
 				// Converts both break forms to newlines before stripping the remaining tags,
@@ -224,7 +224,7 @@ namespace folio_android.Activities
 				if (String.IsNullOrEmpty(mi.Price)) {
 					view.FindViewById(Resource.Id.menu_item_price).Visibility = ViewStates.Gone;
 				} else {
-					view.FindViewById<TextView>(Resource.Id.menu_item_price).SetTextColor((Color)Resources.ColorMenuPrice);
+					view.FindViewById<TextView>(Resource.Id.menu_item_price).SetTextColor((Color)Cyvetix.Folio.Resources.ColorMenuPrice);
 					view.FindViewById<TextView>(Resource.Id.menu_item_price).Text = mi.PriceForDisplay;
 					view.FindViewById(Resource.Id.menu_item_price).Visibility = ViewStates.Visible;
 				}

@@ -6,6 +6,8 @@ namespace Android.Content
 {
 	public class Intent : Java.Lang.Object
 	{
+		public const string ActionDial = "android.intent.action.DIAL";
+
 		private readonly Bundle _extras = new Bundle ();
 
 		public Intent (Context packageContext, Type type)

@@ -46,6 +46,8 @@ namespace Android.Views
 
 		public virtual bool Enabled { get; set; } = true;
 
+		public virtual bool Selected { get; set; }
+
 		public IViewParent Parent { get; internal set; }
 
 		public event EventHandler Click;

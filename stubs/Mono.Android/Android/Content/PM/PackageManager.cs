@@ -17,6 +17,14 @@ namespace Android.Content.PM
 
 	public class PackageManager : Java.Lang.Object
 	{
+		public const string FeatureTelephony = "android.hardware.telephony";
+
+		/// <summary>The device is a computer: it has none of a phone's hardware features (telephony, camera, ...).</summary>
+		public bool HasSystemFeature (string name)
+		{
+			return false;
+		}
+
 		public PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags)
 		{
 			if (packageName != AppRuntime.PackageName)
