@@ -24,7 +24,7 @@ namespace Android.Graphics
 
 		public bool IsRecycled { get { return _bitmap == null; } }
 
-		private SKBitmap Pixels {
+		internal SKBitmap Pixels {
 			get {
 				if (_bitmap == null)
 					throw new InvalidOperationException ("Can't use a recycled bitmap");

@@ -1,0 +1,37 @@
+using Android.App;
+using Cyvetix.Folio.Api;
+using Cyvetix.Folio.Models;
+
+namespace folio_android.Modules
+{
+	/// <summary>
+	/// A "documents" module: its documents by name; a tap shows the page count and the first
+	/// page.
+	/// </summary>
+	[Activity]
+	public class DocumentsModuleView : ModuleItemsView<Document>
+	{
+		public DocumentsModuleView ()
+		{
+		}
+
+		public DocumentsModuleView (Module module, string menuTitle) : base (module, menuTitle)
+		{
+		}
+
+		protected override string ItemTitle (Document item)
+		{
+			return item.Description;
+		}
+
+		protected override string ItemText (Document item)
+		{
+			return string.Format (Resources.GetString (Resource.String.module_pages_count), item.PageCount);
+		}
+
+		protected override string ItemImagePath (Document item)
+		{
+			return item.GetImagePath (ImagePathType.Full, "1");
+		}
+	}
+}

@@ -1,0 +1,450 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using AndroidHost;
+using Cymetra.And.Controls;
+using Cymetra.And.Packaging;
+using Cymetra.Interfaces;
+using Cymetra.UI;
+using Cyvetix.Folio;
+using Cyvetix.Folio.Api;
+using Cyvetix.Folio.Controllers;
+using Cyvetix.Folio.Models;
+using Cyvetix.Folio.Stores;
+using folio_android.Activities;
+using folio_android.Controllers;
+using folio_android.Modules;
+using Xunit;
+
+namespace Folio.Tests
+{
+	/// <summary>
+	/// The app's module views, dialog controllers and order list on the device, over the modules of
+	/// Data/modules/content.xml installed as a package folder.
+	/// </summary>
+	[Collection ("Device")]
+	public class ModulesTests : IClassFixture<ModulesTests.AppFixture>
+	{
+		private const string PackageId = "modules-test";
+
+		private readonly Device _device = new Device (typeof (folio_android.MyApp).Assembly);
+
+		public ModulesTests ()
+		{
+			AppRuntime.Reset ();
+			Cymetra.App.Current = new Application ();
+		}
+
+		#region Module views
+
+		[Theory]
+		[InlineData ("news", "[0] news", "Open every day from noon.", false)]
+		[InlineData ("web", "[0] Our site | The restaurant online", "http://127.0.0.1/menu", false)]
+		[InlineData ("about", "[0] About us", "About us\\nWe cook\\nwith care.", false)]
+		[InlineData ("photos", "[0] Red door", null, true)]
+		[InlineData ("guides", "[0] Wine guide", "1 pages", true)]
+		[InlineData ("mags", "[0] Spring", "1 pages", true)]
+		[InlineData ("deck", "[0] img.png", null, true)]
+		[InlineData ("tour", "[0] Dining room | Upstairs", null, true)]
+		public void AModuleViewListsTheItemsAndATapShowsOne (string moduleId, string row, string text, bool image)
+		{
+			var module = LoadModules ().Single (m => m.Id == moduleId);
+			Assert.True (module.ParseItems ());
+			Assert.NotEmpty (module.Items);
+
+			Open (module);
+			Assert.Contains (row, _device.Screen ());
+
+			Assert.Null (_device.Execute ("tapitem module_items 0"));
+			string screen = _device.Screen ();
+			Assert.DoesNotContain ("module_items", screen);
+			if (text != null)
+				Assert.Contains ("TextView #module_item_text \"" + text + "\"", screen);
+			Assert.Equal (image, screen.Contains ("ImageView #module_item_image"));
+
+			Assert.Null (_device.Execute ("back"));
+			Assert.Contains (row, _device.Screen ());
+			Assert.Null (_device.Execute ("back"));
+			Assert.Null (AppRuntime.CurrentActivity);
+		}
+
+		[Fact]
+		public void ThePresentationsModuleListsStoredPresentationsWithTheirSlides ()
+		{
+			var modules = LoadModules ();
+			var deck = modules.Single (m => m.Id == "deck");
+			deck.ParseItems ();
+			AppManager.Content.Shell.Modules.Add (deck);
+
+			var presentation = new Presentation { Title = "Deck " + Guid.NewGuid ().ToString ("N") };
+			using (var store = new Presentations ())
+				store.Add (presentation);
+			Assert.True (AppManager.Presentations.ClipItemToPresentation (deck.Items [0], true, true, presentation.ID));
+
+			var decks = modules.Single (m => m.Id == "decks");
+			Open (decks);
+			string screen = _device.Screen ();
+			Assert.Contains ("== Decks ==", screen);
+			var row = Regex.Match (screen, @"\[(\d+)\] " + presentation.Title);
+			Assert.True (row.Success);
+
+			Assert.Null (_device.Execute ("tapitem module_items " + row.Groups [1].Value));
+			screen = _device.Screen ();
+			Assert.Contains ("TextView #module_item_text \"1 slides\"", screen);
+			Assert.Contains ("ImageView #module_item_image", screen);
+		}
+
+		[Fact]
+		public void TheFilterButtonOpensTheTagsAndATapFiltersTheItems ()
+		{
+			var photos = LoadModules ().Single (m => m.Id == "photos");
+			photos.ParseItems ();
+			Open (photos);
+			Assert.Contains ("[1] Blue door", _device.Screen ());
+
+			var filters = TestShellController.Toolbar.Items.OfType<CommandBarButton> ().Single (b => b.Title == "Filters");
+			OnUi (filters.PerformClick);
+			string screen = _device.Screen ();
+			Assert.Contains ("== Filters ==", screen);
+			Assert.Contains ("[0] [x] Colour: Red", screen);
+
+			Assert.Null (_device.Execute ("tapitem tags_options 0"));
+			Assert.Contains ("[0] [ ] Colour: Red", _device.Screen ());
+			Assert.Null (_device.Execute ("back"));
+
+			screen = _device.Screen ();
+			Assert.Contains ("[0] Blue door", screen);
+			Assert.DoesNotContain ("Red door", screen);
+			Assert.True (photos.IsFiltered);
+		}
+
+		[Fact]
+		public void ModuleTypesAreRegisteredOnceWhenTheAppStartsAgain ()
+		{
+			ModuleDefinitions.RegisterAll ();
+			Assert.Equal ("Images", AppManager.Modules.FindNamePlural ("gallery"));
+			Assert.IsType<PresentationsRepository> (AppManager.Modules.Find ("presentations").LoadItemRepository ());
+			Assert.Null (AppManager.Modules.Find ("va-menu"));
+		}
+
+		#endregion
+
+		#region Dialog controllers
+
+		[Fact]
+		public void ANewSessionIsTypedInItsFormAndStoredWithAnIntroSlide ()
+		{
+			bool created = false;
+			int sessionId = 0;
+			OnUi (() => SessionManager.AddNewSession (0, (ok, id) => {
+				created = ok;
+				sessionId = id;
+			}));
+			Assert.Contains ("== New Session ==", _device.Screen ());
+
+			string title = "Kickoff " + Guid.NewGuid ().ToString ("N");
+			Assert.Null (_device.Execute ("type session_edit_title " + title));
+			Assert.Null (_device.Execute ("type session_edit_emails ann@example.com"));
+			Assert.Null (_device.Execute ("tap session_edit_save"));
+
+			Assert.True (created);
+			Assert.Null (AppRuntime.CurrentActivity);
+			Assert.Equal ("Session started", TestShellController.Status.Last);
+			using (var sessions = new Sessions ())
+				Assert.Equal ("ann@example.com", sessions.GetById (sessionId).Emails);
+
+			Presentation intro;
+			using (var presentations = new Presentations ())
+				intro = presentations.GetBySession (sessionId).Single ();
+			using (var items = new PresentationItems ()) {
+				var slide = items.GetByPresentationId (intro.ID).Single ();
+				var state = CustomSlideState.FromId (slide.ModuleItemId);
+				Assert.Equal (title, state.Title);
+				Assert.True (File.Exists (state.GeneratedImagePath));
+				CustomSlideState.Delete (state.Id);
+			}
+		}
+
+		[Fact]
+		public void AStartedSessionShowsItsScreenUntilItEnds ()
+		{
+			var session = new Session { Title = "Tasting " + Guid.NewGuid ().ToString ("N"), Emails = "bo@example.com" };
+			using (var sessions = new Sessions ())
+				sessions.Add (session);
+			using (var presentations = new Presentations ())
+				presentations.Add (new Presentation { Title = "Intro", SessionID = session.ID, Type = PresentationSpecialType.SessionIntro });
+
+			OnUi (() => {
+				SessionManager.StartSession (session.ID);
+				SessionManager.ShowSession ();
+			});
+			string screen = _device.Screen ();
+			Assert.Contains ("TextView #session_name \"" + session.Title + "\"", screen);
+			Assert.Contains ("[0] Intro", screen);
+			Assert.Contains ("Button #session_favorite \"Favorite\" (disabled)", screen);
+			Assert.True (SessionManager.IsSessionVisible);
+
+			Assert.Null (_device.Execute ("tap session_end"));
+			Assert.False (SessionManager.IsSessionActive);
+			Assert.False (SessionManager.IsSessionVisible);
+			Assert.Null (AppRuntime.CurrentActivity);
+		}
+
+		[Fact]
+		public void PickingOffersThePresentationsAndNewCreatesOneToPick ()
+		{
+			string existing = "Menu " + Guid.NewGuid ().ToString ("N");
+			var presentation = new Presentation { Title = existing };
+			using (var store = new Presentations ())
+				store.Add (presentation);
+
+			bool picked = false;
+			int pickedId = 0;
+			Action<bool, int> callback = (ok, id) => {
+				picked = ok;
+				pickedId = id;
+			};
+			OnUi (() => AppManager.Presentations.PickPresentation (callback));
+			string screen = _device.Screen ();
+			Assert.Contains ("-- dialog: Choose a Presentation --", screen);
+			Assert.Contains ("buttons: [New] [Cancel]", screen);
+			Assert.Null (_device.Execute ("press " + existing));
+			Assert.True (picked);
+			Assert.Equal (presentation.ID, pickedId);
+
+			picked = false;
+			OnUi (() => AppManager.Presentations.PickPresentation (callback));
+			Assert.Null (_device.Execute ("press New"));
+			Assert.Contains ("== New Presentation ==", _device.Screen ());
+			string title = "Specials " + Guid.NewGuid ().ToString ("N");
+			Assert.Null (_device.Execute ("type presentation_edit_title " + title));
+			Assert.Null (_device.Execute ("tap presentation_edit_save"));
+			Assert.True (picked);
+			using (var store = new Presentations ())
+				Assert.Equal (title, store.GetById (pickedId).Title);
+		}
+
+		[Fact]
+		public void AnInvalidSessionContactKeepsTheFormOpenAndStoresNothing ()
+		{
+			var session = new Session ();
+			bool? saved = null;
+			OnUi (() => new AndroidSessionEditController ().Invoke (session, true, ok => saved = ok));
+			Assert.Null (_device.Execute ("type session_edit_title Lunch"));
+			Assert.Null (_device.Execute ("type session_edit_emails not-an-email"));
+			Assert.Null (_device.Execute ("tap session_edit_save"));
+
+			string screen = _device.Screen ();
+			Assert.Contains ("-- dialog: Check Your Entries --", screen);
+			Assert.Contains ("'not-an-email' is an invalid email", screen);
+			Assert.Null (_device.Execute ("press OK"));
+			Assert.Contains ("== New Session ==", _device.Screen ());
+			Assert.Null (saved);
+			Assert.Equal (0, session.ID);
+
+			Assert.Null (_device.Execute ("back"));
+			Assert.False (saved);
+		}
+
+		[Fact]
+		public void SendingWithoutRecipientsKeepsTheFormOpen ()
+		{
+			bool? sent = null;
+			OnUi (() => new AndroidPresentationSendController ().Invoke (new Presentation { Title = "Menu" }, ok => sent = ok));
+			Assert.Contains ("== Send Presentation ==", _device.Screen ());
+			Assert.Null (_device.Execute ("type send_subject Our menu"));
+			Assert.Null (_device.Execute ("tap send_ok"));
+
+			string screen = _device.Screen ();
+			Assert.Contains ("-- dialog: Check Your Entries --", screen);
+			Assert.Contains ("Recipients is required", screen);
+			Assert.Null (_device.Execute ("press OK"));
+			Assert.Contains ("== Send Presentation ==", _device.Screen ());
+			Assert.Null (sent);
+		}
+
+		#endregion
+
+		#region Order list
+
+		[Fact]
+		public void AnEmptyOrderListShowsItsAlertAndReturnsCanceled ()
+		{
+			OnUi (() => Cymetra.App.Current.StartActivity (new Intent (Cymetra.App.Current, typeof (CallerActivity))));
+			OnUi (() => AppRuntime.CurrentActivity.StartActivityForResult (new Intent (Cymetra.App.Current, typeof (OrderList)), 7));
+			string screen = _device.Screen ();
+			Assert.Contains ("== Order List ==", screen);
+			Assert.Contains ("-- dialog: Alert --", screen);
+			Assert.Contains ("You have no items in the order list!", screen);
+
+			Assert.Null (_device.Execute ("press OK"));
+			var caller = Assert.IsType<CallerActivity> (AppRuntime.CurrentActivity);
+			Assert.Equal (7, caller.RequestCode);
+			Assert.Equal (Result.Canceled, caller.ResultCode);
+		}
+
+		#endregion
+
+		#region Helpers
+
+		/// <summary>
+		/// The package's modules, made as ContentManager makes them: the tag sets go into the shell
+		/// and each module's filter starts from their defaults.
+		/// </summary>
+		private static List<Module> LoadModules ()
+		{
+			var package = new PackageContext (PackageId);
+			foreach (var tagSet in package.FindTagSets ())
+				AppManager.Content.Shell.TagSets.Add (tagSet);
+			var modules = package.FindModules ();
+			foreach (var module in modules)
+				module.ResetFilters ();
+			return modules;
+		}
+
+		private void Open (Module module)
+		{
+			OnUi (() => ModuleViewController.CreateFromModule (Cymetra.App.Current, module).PushActivity ());
+			Assert.IsAssignableFrom<ModuleViewController> (AppRuntime.CurrentActivity);
+		}
+
+		private static void OnUi (Action action)
+		{
+			new Handler (Looper.MainLooper).Post (action);
+			Assert.True (Looper.MainLooper.WaitForIdle (10000));
+		}
+
+		/// <summary>
+		/// Configures the app once for the class with the app's dialog controllers and this file's
+		/// stand-ins for the app and shell controllers, and installs Data/modules as a package
+		/// folder (content only, so the package manager does not list it).
+		/// </summary>
+		public class AppFixture : IDisposable
+		{
+			public AppFixture ()
+			{
+				AppManager.UI = new UIManager ();
+				var config = Config.FromApp ();
+				config.RegisterController (typeof (TestAppController), UIControllerType.AppController);
+				config.RegisterController (typeof (TestShellController), UIControllerType.ShellController);
+				DialogControllers.Register (config);
+				AppManager.ConfigureApplication (config);
+
+				string target = Path.Combine (Packager.DefaultPackageFolder, PackageId);
+				string source = Path.Combine (AppContext.BaseDirectory, "Data", "modules");
+				foreach (string file in Directory.GetFiles (source, "*", SearchOption.AllDirectories)) {
+					string copy = Path.Combine (target, Path.GetRelativePath (source, file));
+					Directory.CreateDirectory (Path.GetDirectoryName (copy));
+					File.Copy (file, copy, true);
+				}
+			}
+
+			public void Dispose ()
+			{
+				AppManager.UI = new UIManager ();
+			}
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// Starts an activity for a result and keeps what it gets back.
+	/// </summary>
+	public class CallerActivity : Activity
+	{
+		public int RequestCode { get; private set; } = -1;
+
+		public Result ResultCode { get; private set; }
+
+		protected override void OnActivityResult (int requestCode, Result resultCode, Intent data)
+		{
+			RequestCode = requestCode;
+			ResultCode = resultCode;
+		}
+	}
+
+	/// <summary>
+	/// Stands for the app's AppController, which the app's start supplies: registers the module
+	/// types.
+	/// </summary>
+	public class TestAppController : AppController
+	{
+		public override void OnLoadModuleDefinitions ()
+		{
+			ModuleDefinitions.RegisterAll ();
+		}
+
+		public override void OnNavigate (Uri url)
+		{
+		}
+
+		public override object CurrentView {
+			get { return null; }
+		}
+	}
+
+	/// <summary>
+	/// Stands for the app's ShellController, which the app's start supplies: keeps the command
+	/// bar's items and the last status text.
+	/// </summary>
+	public class TestShellController : ShellController
+	{
+		public static readonly TestToolbar Toolbar = new TestToolbar ();
+		public static readonly TestStatus Status = new TestStatus ();
+
+		public override IToolbar CommandBar {
+			get { return Toolbar; }
+		}
+
+		public override IPopupStatus StatusPopup {
+			get { return Status; }
+		}
+
+		public override IPopupProgress GetNewProgressPopup ()
+		{
+			throw new NotSupportedException ();
+		}
+
+		public override IPopupProgress GetCurrentProgressPopup ()
+		{
+			throw new NotSupportedException ();
+		}
+	}
+
+	public class TestToolbar : IToolbar
+	{
+		public ToolbarButton[] Items { get; private set; } = new ToolbarButton[0];
+
+		public void SetItems (ToolbarButton[] items, bool animate)
+		{
+			Items = items;
+		}
+
+		public void ClearItems ()
+		{
+			Items = new ToolbarButton[0];
+		}
+	}
+
+	public class TestStatus : IPopupStatus
+	{
+		public string Last { get; private set; }
+
+		public void ShowSuccess (string text) { Last = text; }
+		public void ShowFailed (string text) { Last = text; }
+		public void ShowAction (string text) { Last = text; }
+		public void ShowCreated (string text) { Last = text; }
+		public void Show (string text) { Last = text; }
+		public void Show (string text, int autoHideDelay) { Last = text; }
+		public void Show (string text, IconType buttonType) { Last = text; }
+		public void Show (string text, IconType buttonType, int autoHideDelay) { Last = text; }
+		public void Hide (bool animated = true) { }
+	}
+}
