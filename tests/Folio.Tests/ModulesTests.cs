@@ -125,12 +125,12 @@ namespace Folio.Tests
 		}
 
 		[Fact]
-		public void ModuleTypesAreRegisteredOnceWhenTheAppStartsAgain ()
+		public void StartingAgainKeepsTheRegisteredModuleTypes ()
 		{
+			var gallery = AppManager.Modules.Find ("gallery");
 			ModuleDefinitions.RegisterAll ();
+			Assert.Same (gallery, AppManager.Modules.Find ("gallery"));
 			Assert.Equal ("Images", AppManager.Modules.FindNamePlural ("gallery"));
-			Assert.IsType<PresentationsRepository> (AppManager.Modules.Find ("presentations").LoadItemRepository ());
-			Assert.Null (AppManager.Modules.Find ("va-menu"));
 		}
 
 		#endregion

@@ -31,7 +31,7 @@ namespace folio_android.Controllers
 				.SetTitle (Resource.String.presentation_pick)
 				.SetItems (presentations.Select (p => p.Title).ToArray (), (sender, e) => callback (true, presentations [e.Which].ID))
 				.SetNeutralButton (context.Resources.GetString (Resource.String.presentation_pick_new), (sender, e) => AppManager.Presentations.AddNewPresentation (callback))
-				.SetNegativeButton (context.Resources.GetString (Resource.String.cancel), (sender, e) => callback (false, 0))
+				.SetNegativeButton (context.Resources.GetString (Resource.String.pick_cancel), (sender, e) => callback (false, 0))
 				.SetOnCancelListener (this)
 				.Show ();
 		}

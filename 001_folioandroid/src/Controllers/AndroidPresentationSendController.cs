@@ -15,7 +15,7 @@ namespace folio_android.Controllers
 	{
 		public override void Invoke (Presentation presentation, Action<bool> callback)
 		{
-			FormActivity.Show (Resource.Layout.send, Resource.String.send_presentation, form => {
+			FormActivity.Show (Resource.Layout.send_form, Resource.String.send_presentation, form => {
 				form.Closed = callback;
 				form.FindViewById (Resource.Id.send_ok).Click += (sender, e) => {
 					var values = new Dictionary<string, string> {

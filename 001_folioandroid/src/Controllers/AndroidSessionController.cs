@@ -61,7 +61,7 @@ namespace folio_android.Controllers
 
 		public override void Show ()
 		{
-			FormActivity.Show (Resource.Layout.session, Resource.String.session_title, screen => {
+			FormActivity.Show (Resource.Layout.session_screen, Resource.String.session_title, screen => {
 				_screen = screen;
 				screen.Closed = closed => _screen = null;
 				using (var sessions = new Sessions ())
