@@ -401,13 +401,13 @@ namespace Folio.Tests
 		[Fact]
 		public void AnItemThatDoesNotResolveGetsAPlaceholderOnlyWhenAsked ()
 		{
-			var item = new PresentationItem { ModuleType = "gallery", ModuleId = "not-loaded", PackageId = "pkg", ModuleItemId = "pic" };
+			var item = new PresentationItem { ModuleType = "no-such-type", ModuleId = "not-loaded", PackageId = "pkg", ModuleItemId = "pic" };
 
 			Assert.Null (AppManager.Modules.ResolvePresentationItem (item, false));
 
 			var placeholder = AppManager.Modules.ResolvePresentationItem (item, true);
 			Assert.Equal ("Missing content", placeholder.Description);
-			Assert.Equal ("gallery not-loaded pkg pic", string.Join (" ", placeholder.ModuleType, placeholder.ModuleId, placeholder.PackageId, placeholder.Id));
+			Assert.Equal ("no-such-type not-loaded pkg pic", string.Join (" ", placeholder.ModuleType, placeholder.ModuleId, placeholder.PackageId, placeholder.Id));
 
 			var custom = new PresentationItem { ModuleType = "slides", ModuleId = "custom", PackageId = "/s1/generated.jpg", ModuleItemId = "s1", ModuleItemKey = "no-edit" };
 			var slide = Assert.IsType<CustomSlide> (AppManager.Modules.ResolvePresentationItem (custom, false));
