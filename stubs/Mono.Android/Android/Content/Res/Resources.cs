@@ -6,10 +6,6 @@ namespace Android.Content.Res
 {
 	public class Resources : Java.Lang.Object
 	{
-		public Android.Util.DisplayMetrics DisplayMetrics {
-			get { return new Android.Util.DisplayMetrics (); }
-		}
-
 		/// <summary>
 		/// The id of a resource by name ("name", "type/name" or "package:type/name"), or 0. Names
 		/// are those in the app's Resources/ (dots in style names count as underscores).
