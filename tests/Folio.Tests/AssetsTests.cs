@@ -270,6 +270,7 @@ namespace Folio.Tests
 		public void TapMenusOfferTheVerbsAndASingleVerbRunsAtOnce ()
 		{
 			var factory = new TestMenuFactory ();
+			var appFactory = Factory.Implementation;
 			Factory.Implementation = factory;
 			try {
 				var manager = new AssetManager ();
@@ -304,7 +305,7 @@ namespace Folio.Tests
 				factory.Menus [3].Choose ("Also on page 2");
 				Assert.Same (other, results.Last ().Asset);
 			} finally {
-				Factory.Implementation = null;
+				Factory.Implementation = appFactory;
 			}
 		}
 

@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Folio.Tests
 {
+	[Collection ("Device")]
 	public class CymetraHelpersTests
 	{
 		[Fact]

@@ -4,14 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Android.OS;
-using Android.Runtime;
 using Cymetra;
 using Cymetra.And.Packaging;
-using Cymetra.Interfaces;
 using Cyvetix.ContentParsers;
 using Cyvetix.Folio;
 using Cyvetix.Folio.Api;
-using Cyvetix.Folio.Controllers;
 using Cyvetix.Folio.Forms;
 using Cyvetix.Folio.Parsers;
 using Cyvetix.Folio.Repositories;
@@ -19,97 +16,6 @@ using Xunit;
 
 namespace Folio.Tests
 {
-	/// <summary>
-	/// Starts 004 once for the test run as the app does: Config.FromApp over Data/Config.xml, the
-	/// controllers registered, then AppManager.ConfigureApplication. The app's own controllers
-	/// come with issue 6; until then two that do nothing take their place (no module types, no
-	/// shell views).
-	/// </summary>
-	static class FolioApp
-	{
-		private static readonly Lazy<Config> _config = new Lazy<Config> (Configure);
-
-		public static string Data (string name)
-		{
-			return Path.Combine (AppContext.BaseDirectory, "Data", name);
-		}
-
-		public static void Start ()
-		{
-			Assert.NotNull (_config.Value);
-		}
-
-		private static Config Configure ()
-		{
-			// Config.xml names Loggr keys: events go to the test data folder, not the home folder.
-			Cymetra.Loggr.Config.EventsFile = Path.Combine (TestSetup.DataDir, "loggr-events.log");
-			var config = FromApp (File.ReadAllText (Data ("Config.xml")));
-			config.RegisterController (typeof (NoAppController), UIControllerType.AppController);
-			config.RegisterController (typeof (NoShellController), UIControllerType.ShellController);
-			AppManager.ConfigureApplication (config);
-			return config;
-		}
-
-		/// <summary>
-		/// Config.FromApp with xml as the app's Config.xml asset (none when null): for the call the
-		/// app folder is a copy of links to the app's files with that file in its Assets.
-		/// </summary>
-		public static Config FromApp (string xml)
-		{
-			string original = AppRuntime.AppDirectory;
-			string app = Path.Combine (TestSetup.DataDir, "app-" + Guid.NewGuid ().ToString ("N"));
-			Directory.CreateDirectory (Path.Combine (app, "Assets"));
-			foreach (string entry in Directory.GetFileSystemEntries (original).Where (e => Path.GetFileName (e) != "Assets")) {
-				File.CreateSymbolicLink (Path.Combine (app, Path.GetFileName (entry)), entry);
-			}
-			if (xml != null) {
-				File.WriteAllText (Path.Combine (app, "Assets", "Config.xml"), xml);
-			}
-			AppRuntime.AppDirectory = app;
-			try {
-				return Config.FromApp ();
-			} finally {
-				AppRuntime.AppDirectory = original;
-			}
-		}
-
-		private sealed class NoAppController : AppController
-		{
-			public override void OnLoadModuleDefinitions ()
-			{
-			}
-
-			public override void OnNavigate (Uri url)
-			{
-			}
-
-			public override object CurrentView {
-				get { return null; }
-			}
-		}
-
-		private sealed class NoShellController : ShellController
-		{
-			public override IToolbar CommandBar {
-				get { return null; }
-			}
-
-			public override IPopupStatus StatusPopup {
-				get { return null; }
-			}
-
-			public override IPopupProgress GetNewProgressPopup ()
-			{
-				return null;
-			}
-
-			public override IPopupProgress GetCurrentProgressPopup ()
-			{
-				return null;
-			}
-		}
-	}
-
 	/// <summary>
 	/// Data/content.xml packed as a package and installed through AppManager.Packages from the
 	/// replacement server, which processes its issues and reloads the content; uninstalled after.

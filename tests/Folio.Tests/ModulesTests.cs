@@ -8,13 +8,9 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using AndroidHost;
-using Cymetra.And.Controls;
 using Cymetra.And.Packaging;
-using Cymetra.Interfaces;
-using Cymetra.UI;
 using Cyvetix.Folio;
 using Cyvetix.Folio.Api;
-using Cyvetix.Folio.Controllers;
 using Cyvetix.Folio.Models;
 using Cyvetix.Folio.Stores;
 using folio_android.Activities;
@@ -38,7 +34,7 @@ namespace Folio.Tests
 		public ModulesTests ()
 		{
 			AppRuntime.Reset ();
-			Cymetra.App.Current = new Application ();
+			Cymetra.App.Current = FolioApp.Start ();
 		}
 
 		#region Module views
@@ -106,10 +102,13 @@ namespace Folio.Tests
 			var photos = LoadModules ().Single (m => m.Id == "photos");
 			photos.ParseItems ();
 			Open (photos);
-			Assert.Contains ("[1] Blue door", _device.Screen ());
-
-			var filters = TestShellController.Toolbar.Items.OfType<CommandBarButton> ().Single (b => b.Title == "Filters");
-			OnUi (filters.PerformClick);
+			// The shell's command bar is on the module's screen.
+			string bar = _device.Screen ();
+			Assert.Contains ("[1] Blue door", bar);
+			Assert.Contains ("LinearLayout #command_bar", bar);
+			var filters = Regex.Match (bar, "Button #(\\S+) \"Filters\"");
+			Assert.True (filters.Success);
+			Assert.Null (_device.Execute ("tap " + filters.Groups [1].Value));
 			string screen = _device.Screen ();
 			Assert.Contains ("== Filters ==", screen);
 			Assert.Contains ("[0] [x] Colour: Red", screen);
@@ -151,11 +150,10 @@ namespace Folio.Tests
 			string title = "Kickoff " + Guid.NewGuid ().ToString ("N");
 			Assert.Null (_device.Execute ("type session_edit_title " + title));
 			Assert.Null (_device.Execute ("type session_edit_emails ann@example.com"));
-			Assert.Null (_device.Execute ("tap session_edit_save"));
+			Assert.Equal ("toast: Session started", _device.Execute ("tap session_edit_save"));
 
 			Assert.True (created);
 			Assert.Null (AppRuntime.CurrentActivity);
-			Assert.Equal ("Session started", TestShellController.Status.Last);
 			using (var sessions = new Sessions ())
 				Assert.Equal ("ann@example.com", sessions.GetById (sessionId).Emails);
 
@@ -224,7 +222,7 @@ namespace Folio.Tests
 			Assert.Contains ("== New Presentation ==", _device.Screen ());
 			string title = "Specials " + Guid.NewGuid ().ToString ("N");
 			Assert.Null (_device.Execute ("type presentation_edit_title " + title));
-			Assert.Null (_device.Execute ("tap presentation_edit_save"));
+			Assert.Equal ("toast: Presentation '" + title + "' created", _device.Execute ("tap presentation_edit_save"));
 			Assert.True (picked);
 			using (var store = new Presentations ())
 				Assert.Equal (title, store.GetById (pickedId).Title);
@@ -321,20 +319,14 @@ namespace Folio.Tests
 		}
 
 		/// <summary>
-		/// Configures the app once for the class with the app's dialog controllers and this file's
-		/// stand-ins for the app and shell controllers, and installs Data/modules as a package
-		/// folder (content only, so the package manager does not list it).
+		/// Starts the app and installs Data/modules as a package folder (content only, so the
+		/// package manager does not list it).
 		/// </summary>
-		public class AppFixture : IDisposable
+		public class AppFixture
 		{
 			public AppFixture ()
 			{
-				AppManager.UI = new UIManager ();
-				var config = Config.FromApp ();
-				config.RegisterController (typeof (TestAppController), UIControllerType.AppController);
-				config.RegisterController (typeof (TestShellController), UIControllerType.ShellController);
-				DialogControllers.Register (config);
-				AppManager.ConfigureApplication (config);
+				FolioApp.Start ();
 
 				string target = Path.Combine (Packager.DefaultPackageFolder, PackageId);
 				string source = Path.Combine (AppContext.BaseDirectory, "Data", "modules");
@@ -343,11 +335,6 @@ namespace Folio.Tests
 					Directory.CreateDirectory (Path.GetDirectoryName (copy));
 					File.Copy (file, copy, true);
 				}
-			}
-
-			public void Dispose ()
-			{
-				AppManager.UI = new UIManager ();
 			}
 		}
 
@@ -368,83 +355,5 @@ namespace Folio.Tests
 			RequestCode = requestCode;
 			ResultCode = resultCode;
 		}
-	}
-
-	/// <summary>
-	/// Stands for the app's AppController, which the app's start supplies: registers the module
-	/// types.
-	/// </summary>
-	public class TestAppController : AppController
-	{
-		public override void OnLoadModuleDefinitions ()
-		{
-			ModuleDefinitions.RegisterAll ();
-		}
-
-		public override void OnNavigate (Uri url)
-		{
-		}
-
-		public override object CurrentView {
-			get { return null; }
-		}
-	}
-
-	/// <summary>
-	/// Stands for the app's ShellController, which the app's start supplies: keeps the command
-	/// bar's items and the last status text.
-	/// </summary>
-	public class TestShellController : ShellController
-	{
-		public static readonly TestToolbar Toolbar = new TestToolbar ();
-		public static readonly TestStatus Status = new TestStatus ();
-
-		public override IToolbar CommandBar {
-			get { return Toolbar; }
-		}
-
-		public override IPopupStatus StatusPopup {
-			get { return Status; }
-		}
-
-		public override IPopupProgress GetNewProgressPopup ()
-		{
-			throw new NotSupportedException ();
-		}
-
-		public override IPopupProgress GetCurrentProgressPopup ()
-		{
-			throw new NotSupportedException ();
-		}
-	}
-
-	public class TestToolbar : IToolbar
-	{
-		public ToolbarButton[] Items { get; private set; } = new ToolbarButton[0];
-
-		public void SetItems (ToolbarButton[] items, bool animate)
-		{
-			Items = items;
-		}
-
-		public void ClearItems ()
-		{
-			Items = new ToolbarButton[0];
-		}
-	}
-
-	public class TestStatus : IPopupStatus
-	{
-		public string Last { get; private set; }
-
-		public void ShowSuccess (string text) { Last = text; }
-		public void ShowFailed (string text) { Last = text; }
-		public void ShowAction (string text) { Last = text; }
-		public void ShowCreated (string text) { Last = text; }
-		public void Show (string text) { Last = text; }
-		public void Show (string text, int autoHideDelay) { Last = text; }
-		public void Show (string text, IconType buttonType) { Last = text; }
-		public void Show (string text, IconType buttonType, int autoHideDelay) { Last = text; }
-		public void Hide (bool animated = true) { }
 	}
 }
