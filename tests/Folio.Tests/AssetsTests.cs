@@ -37,41 +37,6 @@ namespace Folio.Tests
 		public void JumpToPage (string pageId) { JumpedTo = pageId; }
 	}
 
-	/// <summary>
-	/// The smallest menu the asset manager can show: it keeps the items and the callback, and a
-	/// test picks an entry by title. The app supplies the real IUIFactory in a later issue.
-	/// </summary>
-	class TestMenu : IPopupMenu
-	{
-		public List<MenuItem> Items = new List<MenuItem> ();
-		public Action<MenuItem> Callback;
-		public bool Disposed;
-		public event TappedMenuHandler Tapped;
-		public float Width { get { return MinWidth; } }
-		public float MinWidth { get; set; }
-		public float MaxWidth { get; set; }
-		public bool IsDisplayed { get; private set; }
-		public void Show (object element, Rectangle frame, PopoverArrowDirection direction, Action<MenuItem> callback) { Show (element, direction, callback); }
-		public void Show (object item, PopoverArrowDirection direction, Action<MenuItem> callback) { Callback = callback; IsDisplayed = true; }
-		public void Dismiss (bool animated) { IsDisplayed = false; }
-		public void IgnoreDismiss () { }
-		public void SetItems (IEnumerable<MenuItem> items, string title = "") { Items = items.ToList (); }
-		public void UpdateItems (IEnumerable<MenuItem> items, string title = "") { SetItems (items); }
-		public void PushItems (IEnumerable<MenuItem> items, string title = "") { Items.AddRange (items); }
-		public void ClearItems () { Items.Clear (); }
-		public void SetChecked (string key, bool check) { }
-		public void SetAllChecked (bool check) { }
-		public bool IsChecked (string key) { return false; }
-		public void Dispose () { Disposed = true; }
-		public void Choose (string title) { Dismiss (true); Callback (title == null ? null : Items.First (i => i.Title == title)); }
-	}
-
-	class TestMenuFactory : IUIFactory
-	{
-		public List<TestMenu> Menus = new List<TestMenu> ();
-		public IPopupMenu NewPopupMenu () { var menu = new TestMenu (); Menus.Add (menu); return menu; }
-	}
-
 	class PopupView : Android.App.Activity
 	{
 	}
@@ -269,44 +234,42 @@ namespace Folio.Tests
 		[Fact]
 		public void TapMenusOfferTheVerbsAndASingleVerbRunsAtOnce ()
 		{
-			var factory = new TestMenuFactory ();
-			var appFactory = Factory.Implementation;
-			Factory.Implementation = factory;
-			try {
-				var manager = new AssetManager ();
-				var results = new List<AssetClickResult> ();
-				var asset = NewAsset ("image", "contents/page.png", "open", "email");
+			// The app's own popup menu (its IUIFactory), shown on the device.
+			FolioApp.Start ();
+			var device = new AndroidHost.Device (typeof (folio_android.MyApp).Assembly);
+			var manager = new AssetManager ();
+			var results = new List<AssetClickResult> ();
+			var asset = NewAsset ("image", "contents/page.png", "open", "email");
 
-				manager.HandleAssetClick (new Button (), asset, PopoverArrowDirection.Up, results.Add);
-				var menu = factory.Menus.Single ();
-				Assert.Equal (new[] { "Open", "Email" }, menu.Items.Select (i => i.Title));
-				menu.Choose ("Email");
-				Assert.Same (asset.Content.Verbs [1], results.Single ().Verb);
+			OnUiThread (() => manager.HandleAssetClick (new Button (), asset, PopoverArrowDirection.Up, results.Add));
+			Assert.Contains ("[1] Email", device.Screen ());
+			Assert.Null (device.Execute ("press Email"));
+			Assert.Same (asset.Content.Verbs [1], results.Single ().Verb);
 
-				// A new menu dismisses and disposes the one still shown; closing it without a
-				// choice gives no verb.
-				manager.HandleAssetClick (new object (), asset, new Rectangle (0, 0, 10, 10), PopoverArrowDirection.Any, results.Add);
-				manager.HandleAssetClick (new Button (), asset, PopoverArrowDirection.Up, results.Add);
-				Assert.False (factory.Menus [1].IsDisplayed);
-				Assert.True (factory.Menus [1].Disposed);
-				factory.Menus [2].Choose (null);
-				Assert.Null (results.Last ().Verb);
+			// A new menu dismisses the one still shown; cancelling it without a choice gives no verb.
+			OnUiThread (() => manager.HandleAssetClick (new object (), asset, new Rectangle (0, 0, 10, 10), PopoverArrowDirection.Any, results.Add));
+			OnUiThread (() => manager.HandleAssetClick (new Button (), asset, PopoverArrowDirection.Up, results.Add));
+			Assert.Single (AppRuntime.Dialogs);
+			Assert.Null (device.Execute ("back"));
+			Assert.Null (results.Last ().Verb);
 
-				var single = NewAsset ("audio", "contents/tune.mp3", "open");
-				manager.HandleAssetClick (new Button (), single, PopoverArrowDirection.Up, results.Add);
-				Assert.Equal (3, factory.Menus.Count);
-				Assert.Same (single.Content.Verbs [0], results.Last ().Verb);
+			var single = NewAsset ("audio", "contents/tune.mp3", "open");
+			OnUiThread (() => manager.HandleAssetClick (new Button (), single, PopoverArrowDirection.Up, results.Add));
+			Assert.Empty (AppRuntime.Dialogs);
+			Assert.Same (single.Content.Verbs [0], results.Last ().Verb);
 
-				// See-also menus list the see-also verbs of several assets.
-				var other = NewAsset ("page", "p2", "open");
-				other.Content.Verbs [0].SeeAlsoTitle = "Also on page 2";
-				manager.HandleAssetSeeAlsoClick (new object (), new[] { single, other }, Rectangle.Empty, PopoverArrowDirection.Any, results.Add);
-				Assert.Equal (new[] { "Also on page 2" }, factory.Menus [3].Items.Select (i => i.Title));
-				factory.Menus [3].Choose ("Also on page 2");
-				Assert.Same (other, results.Last ().Asset);
-			} finally {
-				Factory.Implementation = appFactory;
-			}
+			// See-also menus list the see-also verbs of several assets.
+			var other = NewAsset ("page", "p2", "open");
+			other.Content.Verbs [0].SeeAlsoTitle = "Also on page 2";
+			OnUiThread (() => manager.HandleAssetSeeAlsoClick (new object (), new[] { single, other }, Rectangle.Empty, PopoverArrowDirection.Any, results.Add));
+			Assert.Null (device.Execute ("press Also on page 2"));
+			Assert.Same (other, results.Last ().Asset);
+		}
+
+		static void OnUiThread (Action action)
+		{
+			new Handler (Looper.MainLooper).Post (action);
+			Assert.True (Looper.MainLooper.WaitForIdle (5000));
 		}
 
 		[Fact]
