@@ -13,8 +13,7 @@ namespace Cymetra.Loggr
 	public enum DataType
 	{
 		Plaintext,
-		Html,
-		Json
+		Html
 	}
 
 	/// <summary>

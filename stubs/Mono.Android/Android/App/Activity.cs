@@ -92,13 +92,6 @@ namespace Android.App
 			OnContentChanged ();
 		}
 
-		public virtual void SetContentView (View view)
-		{
-			_content.RemoveAllViews ();
-			_content.AddView (view);
-			OnContentChanged ();
-		}
-
 		/// <summary>Searches the content; Android.Resource.Id.Content gives the content frame itself.</summary>
 		public View FindViewById (int id)
 		{

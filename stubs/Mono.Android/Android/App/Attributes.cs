@@ -10,8 +10,6 @@ namespace Android.App
 		public string Label { get; set; }
 
 		public string Icon { get; set; }
-
-		public string Theme { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = false)]
@@ -22,8 +20,6 @@ namespace Android.App
 		public bool MainLauncher { get; set; }
 
 		public string Theme { get; set; }
-
-		public string Icon { get; set; }
 
 		public ScreenOrientation ScreenOrientation { get; set; }
 	}

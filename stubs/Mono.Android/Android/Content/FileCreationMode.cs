@@ -6,10 +6,6 @@ namespace Android.Content
 	[Flags]
 	public enum FileCreationMode
 	{
-		Private = 0,
-		WorldReadable = 1,
-		WorldWriteable = 2,
-		MultiProcess = 4,
-		Append = 32768
+		Private = 0
 	}
 }

@@ -9,17 +9,9 @@ namespace Android.Content
 {
 	public interface ISharedPreferences
 	{
-		IDictionary<string, object> All { get; }
-
-		bool Contains (string key);
-
 		string GetString (string key, string defValue);
 
 		int GetInt (string key, int defValue);
-
-		long GetLong (string key, long defValue);
-
-		float GetFloat (string key, float defValue);
 
 		bool GetBoolean (string key, bool defValue);
 
@@ -32,19 +24,9 @@ namespace Android.Content
 
 		ISharedPreferencesEditor PutInt (string key, int value);
 
-		ISharedPreferencesEditor PutLong (string key, long value);
-
-		ISharedPreferencesEditor PutFloat (string key, float value);
-
 		ISharedPreferencesEditor PutBoolean (string key, bool value);
 
-		ISharedPreferencesEditor Remove (string key);
-
-		ISharedPreferencesEditor Clear ();
-
 		bool Commit ();
-
-		void Apply ();
 	}
 
 	internal sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
@@ -61,35 +43,12 @@ namespace Android.Content
 				_values = Load (path);
 		}
 
-		public IDictionary<string, object> All {
-			get {
-				lock (_fileLock)
-					return new Dictionary<string, object> (_values);
-			}
-		}
-
-		public bool Contains (string key)
-		{
-			lock (_fileLock)
-				return _values.ContainsKey (key);
-		}
-
 		public string GetString (string key, string defValue)
 		{
 			return Get (key, defValue);
 		}
 
 		public int GetInt (string key, int defValue)
-		{
-			return Get (key, defValue);
-		}
-
-		public long GetLong (string key, long defValue)
-		{
-			return Get (key, defValue);
-		}
-
-		public float GetFloat (string key, float defValue)
 		{
 			return Get (key, defValue);
 		}
@@ -158,7 +117,6 @@ namespace Android.Content
 		{
 			private readonly SharedPreferences _prefs;
 			private readonly Dictionary<string, object> _changes = new Dictionary<string, object> ();
-			private bool _clear;
 
 			public Editor (SharedPreferences prefs)
 			{
@@ -176,29 +134,14 @@ namespace Android.Content
 
 			public ISharedPreferencesEditor PutInt (string key, int value) { return Put (key, value); }
 
-			public ISharedPreferencesEditor PutLong (string key, long value) { return Put (key, value); }
-
-			public ISharedPreferencesEditor PutFloat (string key, float value) { return Put (key, value); }
-
 			public ISharedPreferencesEditor PutBoolean (string key, bool value) { return Put (key, value); }
 
-			/// <summary>Removing is putting null, as on Android.</summary>
-			public ISharedPreferencesEditor Remove (string key) { return Put (key, null); }
-
-			public ISharedPreferencesEditor Clear ()
-			{
-				_clear = true;
-				return this;
-			}
-
-			/// <summary>Applies Clear first, then the puts and removes, to the file's current contents.</summary>
+			/// <summary>Applies the puts (a null value removes the key) to the file's current contents.</summary>
 			public bool Commit ()
 			{
 				lock (_fileLock) {
 					try {
 						var values = Load (_prefs._path);
-						if (_clear)
-							values.Clear ();
 						lock (_changes) {
 							foreach (var kv in _changes) {
 								if (kv.Value == null)
@@ -208,7 +151,6 @@ namespace Android.Content
 							}
 							_changes.Clear ();
 						}
-						_clear = false;
 						Save (_prefs._path, values);
 						_prefs._values = values;
 						return true;
@@ -217,11 +159,6 @@ namespace Android.Content
 						return false;
 					}
 				}
-			}
-
-			public void Apply ()
-			{
-				Commit ();
 			}
 		}
 	}

@@ -33,11 +33,6 @@ namespace Android.Content
 		/// <summary>The activity class this intent starts, if it names one.</summary>
 		internal Type ComponentType { get; private set; }
 
-		/// <summary>Null while no extra has been put, as on Android.</summary>
-		public Bundle Extras {
-			get { return _extras.IsEmpty ? null : _extras; }
-		}
-
 		public Intent PutExtra (string name, string value)
 		{
 			_extras.PutString (name, value);

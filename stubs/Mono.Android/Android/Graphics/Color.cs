@@ -37,10 +37,5 @@ namespace Android.Graphics
 		{
 			return new Color (((alpha & 0xff) << 24) | ((red & 0xff) << 16) | ((green & 0xff) << 8) | (blue & 0xff));
 		}
-
-		public int ToArgb ()
-		{
-			return _argb;
-		}
 	}
 }

@@ -4,9 +4,7 @@ namespace Android.Graphics
 	public enum TypefaceStyle
 	{
 		Normal = 0,
-		Bold = 1,
-		Italic = 2,
-		BoldItalic = 3
+		Bold = 1
 	}
 
 	public class Typeface : Java.Lang.Object

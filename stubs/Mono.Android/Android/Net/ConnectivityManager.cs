@@ -6,7 +6,6 @@ namespace Android.Net
 {
 	public enum ConnectivityType
 	{
-		Mobile = 0,
 		Wifi = 1
 	}
 
@@ -51,12 +50,8 @@ namespace Android.Net
 
 		public enum State
 		{
-			Connecting,
 			Connected,
-			Suspended,
-			Disconnecting,
-			Disconnected,
-			Unknown
+			Disconnected
 		}
 	}
 }

@@ -7,15 +7,6 @@ namespace Android.OS
 	{
 		private readonly Dictionary<string, object> _values = new Dictionary<string, object> ();
 
-		internal bool IsEmpty {
-			get { return _values.Count == 0; }
-		}
-
-		public bool ContainsKey (string key)
-		{
-			return _values.ContainsKey (key);
-		}
-
 		public void PutString (string key, string value)
 		{
 			_values [key] = value;

@@ -12,19 +12,9 @@ namespace Android.OS
 			_looper = looper ?? throw new ArgumentNullException (nameof (looper));
 		}
 
-		public Looper Looper {
-			get { return _looper; }
-		}
-
 		public bool Post (Action action)
 		{
 			_looper.Enqueue (action, 0);
-			return true;
-		}
-
-		public bool PostDelayed (Action action, long delayMillis)
-		{
-			_looper.Enqueue (action, delayMillis);
 			return true;
 		}
 	}

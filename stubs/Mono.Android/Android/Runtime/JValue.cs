@@ -42,7 +42,6 @@ namespace Android.Runtime
 	public enum JniHandleOwnership
 	{
 		DoNotTransfer = 0,
-		TransferLocalRef = 1,
-		TransferGlobalRef = 2
+		TransferLocalRef = 1
 	}
 }

@@ -123,12 +123,6 @@ namespace Android.Runtime
 			return this;
 		}
 
-		public object GetStatic (string name)
-		{
-			lock (JavaVm.Lock)
-				return FindField (name, null, true).Value;
-		}
-
 		public bool IsAssignableTo (JavaClass other)
 		{
 			if (this == other)

@@ -6,7 +6,6 @@ namespace Android.Text
 	[Flags]
 	public enum InputTypes
 	{
-		Null = 0x00000000,
 		ClassText = 0x00000001,
 		ClassNumber = 0x00000002,
 		ClassPhone = 0x00000003,

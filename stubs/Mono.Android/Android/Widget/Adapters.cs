@@ -9,8 +9,6 @@ namespace Android.Widget
 	{
 		int Count { get; }
 
-		Java.Lang.Object GetItem (int position);
-
 		long GetItemId (int position);
 
 		View GetView (int position, View convertView, ViewGroup parent);
@@ -19,8 +17,6 @@ namespace Android.Widget
 	public abstract class BaseAdapter : Java.Lang.Object, IListAdapter
 	{
 		public abstract int Count { get; }
-
-		public abstract Java.Lang.Object GetItem (int position);
 
 		public abstract long GetItemId (int position);
 
@@ -35,12 +31,6 @@ namespace Android.Widget
 	public abstract class BaseAdapter<T> : BaseAdapter
 	{
 		public abstract T this [int position] { get; }
-
-		public override Java.Lang.Object GetItem (int position)
-		{
-			object item = this [position];
-			return item as Java.Lang.Object ?? (item is string s ? (Java.Lang.Object) s : null);
-		}
 	}
 
 	/// <summary>Rows of one text view each, showing the item's ToString (the layout id is not inflated).</summary>

@@ -32,11 +32,4 @@ namespace Android.Widget
 		{
 		}
 	}
-
-	public class ScrollView : FrameLayout
-	{
-		public ScrollView (Context context) : base (context)
-		{
-		}
-	}
 }

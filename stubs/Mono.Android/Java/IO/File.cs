@@ -15,10 +15,6 @@ namespace Java.IO
 			_path = string.IsNullOrEmpty (parent) ? child : System.IO.Path.Combine (parent, child.TrimStart ('/'));
 		}
 
-		public File (File parent, string child) : this (parent == null ? null : parent.Path, child)
-		{
-		}
-
 		public string Path {
 			get { return _path; }
 		}
@@ -27,26 +23,9 @@ namespace Java.IO
 			get { return System.IO.Path.GetFullPath (_path); }
 		}
 
-		public string Name {
-			get { return System.IO.Path.GetFileName (_path.TrimEnd ('/')); }
-		}
-
 		public bool Exists ()
 		{
 			return System.IO.File.Exists (_path) || System.IO.Directory.Exists (_path);
-		}
-
-		/// <summary>True only when the folder was created by this call, as in Java.</summary>
-		public bool Mkdirs ()
-		{
-			if (Exists ())
-				return false;
-			try {
-				System.IO.Directory.CreateDirectory (_path);
-				return true;
-			} catch (System.Exception) {
-				return false;
-			}
 		}
 
 		public override string ToString ()
