@@ -17,8 +17,6 @@ namespace Android.Graphics
 			public int InSampleSize { get; set; }
 
 			public int OutWidth { get; set; }
-
-			public int OutHeight { get; set; }
 		}
 
 		public static Bitmap DecodeFile (string pathName)
@@ -33,7 +31,7 @@ namespace Android.Graphics
 				data = File.ReadAllBytes (pathName);
 			} catch (Exception) {
 				if (opts != null)
-					opts.OutWidth = opts.OutHeight = -1;
+					opts.OutWidth = -1;
 				return null;
 			}
 			return Decode (data, opts);
@@ -66,13 +64,12 @@ namespace Android.Graphics
 		private static Bitmap Decode (byte[] data, Options opts)
 		{
 			if (opts != null)
-				opts.OutWidth = opts.OutHeight = -1;
+				opts.OutWidth = -1;
 			using (var codec = SKCodec.Create (new MemoryStream (data))) {
 				if (codec == null)
 					return null;
 				if (opts != null && opts.InJustDecodeBounds) {
 					opts.OutWidth = codec.Info.Width;
-					opts.OutHeight = codec.Info.Height;
 					return null;
 				}
 			}
@@ -91,7 +88,6 @@ namespace Android.Graphics
 			}
 			if (opts != null) {
 				opts.OutWidth = bitmap.Width;
-				opts.OutHeight = bitmap.Height;
 			}
 			return new Bitmap (bitmap);
 		}

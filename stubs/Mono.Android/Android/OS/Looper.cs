@@ -11,7 +11,6 @@ namespace Android.OS
 		private sealed class Entry
 		{
 			public long Due;
-			public long Seq;
 			public Action Action;
 		}
 
@@ -22,7 +21,6 @@ namespace Android.OS
 		private readonly object _lock = new object ();
 		private readonly List<Entry> _queue = new List<Entry> ();
 		private readonly Thread _thread;
-		private long _seq;
 		private bool _running;
 		private Exception _lastException;
 
@@ -87,7 +85,6 @@ namespace Android.OS
 			lock (_lock) {
 				var entry = new Entry {
 					Due = _clock.ElapsedMilliseconds + Math.Max (0, delayMillis),
-					Seq = _seq++,
 					Action = action
 				};
 				int i = _queue.Count;

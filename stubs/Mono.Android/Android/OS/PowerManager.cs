@@ -1,4 +1,4 @@
-// Stands in for the Android platform: wake locks (there is no screen to keep on; only the held state is kept).
+// Stands in for the Android platform: wake locks (there is no screen to keep on).
 using System;
 
 namespace Android.OS
@@ -18,16 +18,12 @@ namespace Android.OS
 
 		public class WakeLock : Java.Lang.Object
 		{
-			public bool IsHeld { get; private set; }
-
 			public void Acquire ()
 			{
-				IsHeld = true;
 			}
 
 			public void Release ()
 			{
-				IsHeld = false;
 			}
 		}
 	}

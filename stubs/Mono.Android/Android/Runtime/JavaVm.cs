@@ -81,11 +81,10 @@ namespace Android.Runtime
 		internal readonly Dictionary<string, JavaMethod> Methods = new Dictionary<string, JavaMethod> ();
 		internal readonly List<JavaClass> Interfaces = new List<JavaClass> ();
 
-		internal JavaClass (string name, JavaClass super, bool isInterface) : base (null)
+		internal JavaClass (string name, JavaClass super) : base (null)
 		{
 			Name = name;
 			Super = super;
-			IsInterface = isInterface;
 		}
 
 		public override JavaClass Class {
@@ -95,8 +94,6 @@ namespace Android.Runtime
 		public string Name { get; private set; }
 
 		public JavaClass Super { get; private set; }
-
-		public bool IsInterface { get; private set; }
 
 		/// <summary>Set for the class made for a managed type (its Java callable wrapper).</summary>
 		internal Type ManagedType;
@@ -196,15 +193,15 @@ namespace Android.Runtime
 			Define ("java/lang/NoSuchFieldError", "java/lang/Error");
 			foreach (string boxed in new [] { "Boolean", "Integer", "Long", "Float", "Double" })
 				Define ("java/lang/" + boxed, "java/lang/Object");
-			Define ("java/util/List", null, true);
-			Define ("java/util/Map", null, true);
+			Define ("java/util/List", null);
+			Define ("java/util/Map", null);
 			Define ("java/util/ArrayList", "java/lang/Object").Interfaces.Add (_classes ["java/util/List"]);
 			Define ("java/util/HashMap", "java/lang/Object").Interfaces.Add (_classes ["java/util/Map"]);
 		}
 
-		private static JavaClass Define (string name, string superName, bool isInterface = false)
+		private static JavaClass Define (string name, string superName)
 		{
-			var cls = new JavaClass (name, superName == null ? null : _classes [superName], isInterface);
+			var cls = new JavaClass (name, superName == null ? null : _classes [superName]);
 			_classes [name] = cls;
 			return cls;
 		}
@@ -214,7 +211,7 @@ namespace Android.Runtime
 		public static JavaClass DefineClass (string name, string superName = "java/lang/Object", params string[] interfaces)
 		{
 			lock (Lock) {
-				var cls = _classes [name] = new JavaClass (name, FindClass (superName), false);
+				var cls = _classes [name] = new JavaClass (name, FindClass (superName));
 				cls.Interfaces.AddRange (interfaces.Select (FindClass));
 				return cls;
 			}
@@ -223,7 +220,7 @@ namespace Android.Runtime
 		public static JavaClass DefineInterface (string name)
 		{
 			lock (Lock)
-				return Define (name, null, true);
+				return Define (name, null);
 		}
 
 		/// <summary>
@@ -469,7 +466,7 @@ namespace Android.Runtime
 			lock (Lock) {
 				if (_classes.TryGetValue (name, out JavaClass cls))
 					return cls;
-				cls = new JavaClass (name, ClassForType (type.BaseType), false) { ManagedType = type };
+				cls = new JavaClass (name, ClassForType (type.BaseType)) { ManagedType = type };
 				foreach (Type i in type.GetInterfaces ()) {
 					var r = i.GetCustomAttribute<RegisterAttribute> (false);
 					if (r != null && _classes.TryGetValue (r.Name, out JavaClass ic))

@@ -27,10 +27,7 @@ namespace Android.Views
 
 		public View (Context context)
 		{
-			Context = context;
 		}
-
-		public Context Context { get; private set; }
 
 		/// <summary>A fresh id for a view made in code (1, 2, ...; below the ids aapt gives).</summary>
 		public static int GenerateViewId ()

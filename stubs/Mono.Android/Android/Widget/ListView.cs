@@ -27,19 +27,10 @@ namespace Android.Widget
 		{
 			public ItemClickEventArgs (AdapterView parent, View view, int position, long id)
 			{
-				Parent = parent;
-				View = view;
 				Position = position;
-				Id = id;
 			}
 
-			public AdapterView Parent { get; private set; }
-
-			public View View { get; private set; }
-
 			public int Position { get; private set; }
-
-			public long Id { get; private set; }
 		}
 	}
 

@@ -15,17 +15,8 @@ namespace Java.IO
 			_path = string.IsNullOrEmpty (parent) ? child : System.IO.Path.Combine (parent, child.TrimStart ('/'));
 		}
 
-		public string Path {
-			get { return _path; }
-		}
-
 		public string AbsolutePath {
 			get { return System.IO.Path.GetFullPath (_path); }
-		}
-
-		public bool Exists ()
-		{
-			return System.IO.File.Exists (_path) || System.IO.Directory.Exists (_path);
 		}
 
 		public override string ToString ()

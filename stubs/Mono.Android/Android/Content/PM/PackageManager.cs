@@ -10,8 +10,6 @@ namespace Android.Content.PM
 
 	public class PackageInfo : Java.Lang.Object
 	{
-		public string PackageName { get; internal set; }
-
 		public string VersionName { get; internal set; }
 	}
 
@@ -29,7 +27,7 @@ namespace Android.Content.PM
 		{
 			if (packageName != AppRuntime.PackageName)
 				throw new NameNotFoundException (packageName);
-			return new PackageInfo { PackageName = packageName, VersionName = AppRuntime.VersionName };
+			return new PackageInfo { VersionName = AppRuntime.VersionName };
 		}
 
 		public class NameNotFoundException : Exception
