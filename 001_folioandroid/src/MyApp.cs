@@ -46,18 +46,7 @@ namespace folio_android
 			config.RegisterController (typeof (AndroidShellController), UIControllerType.ShellController);
 			config.RegisterController (typeof (AndroidStartupController), UIControllerType.StartupController);
 			config.RegisterController (typeof (AndroidUserController), UIControllerType.UserController);
-			// The dialog controllers are folio_android.Controllers.Android<UIControllerType>; each
-			// is registered when the app has it.
-			foreach (var uiType in new [] {
-				UIControllerType.PresentationEditController, UIControllerType.PresentationPickController,
-				UIControllerType.PresentationSendController, UIControllerType.SessionController,
-				UIControllerType.SessionEditController, UIControllerType.SessionSendController,
-				UIControllerType.TagsSelectorController }) {
-				var type = typeof (MyApp).Assembly.GetType ("folio_android.Controllers.Android" + uiType);
-				if (type != null) {
-					config.RegisterController (type, uiType);
-				}
-			}
+			DialogControllers.Register (config);
 			Factory.Implementation = new AndroidUIFactory ();
 
 			// Once per process, as ConfigureApplication asks; the launcher loads the content.
