@@ -7,13 +7,13 @@ namespace Cyvetix.Folio.Api
 {
 	public class GenericModuleViewController : ModuleViewController
 	{
-		/// <summary>
-		/// The "no content" title is passed to the base constructor.
-		/// </summary>
 		public GenericModuleViewController()
 		{
 		}
 
+		/// <summary>
+		/// The "no content" title is passed to the base constructor.
+		/// </summary>
 		public GenericModuleViewController(Module module) : base(module, "no content")
 		{
 			// Starts at the first item instead of the default -1.
