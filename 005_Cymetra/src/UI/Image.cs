@@ -192,10 +192,10 @@ namespace Cymetra.UI
 
 			int w = _bitmap.Width;
 			int h = _bitmap.Height;
-			int left = Clamp ((int)Math.Round (frame.X), 0, w);
-			int top = Clamp ((int)Math.Round (frame.Y), 0, h);
-			int right = Clamp ((int)Math.Round (frame.X + frame.Width), 0, w);
-			int bottom = Clamp ((int)Math.Round (frame.Y + frame.Height), 0, h);
+			int left = Math.Clamp ((int)Math.Round (frame.X), 0, w);
+			int top = Math.Clamp ((int)Math.Round (frame.Y), 0, h);
+			int right = Math.Clamp ((int)Math.Round (frame.X + frame.Width), 0, w);
+			int bottom = Math.Clamp ((int)Math.Round (frame.Y + frame.Height), 0, h);
 
 			if (right <= left || bottom <= top)
 				return new Image (null);
@@ -262,16 +262,8 @@ namespace Cymetra.UI
 			if (!ReferenceEquals (bitmap, _bitmap))
 				return bitmap;
 
-			using (var stream = new MemoryStream ()) {
-				_bitmap.Compress (Bitmap.CompressFormat.Png, 100, stream);
-				byte[] data = stream.ToArray ();
-				return BitmapFactory.DecodeByteArray (data, 0, data.Length);
-			}
-		}
-
-		private static int Clamp (int value, int min, int max)
-		{
-			return Math.Min (Math.Max (value, min), max);
+			byte[] data = ToByteArray ();
+			return BitmapFactory.DecodeByteArray (data, 0, data.Length);
 		}
 
 		#endregion
