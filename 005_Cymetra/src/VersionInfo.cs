@@ -32,10 +32,5 @@ namespace Cymetra
 		{
 			return new VersionInfo (Device.SoftwareVersion);
 		}
-
-		public override string ToString ()
-		{
-			return string.Format ("{0}.{1}.{2}", Major, Minor, Build);
-		}
 	}
 }
