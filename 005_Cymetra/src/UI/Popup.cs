@@ -7,7 +7,7 @@ namespace Cymetra.UI
 	/// <summary>
 	/// Shows a view type as a popup. On Android a popup view is an activity of that type: Open
 	/// starts it and leaves this Popup in Current, where the activity reads the element, the
-	/// style, the size, the alignment and the string Params when it is created. Only one popup is
+	/// style, the size and the string Params when it is created. Only one popup is
 	/// current at a time; the newest Open wins.
 	/// </summary>
 	public class Popup
@@ -37,9 +37,6 @@ namespace Cymetra.UI
 		/// </summary>
 		public Size Size { get; private set; }
 
-		public HorizontalAlignment HorizontalAlignment { get; private set; }
-		public VerticalAlignment VerticalAlignment { get; private set; }
-
 		#endregion
 
 		#region Constructors
@@ -64,7 +61,8 @@ namespace Cymetra.UI
 		}
 
 		/// <summary>
-		/// Starts the activity of contentType; a null type opens nothing.
+		/// Starts the activity of contentType; a null type opens nothing. The alignment is not
+		/// kept.
 		/// </summary>
 		public void Open (Type contentType, object element, PopupStyle style, Size size, HorizontalAlignment halign, VerticalAlignment valign)
 		{
@@ -77,8 +75,6 @@ namespace Cymetra.UI
 			Element = element;
 			Style = style;
 			Size = size;
-			HorizontalAlignment = halign;
-			VerticalAlignment = valign;
 
 			Current = this;
 			App.Current.StartActivity (new Intent (App.Current, contentType));
