@@ -5,23 +5,22 @@ using Cymetra.UI;
 namespace Cymetra.And.Controls
 {
 	/// <summary>
-	/// A toolbar button with an image and a title; a tap raises Click with the handler given.
+	/// A toolbar button with a title; a tap raises Click with the handler given. The command bar
+	/// shows titles only, so the image or icon is not kept.
 	/// </summary>
 	public class CommandBarButton : ToolbarButton
 	{
-		public Image Image { get; private set; }
 		public string Title { get; private set; }
 
 		public event EventHandler Click;
 
 		public CommandBarButton (IconType icon, string title, EventHandler handler)
-			: this (Image.FromIconType (icon), title, handler)
+			: this ((Image) null, title, handler)
 		{
 		}
 
 		public CommandBarButton (Image image, string title, EventHandler handler)
 		{
-			Image = image;
 			Title = title;
 			IsEnabled = true;
 			Click += handler;
