@@ -4,8 +4,7 @@ using Android.OS;
 namespace folio_android.Activities
 {
 	/// <summary>
-	/// An app screen: shows its layout under its title and is the app's current context while it
-	/// is in front.
+	/// An app screen: shows its layout under its title.
 	/// </summary>
 	public class BaseActivity : Activity
 	{
@@ -17,12 +16,6 @@ namespace folio_android.Activities
 			base.OnCreate (bundle);
 			SetContentView (layoutResId);
 			Title = title;
-		}
-
-		protected override void OnResume ()
-		{
-			base.OnResume ();
-			Cymetra.App.Current = this;
 		}
 	}
 }

@@ -73,12 +73,6 @@ namespace folio_android.Modules
 			FindViewById<ListView> (Resource.Id.module_items).ItemClick += (sender, e) => PushItem (null, e.Position, true);
 		}
 
-		protected override void OnResume ()
-		{
-			base.OnResume ();
-			Cymetra.App.Current = this;
-		}
-
 		/// <summary>
 		/// Back from a shown item returns to the list.
 		/// </summary>
