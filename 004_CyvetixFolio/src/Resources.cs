@@ -9,11 +9,11 @@ namespace Cyvetix.Folio
     /// </summary>
     public static class Resources
     {
-        // Menu list colours, from the text colour palette below.
-        public static Color ColorMenuBackground = Color.FromRGB(255, 255, 255);
-        public static Color ColorMenuTitle = Color.FromRGB(0, 0, 0);
-        public static Color ColorMenuDescription = Color.FromRGB(50, 50, 50);
-        public static Color ColorMenuPrice = Color.FromRGB(150, 150, 150);
+        // Menu list colours: text colours of the palette below, once Init has filled it.
+        public static Color ColorMenuBackground { get { return Colors.TextLightest; } }
+        public static Color ColorMenuTitle { get { return Colors.TextDarkest; } }
+        public static Color ColorMenuDescription { get { return Colors.TextDark; } }
+        public static Color ColorMenuPrice { get { return Colors.TextLight; } }
 
         public static void Init()
         {
