@@ -64,12 +64,7 @@ namespace Cymetra.Network
 
 		public static NetworkStatus LocalWifiConnectionStatus ()
 		{
-			NetworkReachabilityFlags flags;
-			if (new NetworkReachability (new IPAddress (0)).TryGetFlags (out flags)
-				&& (flags & NetworkReachabilityFlags.Reachable) != 0) {
-				return NetworkStatus.ReachableViaWiFiNetwork;
-			}
-			return NetworkStatus.NotReachable;
+			return InternetConnectionStatus () == NetworkStatus.ReachableViaWiFiNetwork ? NetworkStatus.ReachableViaWiFiNetwork : NetworkStatus.NotReachable;
 		}
 	}
 }
