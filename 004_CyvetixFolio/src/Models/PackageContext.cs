@@ -162,8 +162,8 @@ namespace Cyvetix.Folio.Models
 					// unchanged.
 					if (notesElement != null)
 					{
-						shell.WelcomeTextDateEntered = LoadChildValue(notesElement, "dateentered", false);
-						shell.WelcomeText = LoadChildValue(notesElement, "body", false);
+						shell.WelcomeTextDateEntered = LoadChildValue(notesElement, "dateentered");
+						shell.WelcomeText = LoadChildValue(notesElement, "body");
 					}
                     ret = true;
                 }
