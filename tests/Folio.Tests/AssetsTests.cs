@@ -9,9 +9,9 @@ using Cymetra;
 using Cymetra.Assets;
 using Cymetra.Assets.ContentHandlers;
 using Cymetra.Interfaces;
-using Cymetra.Services.Pdf;
 using Cymetra.UI;
 using Xunit;
+using static Folio.Tests.TestFiles;
 using Image = Cymetra.UI.Image;
 using Path = System.IO.Path;
 using Rectangle = Cymetra.UI.Rectangle;
@@ -53,22 +53,14 @@ namespace Folio.Tests
 	/// Assets and their verbs, routed by AssetManager to the content handlers.
 	/// </summary>
 	[Collection ("Device")]
-	public class AssetsTests : IDisposable
+	public class AssetsTests
 	{
-		const int Red = unchecked((int)0xFFFF0000);
-		const int White = unchecked((int)0xFFFFFFFF);
-
-		readonly string _dir = Path.Combine (Path.GetTempPath (), "folio-assets-" + Guid.NewGuid ().ToString ("N"));
+		readonly string _dir = TestServer.NewFolder ();
 		readonly TestProvider _provider = new TestProvider ();
 
 		public AssetsTests ()
 		{
 			Directory.CreateDirectory (Path.Combine (_dir, "contents"));
-		}
-
-		public void Dispose ()
-		{
-			Directory.Delete (_dir, true);
 		}
 
 		Asset NewAsset (string type, string reference, params string[] verbTypes)
@@ -96,12 +88,7 @@ namespace Folio.Tests
 		/// </summary>
 		string MakePageImage ()
 		{
-			string pdf = Path.Combine (_dir, "page.pdf");
-			File.WriteAllBytes (pdf, UiTypesTests.MakePdf ("1 0 0 rg 0 0 100 100 re f"));
-			string png = Path.Combine (_dir, "contents", "page.png");
-			using (var doc = Document.FromFile (pdf))
-				Assert.True (doc.GetPage (1).AsImage (40).SaveAsPng (png));
-			return png;
+			return MakePagePng (MakePdf (Path.Combine (_dir, "page.pdf")), Path.Combine (_dir, "contents", "page.png"));
 		}
 
 		static string NewFileIn (string folder, Action action)
@@ -191,7 +178,7 @@ namespace Folio.Tests
 			Assert.Equal ("Your image was saved to your pictures", result.Message);
 			using (var image = Image.FromFile (saved)) {
 				Assert.Equal (new Size (5, 5), image.Size);
-				Assert.True (IsReddish (UiTypesTests.PixelAt (image, 2, 2)));
+				Assert.True (IsReddish (PixelAt (image, 2, 2)));
 			}
 		}
 
@@ -206,8 +193,8 @@ namespace Folio.Tests
 			Assert.Equal ("Your image was sent to the printer", result.Message);
 			using (var image = Image.FromFile (printed)) {
 				Assert.Equal (new Size (40, 20), image.Size);
-				Assert.Equal (Red, UiTypesTests.PixelAt (image, 5, 5));
-				Assert.Equal (White, UiTypesTests.PixelAt (image, 35, 5));
+				Assert.Equal (Red, PixelAt (image, 5, 5));
+				Assert.Equal (White, PixelAt (image, 35, 5));
 			}
 		}
 
@@ -241,35 +228,29 @@ namespace Folio.Tests
 			var results = new List<AssetClickResult> ();
 			var asset = NewAsset ("image", "contents/page.png", "open", "email");
 
-			OnUiThread (() => manager.HandleAssetClick (new Button (), asset, PopoverArrowDirection.Up, results.Add));
+			TestSetup.OnUi (() => manager.HandleAssetClick (new Button (), asset, PopoverArrowDirection.Up, results.Add));
 			Assert.Contains ("[1] Email", device.Screen ());
 			Assert.Null (device.Execute ("press Email"));
 			Assert.Same (asset.Content.Verbs [1], results.Single ().Verb);
 
 			// A new menu dismisses the one still shown; cancelling it without a choice gives no verb.
-			OnUiThread (() => manager.HandleAssetClick (new object (), asset, new Rectangle (0, 0, 10, 10), PopoverArrowDirection.Any, results.Add));
-			OnUiThread (() => manager.HandleAssetClick (new Button (), asset, PopoverArrowDirection.Up, results.Add));
+			TestSetup.OnUi (() => manager.HandleAssetClick (new object (), asset, new Rectangle (0, 0, 10, 10), PopoverArrowDirection.Any, results.Add));
+			TestSetup.OnUi (() => manager.HandleAssetClick (new Button (), asset, PopoverArrowDirection.Up, results.Add));
 			Assert.Single (AppRuntime.Dialogs);
 			Assert.Null (device.Execute ("back"));
 			Assert.Null (results.Last ().Verb);
 
 			var single = NewAsset ("audio", "contents/tune.mp3", "open");
-			OnUiThread (() => manager.HandleAssetClick (new Button (), single, PopoverArrowDirection.Up, results.Add));
+			TestSetup.OnUi (() => manager.HandleAssetClick (new Button (), single, PopoverArrowDirection.Up, results.Add));
 			Assert.Empty (AppRuntime.Dialogs);
 			Assert.Same (single.Content.Verbs [0], results.Last ().Verb);
 
 			// See-also menus list the see-also verbs of several assets.
 			var other = NewAsset ("page", "p2", "open");
 			other.Content.Verbs [0].SeeAlsoTitle = "Also on page 2";
-			OnUiThread (() => manager.HandleAssetSeeAlsoClick (new object (), new[] { single, other }, Rectangle.Empty, PopoverArrowDirection.Any, results.Add));
+			TestSetup.OnUi (() => manager.HandleAssetSeeAlsoClick (new object (), new[] { single, other }, Rectangle.Empty, PopoverArrowDirection.Any, results.Add));
 			Assert.Null (device.Execute ("press Also on page 2"));
 			Assert.Same (other, results.Last ().Asset);
-		}
-
-		static void OnUiThread (Action action)
-		{
-			new Handler (Looper.MainLooper).Post (action);
-			Assert.True (Looper.MainLooper.WaitForIdle (5000));
 		}
 
 		[Fact]
@@ -347,11 +328,6 @@ namespace Folio.Tests
 			bool called = false;
 			new AssetManager ().HandleAssetVerb (_provider, missing, null, r => called = true);
 			Assert.False (called);
-		}
-
-		static bool IsReddish (int argb)
-		{
-			return ((argb >> 16) & 0xFF) > 200 && ((argb >> 8) & 0xFF) < 60 && (argb & 0xFF) < 60;
 		}
 	}
 }

@@ -1,4 +1,3 @@
-using Android.OS;
 using AndroidHost;
 using Xunit;
 
@@ -22,8 +21,7 @@ namespace Folio.Tests
 			var device = new Device (typeof (folio_android.MyApp).Assembly);
 
 			bool available = true;
-			new Handler (Looper.MainLooper).Post (() => available = Cymetra.Network.Availability.IsServerAvailable ("http://127.0.0.2:1/", false, "sync"));
-			Assert.True (Looper.MainLooper.WaitForIdle (10000));
+			TestSetup.OnUi (() => available = Cymetra.Network.Availability.IsServerAvailable ("http://127.0.0.2:1/", false, "sync"));
 
 			Assert.False (available);
 			Assert.Contains ("connection to sync.", device.Screen ());

@@ -10,6 +10,7 @@ using Cyvetix.Folio.Presentations;
 using Cyvetix.Folio.Stores;
 using Xunit;
 using static Folio.Tests.FolioStoresTests;
+using static Folio.Tests.TestFiles;
 
 namespace Folio.Tests
 {

@@ -348,15 +348,6 @@ namespace Folio.Tests
 
 		#region Clipping
 
-		internal static Cymetra.UI.Image NewImage (int width, int height)
-		{
-			using (var bitmap = Android.Graphics.Bitmap.CreateBitmap (width, height, Android.Graphics.Bitmap.Config.Argb8888))
-			using (var stream = new MemoryStream ()) {
-				bitmap.Compress (Android.Graphics.Bitmap.CompressFormat.Png, 100, stream);
-				return Cymetra.UI.Image.FromByteArray (stream.ToArray ());
-			}
-		}
-
 		/// <summary>
 		/// A custom slide saved in its own folder (spec.xml and generated.jpg).
 		/// </summary>
@@ -364,7 +355,7 @@ namespace Folio.Tests
 		{
 			var state = CustomSlideState.NewState ();
 			state.Title = title;
-			state.SetGeneratedImage (NewImage (8, 8));
+			state.SetGeneratedImage (TestFiles.NewImage (8, 8));
 			Assert.True (state.Save ());
 			return CustomSlide.FromState (state);
 		}
@@ -422,25 +413,14 @@ namespace Folio.Tests
 	/// <summary>
 	/// Where the module items find their page images.
 	/// </summary>
-	public class FolioModelImageTests : IDisposable
+	public class FolioModelImageTests
 	{
-		readonly string _dir = Path.Combine (Path.GetTempPath (), "folio-models-" + Guid.NewGuid ().ToString ("N"));
-
-		public FolioModelImageTests ()
-		{
-			Directory.CreateDirectory (_dir);
-		}
-
-		public void Dispose ()
-		{
-			Directory.Delete (_dir, true);
-		}
+		readonly string _dir = TestServer.NewFolder ();
 
 		[Fact]
 		public void ADocumentsPagesAreCountedAndFoundBesideItsPdfOrInItsRenderFolder ()
 		{
-			string pdf = Path.Combine (_dir, "deck.pdf");
-			File.WriteAllBytes (pdf, UiTypesTests.MakePdf ("0 0 1 rg 0 0 50 50 re f"));
+			string pdf = TestFiles.MakePdf (Path.Combine (_dir, "deck.pdf"));
 			var document = new Document { FilePath = pdf };
 
 			Assert.Equal (1, document.PageCount);

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Android.App;
 using Android.Content;
-using Android.OS;
 using Android.Runtime;
 using AndroidHost;
 using Cymetra.And.Packaging;
@@ -141,7 +140,7 @@ namespace Folio.Tests
 		{
 			bool created = false;
 			int sessionId = 0;
-			OnUi (() => SessionManager.AddNewSession (0, (ok, id) => {
+			TestSetup.OnUi (() => SessionManager.AddNewSession (0, (ok, id) => {
 				created = ok;
 				sessionId = id;
 			}));
@@ -178,7 +177,7 @@ namespace Folio.Tests
 			using (var presentations = new Presentations ())
 				presentations.Add (new Presentation { Title = "Intro", SessionID = session.ID, Type = PresentationSpecialType.SessionIntro });
 
-			OnUi (() => {
+			TestSetup.OnUi (() => {
 				SessionManager.StartSession (session.ID);
 				SessionManager.ShowSession ();
 			});
@@ -208,7 +207,7 @@ namespace Folio.Tests
 				picked = ok;
 				pickedId = id;
 			};
-			OnUi (() => AppManager.Presentations.PickPresentation (callback));
+			TestSetup.OnUi (() => AppManager.Presentations.PickPresentation (callback));
 			string screen = _device.Screen ();
 			Assert.Contains ("-- dialog: Choose a Presentation --", screen);
 			Assert.Contains ("buttons: [New] [Cancel]", screen);
@@ -217,7 +216,7 @@ namespace Folio.Tests
 			Assert.Equal (presentation.ID, pickedId);
 
 			picked = false;
-			OnUi (() => AppManager.Presentations.PickPresentation (callback));
+			TestSetup.OnUi (() => AppManager.Presentations.PickPresentation (callback));
 			Assert.Null (_device.Execute ("press New"));
 			Assert.Contains ("== New Presentation ==", _device.Screen ());
 			string title = "Specials " + Guid.NewGuid ().ToString ("N");
@@ -233,7 +232,7 @@ namespace Folio.Tests
 		{
 			var session = new Session ();
 			bool? saved = null;
-			OnUi (() => new AndroidSessionEditController ().Invoke (session, true, ok => saved = ok));
+			TestSetup.OnUi (() => new AndroidSessionEditController ().Invoke (session, true, ok => saved = ok));
 			Assert.Null (_device.Execute ("type session_edit_title Lunch"));
 			Assert.Null (_device.Execute ("type session_edit_emails not-an-email"));
 			Assert.Null (_device.Execute ("tap session_edit_save"));
@@ -254,7 +253,7 @@ namespace Folio.Tests
 		public void SendingWithoutRecipientsKeepsTheFormOpen ()
 		{
 			bool? sent = null;
-			OnUi (() => new AndroidPresentationSendController ().Invoke (new Presentation { Title = "Menu" }, ok => sent = ok));
+			TestSetup.OnUi (() => new AndroidPresentationSendController ().Invoke (new Presentation { Title = "Menu" }, ok => sent = ok));
 			Assert.Contains ("== Send Presentation ==", _device.Screen ());
 			Assert.Null (_device.Execute ("type send_subject Our menu"));
 			Assert.Null (_device.Execute ("tap send_ok"));
@@ -274,8 +273,8 @@ namespace Folio.Tests
 		[Fact]
 		public void AnEmptyOrderListShowsItsAlertAndReturnsCanceled ()
 		{
-			OnUi (() => Cymetra.App.Current.StartActivity (new Intent (Cymetra.App.Current, typeof (CallerActivity))));
-			OnUi (() => AppRuntime.CurrentActivity.StartActivityForResult (new Intent (Cymetra.App.Current, typeof (OrderList)), 7));
+			TestSetup.OnUi (() => Cymetra.App.Current.StartActivity (new Intent (Cymetra.App.Current, typeof (CallerActivity))));
+			TestSetup.OnUi (() => AppRuntime.CurrentActivity.StartActivityForResult (new Intent (Cymetra.App.Current, typeof (OrderList)), 7));
 			string screen = _device.Screen ();
 			Assert.Contains ("== Order List ==", screen);
 			Assert.Contains ("-- dialog: Alert --", screen);
@@ -308,14 +307,8 @@ namespace Folio.Tests
 
 		private void Open (Module module)
 		{
-			OnUi (() => ModuleViewController.CreateFromModule (Cymetra.App.Current, module).PushActivity ());
+			TestSetup.OnUi (() => ModuleViewController.CreateFromModule (Cymetra.App.Current, module).PushActivity ());
 			Assert.IsAssignableFrom<ModuleViewController> (AppRuntime.CurrentActivity);
-		}
-
-		private static void OnUi (Action action)
-		{
-			new Handler (Looper.MainLooper).Post (action);
-			Assert.True (Looper.MainLooper.WaitForIdle (10000));
 		}
 
 		/// <summary>

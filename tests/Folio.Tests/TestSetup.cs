@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using Xunit;
 
 namespace Folio.Tests
 {
@@ -18,6 +19,15 @@ namespace Folio.Tests
 			Directory.CreateDirectory (DataDir);
 			Environment.SetEnvironmentVariable ("FOLIO_DATA_DIR", DataDir);
 			Cymetra.App.Current = new Android.App.Application ();
+		}
+
+		/// <summary>
+		/// Runs the action on the UI thread and waits until that thread is idle.
+		/// </summary>
+		internal static void OnUi (Action action)
+		{
+			new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (action);
+			Assert.True (Android.OS.Looper.MainLooper.WaitForIdle (10000));
 		}
 	}
 }

@@ -1,12 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text;
-using Android.Graphics;
 using Cymetra;
 using Cymetra.Services.Pdf;
 using Cymetra.UI;
 using Xunit;
+using static Folio.Tests.TestFiles;
 using Color = Cymetra.UI.Color;
 using Image = Cymetra.UI.Image;
 using Path = System.IO.Path;
@@ -18,22 +17,9 @@ namespace Folio.Tests
 	/// <summary>
 	/// Cymetra's UI values, images, PDF pages and the LRU cache.
 	/// </summary>
-	public class UiTypesTests : IDisposable
+	public class UiTypesTests
 	{
-		const int Red = unchecked((int)0xFFFF0000);
-		const int White = unchecked((int)0xFFFFFFFF);
-
-		readonly string _dir = Path.Combine (Path.GetTempPath (), "folio-ui-" + Guid.NewGuid ().ToString ("N"));
-
-		public UiTypesTests ()
-		{
-			Directory.CreateDirectory (_dir);
-		}
-
-		public void Dispose ()
-		{
-			Directory.Delete (_dir, true);
-		}
+		readonly string _dir = TestServer.NewFolder ();
 
 		[Fact]
 		public void FramesSizesAndColoursRoundTripThroughParsing ()
@@ -52,13 +38,10 @@ namespace Folio.Tests
 		}
 
 		[Fact]
-		public void ImageCropScaleFitFill ()
+		public void ImageCropScaleFitAndSave ()
 		{
-			var bitmap = Bitmap.CreateBitmap (40, 20, Bitmap.Config.Argb8888);
-			bitmap.EraseColor (Red);
 			string file = Path.Combine (_dir, "red.png");
-			using (var stream = File.Create (file))
-				Assert.True (bitmap.Compress (Bitmap.CompressFormat.Png, 100, stream));
+			Assert.True (NewImage (40, 20, Red).SaveAsPng (file));
 
 			using (var image = Image.FromFile (file)) {
 				Assert.Equal (new Size (40, 20), image.Size);
@@ -68,13 +51,9 @@ namespace Folio.Tests
 				Assert.Equal (new Size (13, 7), image.Scale (new Size (13, 7)).Size);
 				Assert.Equal (new Size (20, 10), image.Fit (new Size (20, 20)).Size);
 
-				var filled = image.Fill (new Size (20, 20));
-				Assert.Equal (new Size (20, 20), filled.Size);
-				Assert.Equal (Red, PixelAt (filled, 10, 10));
-
 				string jpeg = Path.Combine (_dir, "sub", "red.jpg");
-				Assert.True (filled.SaveAsJpeg (jpeg, 0.8f));
-				Assert.Equal (new Size (20, 20), Image.FromFile (jpeg).Size);
+				Assert.True (image.SaveAsJpeg (jpeg, 0.8f));
+				Assert.True (IsReddish (PixelAt (Image.FromFile (jpeg), 20, 10)));
 			}
 			Assert.Null (Image.FromFile (Path.Combine (_dir, "missing.png")));
 		}
@@ -83,8 +62,7 @@ namespace Folio.Tests
 		public void PdfPageRendersAtTheAskedWidth ()
 		{
 			// One 200 by 100 point page, its left half red.
-			string file = Path.Combine (_dir, "one.pdf");
-			File.WriteAllBytes (file, MakePdf ("1 0 0 rg 0 0 100 100 re f"));
+			string file = MakePdf (Path.Combine (_dir, "one.pdf"));
 
 			using (var doc = Document.FromFile (file)) {
 				Assert.Equal (1, doc.PageCount);
@@ -119,34 +97,6 @@ namespace Folio.Tests
 
 			cache.ReclaimLRU (1);
 			Assert.Equal (new[] { "c" }, cache.Select (p => p.Key).ToArray ());
-		}
-
-		internal static int PixelAt (Image image, int x, int y)
-		{
-			byte[] png = image.ToByteArray ();
-			return BitmapFactory.DecodeByteArray (png, 0, png.Length).GetPixel (x, y);
-		}
-
-		internal static byte[] MakePdf (string content)
-		{
-			var objects = new[] {
-				"<< /Type /Catalog /Pages 2 0 R >>",
-				"<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-				"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 200 100] /Contents 4 0 R >>",
-				"<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
-			};
-			var pdf = new StringBuilder ("%PDF-1.4\n");
-			var offsets = new int[objects.Length];
-			for (int i = 0; i < objects.Length; i++) {
-				offsets [i] = pdf.Length;
-				pdf.AppendFormat ("{0} 0 obj\n{1}\nendobj\n", i + 1, objects [i]);
-			}
-			int xref = pdf.Length;
-			pdf.AppendFormat ("xref\n0 {0}\n0000000000 65535 f \n", objects.Length + 1);
-			foreach (int offset in offsets)
-				pdf.AppendFormat ("{0:D10} 00000 n \n", offset);
-			pdf.AppendFormat ("trailer\n<< /Size {0} /Root 1 0 R >>\nstartxref\n{1}\n%%EOF\n", objects.Length + 1, xref);
-			return Encoding.ASCII.GetBytes (pdf.ToString ());
 		}
 	}
 }

@@ -7,6 +7,7 @@ using Cymetra.Assets;
 using Cymetra.Services.Pdf;
 using Cymetra.Viewer;
 using Xunit;
+using static Folio.Tests.TestFiles;
 using Image = Cymetra.UI.Image;
 using Path = System.IO.Path;
 using Size = Cymetra.UI.Size;
@@ -17,39 +18,9 @@ namespace Folio.Tests
 	/// Collections and pages: page images, processing with the search index, bookmarks and
 	/// toolbar options.
 	/// </summary>
-	public class ViewerTests : IDisposable
+	public class ViewerTests
 	{
-		const int Red = unchecked((int)0xFFFF0000);
-
-		readonly string _dir = Path.Combine (Path.GetTempPath (), "folio-viewer-" + Guid.NewGuid ().ToString ("N"));
-
-		public ViewerTests ()
-		{
-			Directory.CreateDirectory (_dir);
-		}
-
-		public void Dispose ()
-		{
-			Directory.Delete (_dir, true);
-		}
-
-		/// <summary>
-		/// A one-page PDF, 200 by 100 points, its left half red; and that page as a 40 by 20 PNG.
-		/// </summary>
-		string MakePdf ()
-		{
-			string pdf = Path.Combine (_dir, "deck.pdf");
-			File.WriteAllBytes (pdf, UiTypesTests.MakePdf ("1 0 0 rg 0 0 100 100 re f"));
-			return pdf;
-		}
-
-		string MakePng ()
-		{
-			string png = Path.Combine (_dir, "p1.png");
-			using (var doc = Document.FromFile (MakePdf ()))
-				Assert.True (doc.GetPage (1).AsImage (40).SaveAsPng (png));
-			return png;
-		}
+		readonly string _dir = TestServer.NewFolder ();
 
 		static Size SizeOf (string file)
 		{
@@ -61,7 +32,8 @@ namespace Folio.Tests
 		public void PageImagesAreMadeFromAnImageAndFromAPdfPage ()
 		{
 			var collection = new Collection ("images");
-			string png = MakePng ();
+			string pdf = MakePdf (Path.Combine (_dir, "deck.pdf"));
+			string png = MakePagePng (pdf, Path.Combine (_dir, "p1.png"));
 			var imagePage = new Page ("p1", collection) { Type = PageContentType.Image };
 			imagePage.SetSourceImagePathComponents (png, null, null);
 			imagePage.ProcessImages ();
@@ -72,7 +44,7 @@ namespace Folio.Tests
 			Assert.Equal (new Size (300, 150), SizeOf (png + ".progressive"));
 			Assert.Equal (new Size (1366, 683), imagePage.GetSourceImageScaled ().Size);
 
-			collection.Options.Add ("pdfSourceDocument", MakePdf ());
+			collection.Options.Add ("pdfSourceDocument", pdf);
 			collection.PDFDocumentHelper = Document.FromFile (collection.GetPdfSourcePath ());
 			var pdfPage = new Page ("pg1", collection) { Type = PageContentType.Pdf, Definition = "1" };
 			pdfPage.SetSourceImagePathComponents (_dir + "/r", _dir + "/r/deck.pdf1.jpg", _dir + "/r/deck.pdf-thumb1.jpg");
@@ -81,8 +53,7 @@ namespace Folio.Tests
 			Assert.Equal (new Size (1366, 683), SizeOf (pdfPage.GetImagePath (PageImageType.PageScaled)));
 			using (var thumb = Image.FromFile (pdfPage.GetImagePath (PageImageType.Thumb))) {
 				Assert.Equal (new Size (300, 150), thumb.Size);
-				int pixel = UiTypesTests.PixelAt (thumb, 20, 75);
-				Assert.True (((pixel >> 16) & 0xFF) > 200 && ((pixel >> 8) & 0xFF) < 60);
+				Assert.True (IsReddish (PixelAt (thumb, 20, 75)));
 			}
 		}
 
@@ -91,7 +62,7 @@ namespace Folio.Tests
 		{
 			var collection = new Collection ("issue-" + Guid.NewGuid ().ToString ("N")) { Title = "Issue" };
 			var page = new Page ("p1", collection) { Type = PageContentType.ContentImage };
-			page.SetSourceImagePathComponents (MakePng (), null, null);
+			page.SetSourceImagePathComponents (MakePagePng (MakePdf (Path.Combine (_dir, "deck.pdf")), Path.Combine (_dir, "p1.png")), null, null);
 			collection.Pages.Add (page);
 			collection.IndexNodes.Add (new IndexNode ("n1", collection.Id) { Title = "Annual Report", Keywords = "finance, results", PageId = "p1" });
 			collection.IndexNodes.Add (new IndexNode ("n2", collection.Id) { Title = "Digital Journal", Keywords = "", PageId = "p2" });
