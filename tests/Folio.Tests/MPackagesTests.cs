@@ -21,11 +21,6 @@ namespace Folio.Tests
 			return new MPackages (_server.Url, mainId, Cymetra.App.Current);
 		}
 
-		private static string Installed (string id, string file)
-		{
-			return File.ReadAllText (Path.Combine (Packager.DefaultPackageFolder, id, file));
-		}
-
 		public void Dispose ()
 		{
 			foreach (string id in new[] { "mp-v2", "mp-menu", "mpf-v2" }) {
@@ -62,8 +57,8 @@ namespace Folio.Tests
 			Assert.True (packages.InstallPackage (feed.Single (p => p.ID == "mp-v2")));
 			Assert.True (packages.InstallPackage (feed.Single (p => p.ID == "mp-menu")));
 
-			Assert.Equal ("mp-v2 1.0", Installed ("mp-v2", "contents/a.txt"));
-			Assert.Equal ("the menu", Installed ("mp-v2", "contents/menu.txt"));
+			Assert.Equal ("mp-v2 1.0", TestServer.Installed ("mp-v2", "contents/a.txt"));
+			Assert.Equal ("the menu", TestServer.Installed ("mp-v2", "contents/menu.txt"));
 			Assert.True (packages.GetAsyncDependencies ("mp-v2").Single ().ClientDownload);
 			var installed = packages.GetLocalAllPackagesInfo ();
 			Assert.Contains (installed, p => p.ID == "mp-v2" && p.Version == "1.0");
@@ -79,7 +74,7 @@ namespace Folio.Tests
 			Assert.True (packages.InstallPackageFromFile ("mpf-v2", file));
 
 			Assert.False (File.Exists (file));
-			Assert.Equal ("mpf-v2 1.0", Installed ("mpf-v2", "contents/a.txt"));
+			Assert.Equal ("mpf-v2 1.0", TestServer.Installed ("mpf-v2", "contents/a.txt"));
 			Assert.Contains (packages.GetLocalAllPackagesInfo (), p => p.ID == "mpf-v2" && p.Version == "1.0");
 			Assert.False (packages.InstallPackageFromFile ("mpf-v2", file));
 		}

@@ -21,11 +21,6 @@ namespace Folio.Tests
 			return new PackageManager { PackageServerUrl = server.Url, WifiOnly = false };
 		}
 
-		private static string Installed (string id, string file)
-		{
-			return File.ReadAllText (Path.Combine (Packager.DefaultPackageFolder, id, "contents", file));
-		}
-
 		[Fact]
 		public void InstallsAndUpdatesWithItsEvents ()
 		{
@@ -62,7 +57,7 @@ namespace Folio.Tests
 				Assert.True (Looper.MainLooper.WaitForIdle (5000));
 
 				Assert.True (manager.IsInstalled ("pm-shell", new SemanticVersion ("2.0")));
-				Assert.Equal ("pm-shell 2.0", Installed ("pm-shell", "a.txt"));
+				Assert.Equal ("pm-shell 2.0", TestServer.Installed ("pm-shell", "contents/a.txt"));
 				Assert.False (manager.HasUpdate ("pm-shell"));
 				Assert.Equal (0, manager.UpdatesAvailable);
 				Assert.Equal (2, packagesChanged);
@@ -107,7 +102,7 @@ namespace Folio.Tests
 				Assert.True (manager.InstallMultiPartPackage ("mp-v2", PackageManager.PackageType.Menu));
 
 				Assert.True (manager.IsPackageTypeInstalled ("mp-v2", PackageManager.PackageType.Menu));
-				Assert.Equal ("the menu", Installed ("mp-v2", "menu.txt"));
+				Assert.Equal ("the menu", TestServer.Installed ("mp-v2", "contents/menu.txt"));
 				Assert.True (manager.AsyncDependencyInfo.Single ().bClientDownload);
 				manager.Reset ();
 			}
@@ -126,8 +121,8 @@ namespace Folio.Tests
 				manager.PreInstallUpdateOptional ("pre-v2", "pre-html", "1.0", part, true);
 
 				Assert.True (manager.IsInstalled ("pre-v2", new SemanticVersion ("1.0")));
-				Assert.Equal ("pre-v2 1.0", Installed ("pre-v2", "a.txt"));
-				Assert.Equal ("<p/>", Installed ("pre-v2", "page.html"));
+				Assert.Equal ("pre-v2 1.0", TestServer.Installed ("pre-v2", "contents/a.txt"));
+				Assert.Equal ("<p/>", TestServer.Installed ("pre-v2", "contents/page.html"));
 				Assert.False (Directory.Exists (Path.Combine (Packager.DefaultPackageFolder, "pre-html", "contents")));
 				manager.Reset ();
 			}

@@ -5,7 +5,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Xml.Linq;
 using Cymetra.And.Packaging;
 using Xunit;
@@ -37,6 +36,14 @@ namespace Folio.Tests
 			string folder = Path.Combine (TestSetup.DataDir, "pkg-" + Guid.NewGuid ().ToString ("N"));
 			Directory.CreateDirectory (folder);
 			return folder;
+		}
+
+		/// <summary>
+		/// The text of a file of a package installed in the app's package folder.
+		/// </summary>
+		public static string Installed (string id, string file)
+		{
+			return File.ReadAllText (Path.Combine (Packager.DefaultPackageFolder, id, file));
 		}
 
 		/// <summary>
@@ -136,6 +143,21 @@ namespace Folio.Tests
 		}
 
 		[Fact]
+		public void UninstallsAPackage ()
+		{
+			using (var server = new TestServer ())
+			using (var packager = new Packager (server.Url, TestServer.NewFolder ())) {
+				server.Add ("gone", "1.0");
+				Assert.True (packager.InstallPackage ("gone", null, false));
+
+				packager.UninstallPackage ("gone", null);
+
+				Assert.False (packager.IsInstalled ("gone", null));
+				Assert.False (Directory.Exists (Path.Combine (packager.PackageFolder, "gone")));
+			}
+		}
+
+		[Fact]
 		public void UpdatesToTheNewerVersion ()
 		{
 			using (var server = new TestServer ())
@@ -151,21 +173,6 @@ namespace Folio.Tests
 				Assert.True (packager.IsInstalled ("upd", "2.0"));
 				Assert.Equal ("upd 2.0", File.ReadAllText (Path.Combine (packager.PackageFolder, "upd", "contents", "a.txt")));
 				Assert.False (packager.IsUpdateAvailable ("upd", null, false));
-			}
-		}
-
-		[Fact]
-		public void UninstallsAPackage ()
-		{
-			using (var server = new TestServer ())
-			using (var packager = new Packager (server.Url, TestServer.NewFolder ())) {
-				server.Add ("gone", "1.0");
-				Assert.True (packager.InstallPackage ("gone", null, false));
-
-				packager.UninstallPackage ("gone", null);
-
-				Assert.False (packager.IsInstalled ("gone", null));
-				Assert.False (Directory.Exists (Path.Combine (packager.PackageFolder, "gone")));
 			}
 		}
 
@@ -203,12 +210,7 @@ namespace Folio.Tests
 		[Fact]
 		public void AnUnreachableServerFailsInstallAndQueries ()
 		{
-			var listener = new TcpListener (IPAddress.Loopback, 0);
-			listener.Start ();
-			int port = ((IPEndPoint) listener.LocalEndpoint).Port;
-			listener.Stop ();
-
-			using (var packager = new Packager ("http://127.0.0.1:" + port, TestServer.NewFolder ())) {
+			using (var packager = new Packager (AppProcess.ClosedUrl (), TestServer.NewFolder ())) {
 				var log = new List<string> ();
 				packager.LogMessage += (s, e) => log.Add (e.MessageText);
 
