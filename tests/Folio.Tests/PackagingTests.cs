@@ -118,7 +118,7 @@ namespace Folio.Tests
 		}
 
 		[Fact]
-		public void InstallsAPackageIntoTheAppsFilesFolderWithProgress ()
+		public void InstallsAPackageIntoTheAppsFilesFolderWithProgressAndUninstallsIt ()
 		{
 			using (var server = new TestServer ())
 			using (var packager = new Packager (server.Url)) {
@@ -138,22 +138,10 @@ namespace Folio.Tests
 				Assert.Contains (packager.GetInstalledPackages (), p => p.Id == "files-folder" && p.IsInstalled);
 				Assert.Contains ("Extracting 'files-folder' 1.0", log);
 				Assert.Equal (100, status.Last ());
+
 				packager.UninstallPackage ("files-folder", null);
-			}
-		}
-
-		[Fact]
-		public void UninstallsAPackage ()
-		{
-			using (var server = new TestServer ())
-			using (var packager = new Packager (server.Url, TestServer.NewFolder ())) {
-				server.Add ("gone", "1.0");
-				Assert.True (packager.InstallPackage ("gone", null, false));
-
-				packager.UninstallPackage ("gone", null);
-
-				Assert.False (packager.IsInstalled ("gone", null));
-				Assert.False (Directory.Exists (Path.Combine (packager.PackageFolder, "gone")));
+				Assert.False (packager.IsInstalled ("files-folder", null));
+				Assert.False (Directory.Exists (folder));
 			}
 		}
 
