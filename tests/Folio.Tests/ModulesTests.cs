@@ -321,13 +321,7 @@ namespace Folio.Tests
 			{
 				FolioApp.Start ();
 
-				string target = Path.Combine (Packager.DefaultPackageFolder, PackageId);
-				string source = Path.Combine (AppContext.BaseDirectory, "Data", "modules");
-				foreach (string file in Directory.GetFiles (source, "*", SearchOption.AllDirectories)) {
-					string copy = Path.Combine (target, Path.GetRelativePath (source, file));
-					Directory.CreateDirectory (Path.GetDirectoryName (copy));
-					File.Copy (file, copy, true);
-				}
+				Packager.DirectoryCopy (FolioApp.Data ("modules"), Path.Combine (Packager.DefaultPackageFolder, PackageId), true);
 			}
 		}
 

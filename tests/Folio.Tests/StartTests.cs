@@ -196,11 +196,7 @@ namespace Folio.Tests
 		static string SampleWith (string file, string text, string replacement)
 		{
 			string copy = TestServer.NewFolder ();
-			foreach (string path in Directory.GetFiles (Sample, "*", SearchOption.AllDirectories)) {
-				string target = Path.Combine (copy, Path.GetRelativePath (Sample, path));
-				Directory.CreateDirectory (Path.GetDirectoryName (target));
-				File.Copy (path, target);
-			}
+			Cymetra.And.Packaging.Packager.DirectoryCopy (Sample, copy, true);
 			string changed = Path.Combine (copy, file);
 			string before = File.ReadAllText (changed);
 			Assert.Contains (text, before);
