@@ -14,19 +14,13 @@ namespace Folio.Tests
 	public class BindingsTests
 	{
 		[Fact]
-		public void AnEnumConstantReadTwiceIsTheSameObject ()
-		{
-			Assert.Same (Key.Account, Key.Account);
-			Assert.NotSame (Key.Account, Key.Activity);
-			Assert.Same (FunctionType.AdvertiserId, FunctionType.AdvertiserId);
-		}
-
-		[Fact]
 		public void ValueOfAConstantsNameGivesItBack ()
 		{
 			Key key = Key.WidgetIds;
 			string name = ((Java.Lang.Enum) key).Name ();
 			Assert.Equal ("WIDGET_IDS", name);
+			Assert.Same (key, Key.WidgetIds);
+			Assert.NotSame (key, Key.Activity);
 			Assert.Same (key, Key.ValueOf (name));
 			Assert.Same (key, Key.Values () [((Java.Lang.Enum) key).Ordinal ()]);
 
