@@ -6,8 +6,8 @@ using Cyvetix.Folio.Models;
 namespace Cyvetix.Folio.Common
 {
 	/// <summary>
-	/// Parses the package's issues and renders each page's images, reporting progress through the
-	/// processing status.
+	/// Parses the package's issue of this id and renders each page's images, reporting progress
+	/// through the processing status.
 	/// </summary>
 	public class IssueProcessor : ProcessItem
 	{
