@@ -150,9 +150,7 @@ namespace Cyvetix.Folio.Presentations
                         issue.Collection.PDFDocumentHelper.Dispose();
                         issue.Dispose();
 
-                        // The icon is loaded on the main thread; the null check below may run
-                        // before that assignment has happened.
-                        Threading.InvokeOnMainThread(() => pres.IconImage = UI.Image.FromFile(thumbPath));
+                        pres.IconImage = UI.Image.FromFile(thumbPath);
 
                         if (pres.Icon == null) {
                             pres.IconImage = PresentationPackager.DefaultIconLarge;
