@@ -38,9 +38,6 @@ namespace Cymetra
 				MoveToFront (node);
 				return node.Value.Value;
 			}
-			set {
-				Add (key, value);
-			}
 		}
 
 		#endregion

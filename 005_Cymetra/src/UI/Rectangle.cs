@@ -29,10 +29,6 @@ namespace Cymetra.UI
 			get {
 				return new Size (Width, Height);
 			}
-			set {
-				Width = value.Width;
-				Height = value.Height;
-			}
 		}
 
 		#endregion
