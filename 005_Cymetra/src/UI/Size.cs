@@ -29,11 +29,6 @@ namespace Cymetra.UI
 			Height = height;
 		}
 
-		public Size (int width, int height)
-			: this ((float)width, (float)height)
-		{
-		}
-
 		#endregion
 
 		#region Operators and overrides
