@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using Android.OS;
 using Android.Runtime;
 using Cyvetix.Folio;
@@ -66,20 +65,17 @@ namespace Folio.Tests
 		}
 
 		/// <summary>
-		/// Runs the action with the app folder a copy of links to the app's files that has xml (none
-		/// when null) as its Assets/Config.xml.
+		/// Runs the action with the app folder one whose Assets/ holds just xml (none when null) as
+		/// its Config.xml.
 		/// </summary>
 		private static void AsApp (string xml, Action action)
 		{
 			string original = AppRuntime.AppDirectory;
-			string app = Path.Combine (TestSetup.DataDir, "app-" + Guid.NewGuid ().ToString ("N"));
-			Directory.CreateDirectory (Path.Combine (app, "Assets"));
-			foreach (string entry in Directory.GetFileSystemEntries (original).Where (e => Path.GetFileName (e) != "Assets")) {
-				File.CreateSymbolicLink (Path.Combine (app, Path.GetFileName (entry)), entry);
-			}
-			if (xml != null) {
-				File.WriteAllText (Path.Combine (app, "Assets", "Config.xml"), xml);
-			}
+			string app = AppProcess.AppWithAssets (assets => {
+				if (xml != null) {
+					File.WriteAllText (Path.Combine (assets, "Config.xml"), xml);
+				}
+			});
 			AppRuntime.AppDirectory = app;
 			try {
 				action ();
