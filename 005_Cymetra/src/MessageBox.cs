@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.OS;
 using System;
 using Android.Widget;

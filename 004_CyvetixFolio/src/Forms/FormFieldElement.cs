@@ -1,6 +1,5 @@
 using Android.OS;
 using Android.Text;
-using Android.Views.InputMethods;
 using Android.Widget;
 
 namespace Cyvetix.Folio.Forms

@@ -1,7 +1,6 @@
 using Android.OS;
 using Android.Text;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Widget;
 
 namespace Cyvetix.Folio.Forms
