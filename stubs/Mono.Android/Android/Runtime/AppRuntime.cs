@@ -44,13 +44,19 @@ namespace Android.Runtime
 		/// </summary>
 		public static string DataDirectory {
 			get {
-				string dir = Environment.GetEnvironmentVariable ("FOLIO_DATA_DIR");
-				if (string.IsNullOrEmpty (dir))
-					dir = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.UserProfile), ".folio-device", PackageName);
-				Directory.CreateDirectory (dir);
-				return dir;
+				// Fixed at first use: the Application then makes it the process's home folder.
+				if (_dataDirectory == null) {
+					string dir = Environment.GetEnvironmentVariable ("FOLIO_DATA_DIR");
+					if (string.IsNullOrEmpty (dir))
+						dir = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.UserProfile), ".folio-device", PackageName);
+					_dataDirectory = dir;
+				}
+				Directory.CreateDirectory (_dataDirectory);
+				return _dataDirectory;
 			}
 		}
+
+		private static string _dataDirectory;
 
 		public static string PackageName {
 			get { return (string) Manifest.Attribute ("package") ?? "app"; }
