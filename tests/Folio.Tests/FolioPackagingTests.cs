@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Cymetra.And.Packaging;
+using Cyvetix.Folio;
 using Cyvetix.Folio.Models;
 using Cyvetix.Folio.Mspec;
 using Cyvetix.Folio.Presentations;
@@ -16,8 +17,9 @@ namespace Folio.Tests
 {
 	/// <summary>
 	/// Presentation packages: the next version from the replacement server, and a shared
-	/// presentation's package published there and imported again. In the Device collection: the
-	/// import fills the app's stores, and a publish goes through the app's package folder.
+	/// presentation's package published there and imported again. In the Device collection:
+	/// packing runs in the started app (its progress popup and folders), the import fills the
+	/// app's stores, and a publish goes through the app's package folder.
 	/// </summary>
 	[Collection ("Device")]
 	public class FolioPackagingTests
@@ -51,27 +53,40 @@ namespace Folio.Tests
 		public void ASharedPresentationIsPublishedAndImportedWithItsItems ()
 		{
 			string id = Unique ("share"), author = Unique ("sharer");
+			FolioApp.Start ();
+			// The sharer's gallery module (of Data/modules) holds the picture; the importer's does not.
+			Packager.DirectoryCopy (FolioApp.Data ("modules"), Path.Combine (Packager.DefaultPackageFolder, "share-modules"), true);
+			var photos = new PackageContext ("share-modules").FindModules ().Single (m => m.Id == "photos");
+			Assert.True (photos.ParseItems ());
+			AppManager.Content.Shell.Modules.Add (photos);
 			var slide = NewCustomSlide ("Welcome");
-			var state = CustomSlideState.FromId (slide.Id);
+			var presentation = new Presentation { Title = "Deck", Description = "For the fair", Category = "sales", Username = author, IconImage = NewImage (16, 12) };
+			using (var presentations = new Presentations ())
+				presentations.Add (presentation);
+			using (var items = new PresentationItems ()) {
+				var item = slide.AsPresentationItem ();
+				item.PresentationID = presentation.ID;
+				item.Order = 0;
+				items.Add (item);
+				items.Add (new PresentationItem { PresentationID = presentation.ID, ModuleType = "gallery", ModuleId = "photos", PackageId = "share-modules", ModuleItemId = photos.Items [0].Id, Order = 0 });
+			}
 			using (var server = new TestServer ()) {
-				// Built as the presentation packager builds one: the metadata, the icon, a custom
-				// slide's files under slides/<order> and the list of items.
-				var meta = new Metadata { Id = id, Version = "1.0", Authors = author, Description = "Deck", Summary = "For the fair", Tags = "presentation sales" };
-				var builder = new MetaBuilder (meta, TestServer.NewFolder ());
-				builder.AddFileAsPNG (NewImage (16, 12), "icon.png");
-				builder.AddFile (state.GeneratedImagePath, "slides/0");
-				builder.AddFile (state.SpecPath, "slides/0");
-				builder.AddContent (new XElement ("presentationItems", Item ("slides", "custom", slide.Id, 0, true), Item ("gallery", "not-loaded", "pic", 0, false)));
-				using (var packager = new Packager (server.Url))
-				using (var package = Package.FromPackageRef (packager.PackPackage (builder.MspecFile, TestServer.NewFolder ())))
+				// Built and published as PresentationManager shares one.
+				using (var package = new PresentationPackager (presentation, id, false).CreatePackage (server.Url))
 					package.Publish (server.Url, TestServer.ApiKey);
+				photos.Items.Clear ();
 				CustomSlideState.Delete (slide.Id);
+				using (var presentations = new Presentations ())
+				using (var items = new PresentationItems ()) {
+					items.DeleteAllForPresentation (presentation.ID);
+					presentations.Delete (presentation);
+				}
 
 				string folder = TestServer.NewFolder ();
 				using (var packager = new Packager (server.Url, folder)) {
 					Assert.True (packager.InstallPackage (id, null, false));
 					var shared = packager.GetAvailablePackages (true).Single (p => p.Id == id);
-					// The gallery item's module is not loaded, so the import is reported incomplete.
+					// The gallery item does not resolve, so the import is reported incomplete.
 					Assert.False (PresentationPackager.UnpackagePackage (shared, server.Url, folder));
 				}
 			}
@@ -83,7 +98,7 @@ namespace Folio.Tests
 				Assert.Equal (new Cymetra.UI.Size (16, 12), imported.IconImage.Size);
 
 				var stored = items.GetByPresentationId (imported.ID).OrderBy (i => i.ID).ToList ();
-				Assert.Equal (new [] { "slides custom 0 True", "gallery not-loaded 0 False" }, stored.Select (Describe));
+				Assert.Equal (new [] { "slides custom 0 True", "gallery photos 0 False" }, stored.Select (Describe));
 				// The slide's files are copied into a new slide of its own.
 				Assert.NotEqual (slide.Id, stored [0].ModuleItemId);
 				Assert.Equal ("Welcome", CustomSlideState.FromId (stored [0].ModuleItemId).Title);
