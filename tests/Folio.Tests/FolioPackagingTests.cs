@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Xml.Linq;
@@ -16,10 +17,10 @@ using static Folio.Tests.TestFiles;
 namespace Folio.Tests
 {
 	/// <summary>
-	/// Presentation packages: the next version from the replacement server, and a shared
-	/// presentation's package published there and imported again. In the Device collection:
-	/// packing runs in the started app (its progress popup and folders), the import fills the
-	/// app's stores, and a publish goes through the app's package folder.
+	/// Presentation packages: the next version from the replacement server, a shared
+	/// presentation's package published there and imported again, and a session's package. In the
+	/// Device collection: packing runs in the started app (its progress popup and folders), the
+	/// import fills the app's stores, and a publish goes through the app's package folder.
 	/// </summary>
 	[Collection ("Device")]
 	public class FolioPackagingTests
@@ -104,6 +105,52 @@ namespace Folio.Tests
 				Assert.Equal ("Welcome", CustomSlideState.FromId (stored [0].ModuleItemId).Title);
 				items.DeleteAllForPresentation (imported.ID);
 				presentations.Delete (imported);
+			}
+		}
+
+		[Fact]
+		public void ASessionIsPackedForProcessingWithItsPresentations ()
+		{
+			FolioApp.Start ();
+			var slide = NewCustomSlide ("Hello");
+			var intro = new Presentation { Title = "Intro", Description = "Read me", Type = PresentationSpecialType.SessionIntro };
+			using (var presentations = new Presentations ())
+				presentations.Add (intro);
+			using (var items = new PresentationItems ()) {
+				var item = slide.AsPresentationItem ();
+				item.PresentationID = intro.ID;
+				item.Order = 0;
+				items.Add (item);
+			}
+
+			// Built as the session send controller builds one.
+			var builder = new PackageBuilder ();
+			builder.ProcessingInfo.Set ("title", "Tasting");
+			builder.IssueMeta.Set ("folio-session-title", "Tasting");
+			builder.AddPresentation (intro);
+			var meta = new Metadata { Id = Unique ("session"), Version = "1.0", Authors = "ann@example.com", Description = "Tasting", Summary = "", Tags = "Presentation For Me", ReleaseNotes = "" };
+			using (var package = builder.Build (meta, false))
+			using (var zip = ZipFile.OpenRead (package.Path)) {
+				var content = XDocument.Load (zip.GetEntry ("content.xml").Open ()).Root;
+				var processing = content.Element ("processing");
+				Assert.Equal ("session", (string) processing.Attribute ("type"));
+				Assert.Equal ("Tasting", (string) processing.Element ("info").Attribute ("value"));
+				string issueId = "presentation-" + intro.ID;
+				var item = processing.Element ("items").Elements ("item").Single ();
+				Assert.Equal (issueId + " custom " + slide.Id, string.Join (" ", (string) item.Attribute ("issueId"), (string) item.Attribute ("moduleId"), (string) item.Attribute ("moduleItemId")));
+
+				var issue = content.Element ("issue");
+				Assert.Equal (issueId, (string) issue.Attribute ("id"));
+				var metas = issue.Element ("metadata").Elements ("meta").ToDictionary (m => (string) m.Attribute ("key"), m => m.Value);
+				Assert.Equal ("Intro folio-session-intro Tasting", string.Join (" ", metas ["volume"], metas ["folio-presentation-type"], metas ["folio-session-title"]));
+				Assert.Equal (intro.ID + "/slides/0/generated.jpg", issue.Element ("pages").Element ("page").Element ("ref").Value);
+				Assert.NotNull (zip.GetEntry ("contents/" + intro.ID + "/slides/0/generated.jpg"));
+			}
+			CustomSlideState.Delete (slide.Id);
+			using (var presentations = new Presentations ())
+			using (var items = new PresentationItems ()) {
+				items.DeleteAllForPresentation (intro.ID);
+				presentations.Delete (intro);
 			}
 		}
 
