@@ -129,6 +129,8 @@ namespace AndroidHost
 				idle = WaitWhileBusy ();
 			foreach (string toast in AppRuntime.TakeToasts ())
 				messages.Add ("toast: " + toast);
+			foreach (string intent in AppRuntime.TakeIntents ())
+				messages.Add ("intent: " + intent);
 			var last = Looper.MainLooper.LastException;
 			if (last != null && last != _lastSeen) {
 				_lastSeen = last;
@@ -357,7 +359,7 @@ namespace AndroidHost
 				sb.AppendLine (" (" + count + " rows)");
 				for (int i = 0; i < count; i++) {
 					var row = list.Adapter.GetView (i, null, list);
-					var texts = Walk (row, 0, false).Select (e => e.Key).OfType<TextView> ().Select (t => Escape (t.Text)).ToList ();
+					var texts = Walk (row, 0, false).Select (e => RowText (e.Key)).Where (t => t != null).ToList ();
 					sb.Append (new string (' ', childDepth * 2)).Append ("[" + i + "] ").AppendLine (texts.Count > 0 ? string.Join (" | ", texts) : row.GetType ().Name);
 				}
 				return;
@@ -367,6 +369,16 @@ namespace AndroidHost
 			if (view is ViewGroup group)
 				for (int i = 0; i < group.ChildCount; i++)
 					RenderView (sb, group.GetChildAt (i), childDepth);
+		}
+
+		// A row's text views by their text and image views by their drawable's name, as "(star_gold)".
+		private static string RowText (View view)
+		{
+			if (view is TextView text)
+				return Escape (text.Text);
+			if (view is ImageView image && image.ResourceId != 0)
+				return "(" + IdName (image.ResourceId) + ")";
+			return null;
 		}
 
 		private static string IdName (int id)

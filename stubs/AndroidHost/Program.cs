@@ -2,6 +2,9 @@
 using System;
 using AndroidHost;
 
+// --telephony gives the device a phone line.
+if (Array.IndexOf (args, "--telephony") >= 0)
+	Android.Content.PM.PackageManager.SystemFeatures.Add (Android.Content.PM.PackageManager.FeatureTelephony);
 var device = new Device (Device.FindApp ());
 Report (device.Start ());
 Console.Write (device.Screen ());

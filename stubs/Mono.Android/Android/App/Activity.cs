@@ -144,7 +144,8 @@ namespace Android.App
 		internal static void Launch (Intent intent, Activity caller, int requestCode)
 		{
 			if (intent.ComponentType == null) {
-				Console.Error.WriteLine ("I/ActivityManager: no activity here handles " + intent);
+				// Another app's activity (dialer, mail, browser): the device reports the intent.
+				AppRuntime.AddIntent (intent.ToString ());
 				return;
 			}
 			Looper.MainLooper.Enqueue (() => Open (intent, caller, requestCode), 0);

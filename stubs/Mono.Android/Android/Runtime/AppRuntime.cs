@@ -20,6 +20,7 @@ namespace Android.Runtime
 		private static readonly List<Activity> _activities = new List<Activity> ();
 		private static readonly List<Dialog> _dialogs = new List<Dialog> ();
 		private static readonly List<string> _toasts = new List<string> ();
+		private static readonly List<string> _intents = new List<string> ();
 		private static string _appDirectory;
 		private static XElement _manifest;
 		private static ResourceTable _resources;
@@ -172,6 +173,22 @@ namespace Android.Runtime
 		{
 			lock (_lock)
 				return _dialogs.Remove (dialog);
+		}
+
+		/// <summary>The intents for other apps (dialer, mail, browser) started since the last call, oldest first.</summary>
+		public static string[] TakeIntents ()
+		{
+			lock (_lock) {
+				var intents = _intents.ToArray ();
+				_intents.Clear ();
+				return intents;
+			}
+		}
+
+		internal static void AddIntent (string intent)
+		{
+			lock (_lock)
+				_intents.Add (intent);
 		}
 
 		internal static void AddToast (string text)

@@ -14,6 +14,11 @@ namespace Android.Widget
 		{
 		}
 
+		/// <summary>Stand-in only: the drawable set by SetImageResource, else 0.</summary>
+		public int ResourceId {
+			get { return _resourceId; }
+		}
+
 		public virtual void SetImageResource (int resId)
 		{
 			_resourceId = resId;

@@ -1,5 +1,6 @@
 // Stands in for the Android platform: package facts, read from the app's AndroidManifest.xml.
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Android.Content.PM
@@ -17,10 +18,15 @@ namespace Android.Content.PM
 	{
 		public const string FeatureTelephony = "android.hardware.telephony";
 
-		/// <summary>The device is a computer: it has none of a phone's hardware features (telephony, camera, ...).</summary>
+		/// <summary>
+		/// The device's hardware features; none unless given. Stand-in only (Android has no such
+		/// member): the device host adds FeatureTelephony for its --telephony argument.
+		/// </summary>
+		public static readonly HashSet<string> SystemFeatures = new HashSet<string> ();
+
 		public bool HasSystemFeature (string name)
 		{
-			return false;
+			return SystemFeatures.Contains (name);
 		}
 
 		public PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags)
