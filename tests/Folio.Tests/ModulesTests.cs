@@ -286,9 +286,72 @@ namespace Folio.Tests
 			Assert.Equal (Result.Canceled, caller.ResultCode);
 		}
 
+		[Fact]
+		public void BackFromTheOrderListReturnsOkOnlyWhenTheSavedListChanged ()
+		{
+			WithMenu (() => {
+				OrderList.SetOrderListItemsFromString ("b,a");
+				Assert.Equal (Result.Canceled, OpenOrderListThenBack ());
+				Assert.Equal ("b,a", OrderList.GetOrderListItemsAsString ());
+
+				Assert.Equal (Result.Ok, OpenOrderListThenBack ("tap order_list_clear_all"));
+				Assert.Equal ("", OrderList.GetOrderListItemsAsString ());
+			});
+		}
+
+		[Fact]
+		public void TheHomeTileShowsSixItemsAndMoreItemsPastSevenAndLeavesOffUnknownUids ()
+		{
+			WithMenu (() => {
+				OrderList.SetOrderListItemsFromString ("g,f,e,d,c,b,a,h");
+				Assert.Contains ("Menu | Dish B | Dish C | Dish D | Dish E | Dish F | Dish G | More Items...\n", Home ());
+
+				OrderList.SetOrderListItemsFromString ("gone,a");
+				Assert.Contains ("Menu | Dish A\n", Home ());
+			});
+		}
+
 		#endregion
 
 		#region Helpers
+
+		/// <summary>
+		/// Runs the action with the menu module of Data/modules in a section of the shell, where
+		/// the order list and its tile look for it; the saved list is cleared after.
+		/// </summary>
+		private static void WithMenu (Action action)
+		{
+			var menu = LoadModules ().Single (m => m.Id == "menu");
+			Assert.True (menu.ParseItems ());
+			var section = new Section { Id = "order-section", Title = "Order" };
+			section.Modules.Add (menu);
+			AppManager.Content.Shell.Sections.Add (section);
+			try {
+				action ();
+			} finally {
+				AppManager.Content.Shell.Sections.Remove (section);
+				OrderList.ClearOrderListItems ();
+			}
+		}
+
+		private Result OpenOrderListThenBack (params string[] actions)
+		{
+			TestSetup.OnUi (() => Cymetra.App.Current.StartActivity (new Intent (Cymetra.App.Current, typeof (CallerActivity))));
+			TestSetup.OnUi (() => AppRuntime.CurrentActivity.StartActivityForResult (new Intent (Cymetra.App.Current, typeof (OrderList)), 7));
+			foreach (string action in actions)
+				Assert.Null (_device.Execute (action));
+			Assert.Null (_device.Execute ("back"));
+			return Assert.IsType<CallerActivity> (AppRuntime.CurrentActivity).ResultCode;
+		}
+
+		// The home screen as the device shows it, closed again.
+		private string Home ()
+		{
+			TestSetup.OnUi (() => Cymetra.App.Current.StartActivity (new Intent (Cymetra.App.Current, typeof (HomeActivity))));
+			string screen = _device.Screen ();
+			Assert.Null (_device.Execute ("back"));
+			return screen;
+		}
 
 		/// <summary>
 		/// The package's modules, made as ContentManager makes them: the tag sets go into the shell

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -21,6 +23,8 @@ namespace Folio.Tests
 		const int TimeoutMs = 60000;
 
 		public readonly string DataDir = TestServer.NewFolder ();
+		/// <summary>The device's command-line arguments, such as --telephony.</summary>
+		public readonly List<string> Arguments = new List<string> ();
 		readonly StringBuilder _output = new StringBuilder ();
 		Process _process;
 		int _mark;
@@ -66,6 +70,8 @@ namespace Folio.Tests
 				UseShellExecute = false
 			};
 			info.ArgumentList.Add (Path.Combine (appDir ?? AppContext.BaseDirectory, "AndroidHost.dll"));
+			foreach (string argument in Arguments)
+				info.ArgumentList.Add (argument);
 			info.Environment ["FOLIO_DATA_DIR"] = DataDir;
 			_process = Process.Start (info);
 			_process.OutputDataReceived += (sender, e) => {
@@ -324,6 +330,42 @@ namespace Folio.Tests
 				Assert.Contains ("LinearLayout #command_bar", module);
 				Assert.Contains ("[0] Home", menu);
 				Assert.Contains ("TextView #home_title \"Folio Sample\"", home);
+			}
+		}
+
+		[Fact]
+		public void SavedMenuItemsShowOnTheTileAndTheOrderListWhereClearAllThenBackEmptiesThem ()
+		{
+			using (var server = new TestServer ())
+			using (var app = new AppProcess ()) {
+				server.Server.PackFolder (Sample);
+				app.SetServer (server.Url);
+				string prefs = Path.Combine (app.DataDir, "shared_prefs", "com.cyvetix.folio_preferences.xml");
+				var map = XDocument.Load (prefs);
+				map.Root.Add (new XElement ("string", new XAttribute ("name", "OrderListItems"), "pasta,soup,salad,bread"));
+				map.Save (prefs);
+				app.Arguments.Add ("--telephony");
+
+				app.Start ();
+				string home = app.WaitFor ("ListView #home_sections");
+				app.Send ("tapitem home_order_list 0");
+				string list = app.WaitFor ("ListView #order_list");
+				app.Send ("tap order_list_contact");
+				app.WaitFor ("buttons:");
+				app.Send ("press Yes");
+				string call = app.WaitFor ("ListView #order_list");
+				app.Send ("tap order_list_clear_all");
+				app.Send ("back");
+				string after = app.WaitFor ("ListView #home_sections");
+				app.Quit ();
+
+				Assert.Contains ("[10] Menu | Tomato soup | Green salad | Pasta | Bread\n", home);
+				Assert.Contains ("[0] Pasta |  | $9.50 | (star_gold)", list);
+				Assert.Contains ("[2] Green salad | Fresh greens\\nwith lemon | $6.00 | (star_gold)", list);
+				Assert.Contains ("[3] Bread | Baked every morning | (star_gold)", list);
+				Assert.Contains ("intent: Intent { act=android.intent.action.DIAL dat=tel:555-0100 }", call);
+				Assert.Contains ("[10] Menu | No items in the order list", after);
+				Assert.Equal ("", (string) XDocument.Load (prefs).Root.Elements ().Single (e => (string) e.Attribute ("name") == "OrderListItems"));
 			}
 		}
 

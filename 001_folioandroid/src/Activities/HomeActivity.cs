@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using Android.App;
+using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
@@ -10,6 +11,7 @@ using Cyvetix.Folio.Api;
 
 using folio_android.Controllers;
 using folio_android.Controls;
+using folio_android.Widgets;
 
 namespace folio_android.Activities
 {
@@ -20,6 +22,11 @@ namespace folio_android.Activities
 	[Activity (Label = "@string/app_name", Theme = "@style/Theme.Splash")]
 	public class HomeActivity : Activity
 	{
+		private const int OrderListRequest = 1;
+
+		// The order list tile last made, refreshed when the order list returns a change.
+		private OrderListModule m_orderListTile;
+
 		protected override void OnCreate (Bundle bundle)
 		{
 			base.OnCreate (bundle);
@@ -53,11 +60,24 @@ namespace folio_android.Activities
 		}
 
 		/// <summary>
-		/// Starts the module's view: its type's own view controller, or the generic one.
+		/// Starts the module's view: its type's own view controller, or the generic one; a menu
+		/// module starts the order list for a result.
 		/// </summary>
 		public void OpenModule (Module module)
 		{
+			if (module.Type == "va-menu") {
+				StartActivityForResult (new Intent (this, typeof (OrderList)), OrderListRequest);
+				return;
+			}
 			ModuleViewController.CreateFromModule (this, module).PushActivity ();
+		}
+
+		protected override void OnActivityResult (int requestCode, Result resultCode, Intent data)
+		{
+			base.OnActivityResult (requestCode, resultCode, data);
+			if (requestCode == OrderListRequest && resultCode == Result.Ok && m_orderListTile != null) {
+				m_orderListTile.RefreshDisplay ();
+			}
 		}
 
 		// The user summary tile, while the user controller has it enabled.
@@ -117,7 +137,13 @@ namespace folio_android.Activities
 				}
 
 				var tile = m_context.LayoutInflater.Inflate (Resource.Layout.home_module, null);
-				tile.FindViewById<FrameLayout> (Resource.Id.home_module_content).AddView (new GenericModule (m_context, module));
+				GenericModule content;
+				if (module.Type == "va-menu") {
+					content = m_context.m_orderListTile = new OrderListModule (m_context, module);
+				} else {
+					content = new GenericModule (m_context, module);
+				}
+				tile.FindViewById<FrameLayout> (Resource.Id.home_module_content).AddView (content);
 				tile.Click += (sender, e) => m_context.OpenModule (module);
 				return tile;
 			}

@@ -311,24 +311,32 @@ namespace folio_android.Activities
 
 		#region OrderList (serializer) methods
 		/// <summary>
+		/// The app setting that keeps the saved menu item uids, in order, separated by commas.
+		/// </summary>
+		public const string OrderListItemsKey = "OrderListItems";
+
+		/// <summary>
 		/// Serialized form of the list; OnBackPressed compares it with the snapshot from OnCreate.
 		/// </summary>
 		public static string GetOrderListItemsAsString() {
-			return "";
+			return Settings.GetString (OrderListItemsKey, "");
 		}
 
 		public static List<string> GetOrderListItemsAsList() {
-			var items = new List<string>();
+			var items = new List<string>(GetOrderListItemsAsString ().Split (new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
 			return items;
 		}
 
 		public static void SetOrderListItemsFromList(List<string> items) {
+			SetOrderListItemsFromString (String.Join (",", items));
 		}
 
 		public static void SetOrderListItemsFromString(string items) {
+			Settings.SetString (OrderListItemsKey, items);
 		}
 
 		public static void ClearOrderListItems() {
+			SetOrderListItemsFromString ("");
 		}
 		#endregion
 	}

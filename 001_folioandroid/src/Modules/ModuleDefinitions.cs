@@ -25,6 +25,8 @@ namespace folio_android.Modules
 			Register (new Definition ("slides", Resource.String.module_slide, Resource.String.module_slides, (m, t) => new SlidesModuleView (m, t), () => new SlideRepository ()));
 			Register (new Definition ("sections", Resource.String.module_section, Resource.String.module_sections, (m, t) => new SectionsModuleView (m, t), () => new SectionRepository ()));
 			Register (new Definition ("presentations", Resource.String.module_presentation, Resource.String.module_presentations, (m, t) => new PresentationsModuleView (m, t), () => new PresentationsRepository ()));
+			// A menu opens the order list (HomeActivity), which is not a module view.
+			Register (new Definition ("va-menu", Resource.String.module_menu, Resource.String.module_menus, (m, t) => null, () => new MenuRepository ()));
 		}
 
 		private static void Register (ModuleDefinition definition)
