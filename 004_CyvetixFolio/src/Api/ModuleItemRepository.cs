@@ -149,11 +149,12 @@ namespace Cyvetix.Folio.Api
 		}
 		
 		/// <summary>
-		/// Always false here; the type argument is not used.
+		/// True for a repository type that overrides ProcessItems.
 		/// </summary>
 		public static bool SupportsProcessing (Type classType)
 		{
-			return false;
+			var method = classType.GetMethod ("ProcessItems", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+			return method != null && method.DeclaringType != typeof (ModuleItemRepository);
 		}
 		
 		// Utilities
