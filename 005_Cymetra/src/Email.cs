@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using Android.Content;
+using Android.OS;
 
 namespace Cymetra
 {
@@ -81,11 +84,12 @@ namespace Cymetra
 	public static class Email
 	{
 		/// <summary>
-		/// Always false here, so ShowMessage only reports Unavailable.
+		/// True when the device has an app that sends mail.
 		/// </summary>
 		public static bool CanSend {
 			get {
-                return false;
+				var intent = new Intent (Intent.ActionSendto, Android.Net.Uri.Parse ("mailto:"));
+				return App.Current.PackageManager.ResolveActivity (intent, 0) != null;
 			}
 		}
 
@@ -95,7 +99,9 @@ namespace Cymetra
 		}
 
 		/// <summary>
-		/// Callback may be null; when sending is unavailable it gets EmailResult.Unavailable.
+		/// Starts the device's mail app with the recipients, subject, body and the attachments
+		/// written to files; the callback gets Sent once the message is handed over. Callback may
+		/// be null; when sending is unavailable it gets EmailResult.Unavailable.
 		/// </summary>
 		public static void ShowMessage (object controller, EmailMessage message, Action<EmailResult> callback)
 		{
@@ -104,6 +110,27 @@ namespace Cymetra
 					callback(EmailResult.Unavailable);
 				}
 				return;
+			}
+
+			var intent = new Intent (Intent.ActionSendMultiple);
+			intent.SetType (message.IsHtml ? "text/html" : "text/plain");
+			intent.PutExtra (Intent.ExtraEmail, message.Recipients.ToArray ());
+			intent.PutExtra (Intent.ExtraSubject, message.Subject ?? "");
+			intent.PutExtra (Intent.ExtraText, message.Body ?? "");
+
+			var folder = Path.Combine (App.Current.CacheDir.AbsolutePath, "email");
+			Directory.CreateDirectory (folder);
+			var files = new List<IParcelable> ();
+			foreach (var attachment in message.Attachments) {
+				var file = Path.Combine (folder, attachment.Filename);
+				File.WriteAllBytes (file, attachment.Data);
+				files.Add (Android.Net.Uri.FromFile (new Java.IO.File (file)));
+			}
+			intent.PutParcelableArrayListExtra (Intent.ExtraStream, files);
+
+			App.Current.StartActivity (intent);
+			if (callback != null) {
+				callback(EmailResult.Sent);
 			}
 		}
 	}

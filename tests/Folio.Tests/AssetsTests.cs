@@ -199,12 +199,18 @@ namespace Folio.Tests
 		}
 
 		[Fact]
-		public void EmailOfAnImageGoesToTheMailComposer ()
+		public void EmailNeedsAMailAppOnTheDevice ()
 		{
+			Cymetra.App.Current = FolioApp.Start ();
 			MakePageImage ();
 			var asset = NewAsset ("image", "contents/page.png", "email");
-			var result = Run (asset, "email");
-			// This device has no mail composer.
+			Android.Content.PM.PackageManager.OtherAppActions.Remove (Android.Content.Intent.ActionSendto);
+			AssetResult result;
+			try {
+				result = Run (asset, "email");
+			} finally {
+				Android.Content.PM.PackageManager.OtherAppActions.Add (Android.Content.Intent.ActionSendto);
+			}
 			Assert.False (result.Success);
 			Assert.Equal ("You cannot send email from this device", result.Message);
 		}

@@ -1,5 +1,6 @@
 // Stands in for the Android platform: an intent naming an activity (by type) or an action, with extras.
 using System;
+using System.Collections.Generic;
 using Android.OS;
 
 namespace Android.Content
@@ -7,6 +8,13 @@ namespace Android.Content
 	public class Intent : Java.Lang.Object
 	{
 		public const string ActionDial = "android.intent.action.DIAL";
+		public const string ActionSendMultiple = "android.intent.action.SEND_MULTIPLE";
+		public const string ActionSendto = "android.intent.action.SENDTO";
+		public const string ActionView = "android.intent.action.VIEW";
+		public const string ExtraEmail = "android.intent.extra.EMAIL";
+		public const string ExtraSubject = "android.intent.extra.SUBJECT";
+		public const string ExtraText = "android.intent.extra.TEXT";
+		public const string ExtraStream = "android.intent.extra.STREAM";
 
 		private readonly Bundle _extras = new Bundle ();
 
@@ -30,6 +38,14 @@ namespace Android.Content
 
 		public Android.Net.Uri Data { get; private set; }
 
+		public string Type { get; private set; }
+
+		public Intent SetType (string type)
+		{
+			Type = type;
+			return this;
+		}
+
 		/// <summary>The activity class this intent starts, if it names one.</summary>
 		internal Type ComponentType { get; private set; }
 
@@ -51,6 +67,18 @@ namespace Android.Content
 			return this;
 		}
 
+		public Intent PutExtra (string name, string[] value)
+		{
+			_extras.Put (name, value);
+			return this;
+		}
+
+		public Intent PutParcelableArrayListExtra (string name, IList<IParcelable> value)
+		{
+			_extras.Put (name, value);
+			return this;
+		}
+
 		public string GetStringExtra (string name)
 		{
 			return _extras.GetString (name);
@@ -68,7 +96,7 @@ namespace Android.Content
 
 		public override string ToString ()
 		{
-			return "Intent { " + (ComponentType != null ? "cmp=" + ComponentType.FullName : "act=" + Action + (Data != null ? " dat=" + Data : "")) + " }";
+			return "Intent { " + (ComponentType != null ? "cmp=" + ComponentType.FullName : "act=" + Action + (Data != null ? " dat=" + Data : "") + (Type != null ? " typ=" + Type : "")) + (_extras.IsEmpty ? "" : " (has extras)") + " }";
 		}
 	}
 }

@@ -7,6 +7,15 @@ namespace Android.OS
 	{
 		private readonly Dictionary<string, object> _values = new Dictionary<string, object> ();
 
+		public bool IsEmpty {
+			get { return _values.Count == 0; }
+		}
+
+		internal void Put (string key, object value)
+		{
+			_values [key] = value;
+		}
+
 		public void PutString (string key, string value)
 		{
 			_values [key] = value;

@@ -14,6 +14,10 @@ namespace Android.Content.PM
 		public string VersionName { get; internal set; }
 	}
 
+	public class ResolveInfo : Java.Lang.Object
+	{
+	}
+
 	public class PackageManager : Java.Lang.Object
 	{
 		public const string FeatureTelephony = "android.hardware.telephony";
@@ -23,6 +27,20 @@ namespace Android.Content.PM
 		/// member): the device host adds FeatureTelephony for its --telephony argument.
 		/// </summary>
 		public static readonly HashSet<string> SystemFeatures = new HashSet<string> ();
+
+		/// <summary>
+		/// The actions that the device's other apps (dialer, mail, browser) take. Stand-in only:
+		/// the device reports the intents they are started with.
+		/// </summary>
+		public static readonly HashSet<string> OtherAppActions = new HashSet<string> { Intent.ActionDial, Intent.ActionSendMultiple, Intent.ActionSendto, Intent.ActionView };
+
+		/// <summary>
+		/// An app for the intent's action, or null when the device has none.
+		/// </summary>
+		public ResolveInfo ResolveActivity (Intent intent, PackageInfoFlags flags)
+		{
+			return OtherAppActions.Contains (intent.Action) ? new ResolveInfo () : null;
+		}
 
 		public bool HasSystemFeature (string name)
 		{
