@@ -1,4 +1,3 @@
-using System;
 using Cymetra.Assets;
 
 namespace Cyvetix.Folio
@@ -12,9 +11,16 @@ namespace Cyvetix.Folio
             _path = path;
         }
 
+        /// <summary>
+        /// Jumps on the view on screen when it shows pages; otherwise nothing happens.
+        /// </summary>
         public void JumpToPage(string pageId)
         {
-            throw new NotImplementedException();
+            var viewer = Element as IAssetPageProvider;
+            if (viewer != null)
+            {
+                viewer.JumpToPage(pageId);
+            }
         }
 
         public object Element
@@ -34,9 +40,22 @@ namespace Cyvetix.Folio
         }
     }
 
+    /// <summary>
+    /// The page that the view on screen shows; with no page on show the id and file are null,
+    /// the type unknown and the size empty.
+    /// </summary>
     internal class AssetPage : IAssetPage
     {
         private string _path;
+
+        private static IAssetPage Shown
+        {
+            get
+            {
+                var viewer = AppManager.UI.CurrentView as IAssetPageProvider;
+                return viewer == null ? null : viewer.CurrentPage;
+            }
+        }
 
         public AssetPage(string path)
         {
@@ -45,7 +64,7 @@ namespace Cyvetix.Folio
 
         public string Id
         {
-            get { throw new NotImplementedException(); }
+            get { return Shown?.Id; }
         }
 
         public string ContentPath
@@ -56,22 +75,22 @@ namespace Cyvetix.Folio
 
         public string ContentFile
         {
-            get { throw new NotImplementedException(); }
+            get { return Shown?.ContentFile; }
         }
 
         public PageContentType ContentType
         {
-            get { throw new NotImplementedException(); }
+            get { return Shown?.ContentType ?? PageContentType.Unknown; }
         }
 
         public Cymetra.UI.Size ContentSize
         {
-            get { throw new NotImplementedException(); }
+            get { return Shown?.ContentSize ?? Cymetra.UI.Size.Empty; }
         }
 
         public float ViewPortScale
         {
-            get { throw new NotImplementedException(); }
+            get { return Shown?.ViewPortScale ?? 1f; }
         }
     }
 }

@@ -39,15 +39,14 @@ namespace Folio.Tests
 		#region Module views
 
 		[Theory]
-		[InlineData ("news", "[0] news", "Open every day from noon.", false)]
-		[InlineData ("web", "[0] Our site | The restaurant online", "http://127.0.0.1/menu", false)]
-		[InlineData ("about", "[0] About us", "About us\\nWe cook\\nwith care.", false)]
-		[InlineData ("photos", "[0] Red door", null, true)]
-		[InlineData ("guides", "[0] Wine guide", "1 pages", true)]
-		[InlineData ("mags", "[0] Spring", "1 pages", true)]
-		[InlineData ("deck", "[0] img.png", null, true)]
-		[InlineData ("tour", "[0] Dining room | Upstairs", null, true)]
-		public void AModuleViewListsTheItemsAndATapShowsOne (string moduleId, string row, string text, bool image)
+		[InlineData ("news", "[0] news", "TextView #module_item_text \"Open every day from noon.\"")]
+		[InlineData ("about", "[0] About us", "TextView #module_item_text \"About us\\nWe cook\\nwith care.\"")]
+		[InlineData ("photos", "[0] Red door", "TextView #page_number \"Page 1 of 2\"")]
+		[InlineData ("guides", "[0] Wine guide", "TextView #page_number \"Page 1 of 1\"")]
+		[InlineData ("mags", "[0] Spring", "TextView #page_number \"Page 1 of 1\"")]
+		[InlineData ("deck", "[0] img.png", "ImageView #module_item_image")]
+		[InlineData ("tour", "[0] Dining room | Upstairs", "ImageView #module_item_image")]
+		public void AModuleViewListsTheItemsAndATapShowsOne (string moduleId, string row, string shown)
 		{
 			var module = LoadModules ().Single (m => m.Id == moduleId);
 			Assert.True (module.ParseItems ());
@@ -59,9 +58,7 @@ namespace Folio.Tests
 			Assert.Null (_device.Execute ("tapitem module_items 0"));
 			string screen = _device.Screen ();
 			Assert.DoesNotContain ("module_items", screen);
-			if (text != null)
-				Assert.Contains ("TextView #module_item_text \"" + text + "\"", screen);
-			Assert.Equal (image, screen.Contains ("ImageView #module_item_image"));
+			Assert.Contains (shown, screen);
 
 			Assert.Null (_device.Execute ("back"));
 			Assert.Contains (row, _device.Screen ());

@@ -1,12 +1,13 @@
 using Android.App;
 using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Models;
+using Cyvetix.Folio.Repositories;
 
 namespace folio_android.Modules
 {
 	/// <summary>
-	/// A "documents" module: its documents by name; a tap shows the page count and the first
-	/// page.
+	/// A "documents" module: its documents by name; a tap shows the document's pages in the page
+	/// viewer, or its page count in place while it has no pages.
 	/// </summary>
 	[Activity]
 	public class DocumentsModuleView : ModuleItemsView<Document>
@@ -22,6 +23,11 @@ namespace folio_android.Modules
 		protected override string ItemTitle (Document item)
 		{
 			return item.Description;
+		}
+
+		protected override Issue ItemPages (Document item)
+		{
+			return DocumentRepository.AsPages (item);
 		}
 
 		protected override string ItemText (Document item)

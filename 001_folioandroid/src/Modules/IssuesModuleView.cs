@@ -6,7 +6,7 @@ using Cyvetix.Folio.Models;
 namespace folio_android.Modules
 {
 	/// <summary>
-	/// An "issues" module: its issues by title; a tap shows the page count and the first page.
+	/// An "issues" module: its issues by title; a tap shows the issue's pages in the page viewer.
 	/// </summary>
 	[Activity]
 	public class IssuesModuleView : ModuleItemsView<Issue>
@@ -22,6 +22,11 @@ namespace folio_android.Modules
 		protected override string ItemTitle (Issue item)
 		{
 			return item.Description;
+		}
+
+		protected override Issue ItemPages (Issue item)
+		{
+			return item;
 		}
 
 		protected override string ItemText (Issue item)

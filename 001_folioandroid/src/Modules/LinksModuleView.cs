@@ -1,11 +1,15 @@
+using System;
 using Android.App;
+using Android.Content;
+using Cyvetix.Folio;
 using Cyvetix.Folio.Api;
 using Cyvetix.Folio.Models;
 
 namespace folio_android.Modules
 {
 	/// <summary>
-	/// A "links" module: its links by title and description; a tap shows the link's URL.
+	/// A "links" module: its links by title and description; a tap follows the link: a folio://
+	/// link in the app, any other in the device's browser.
 	/// </summary>
 	[Activity]
 	public class LinksModuleView : ModuleItemsView<Link>
@@ -28,9 +32,14 @@ namespace folio_android.Modules
 			return item.Description;
 		}
 
-		protected override string ItemText (Link item)
+		protected override bool OpenItem (Link item)
 		{
-			return item.Url;
+			if (item.Url.StartsWith ("folio://", StringComparison.OrdinalIgnoreCase)) {
+				AppManager.UI.Navigate (item.Url);
+			} else {
+				StartActivity (new Intent (Intent.ActionView, Android.Net.Uri.Parse (item.Url)));
+			}
+			return true;
 		}
 	}
 }

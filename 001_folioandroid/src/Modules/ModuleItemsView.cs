@@ -6,12 +6,14 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Cyvetix.Folio.Api;
+using Cyvetix.Folio.Models;
 
 namespace folio_android.Modules
 {
 	/// <summary>
 	/// A module's view: its items of type TItem as a list of titles and descriptions. A tap pushes
-	/// the item, which then shows in place of the list (its text and image) until back.
+	/// the item, which opens its pages in the page viewer when it has pages, or else shows in
+	/// place of the list (its text and image) until back.
 	/// </summary>
 	public abstract class ModuleItemsView<TItem> : ModuleViewController where TItem : ModuleItem
 	{
@@ -53,6 +55,28 @@ namespace folio_android.Modules
 		protected virtual string ItemImagePath (TItem item)
 		{
 			return null;
+		}
+
+		/// <summary>
+		/// The item's pages for the page viewer, or null to show the item in place.
+		/// </summary>
+		protected virtual Issue ItemPages (TItem item)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Opens the item on a screen of its own (by default its pages from the first); false
+		/// shows it in place.
+		/// </summary>
+		protected virtual bool OpenItem (TItem item)
+		{
+			var pages = ItemPages (item);
+			if (pages == null || pages.Collection == null || pages.Collection.Pages.Count == 0) {
+				return false;
+			}
+			PageViewer.Open (this, pages, 0, null);
+			return true;
 		}
 
 		/// <summary>
@@ -109,6 +133,9 @@ namespace folio_android.Modules
 		{
 			Module.CurrentIndex = itemIndex;
 			var item = _items [itemIndex];
+			if (OpenItem (item)) {
+				return;
+			}
 
 			FindViewById<TextView> (Resource.Id.module_item_title).Text = ItemTitle (item);
 
