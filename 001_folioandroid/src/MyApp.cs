@@ -7,6 +7,7 @@ using Cymetra.UI;
 
 using Cyvetix.Folio;
 
+using folio_android.Activities;
 using folio_android.Controllers;
 
 namespace folio_android
@@ -48,6 +49,7 @@ namespace folio_android
 			config.RegisterController (typeof (AndroidUserController), UIControllerType.UserController);
 			DialogControllers.Register (config);
 			Factory.Implementation = new AndroidUIFactory ();
+			Cymetra.Assets.AssetManager.RegisterDisplayViewType (typeof (AssetDisplayView));
 
 			// Once per process, as ConfigureApplication asks; the launcher loads the content.
 			AppManager.ConfigureApplication (config);

@@ -86,8 +86,12 @@ namespace Cyvetix.Folio
 			frame.Y = (Device.Bounds.Height - frame.Height) / 2f;			
 
 			var popup = new Popup();
+			popup.Params.Add("type", "image");
+			popup.Params.Add("config", AppManager.Content.Shell.Options.GetAsFile("help-image", ""));
+			popup.Params.Add("title", "Help");
 
-			Type controllerType = null;
+			// The app's display view, which shows the help image.
+			Type controllerType = Cymetra.Assets.AssetManager.DisplayViewType;
 
 			popup.Open(controllerType, PopupStyle.Translucent, frame.Size);
 		}

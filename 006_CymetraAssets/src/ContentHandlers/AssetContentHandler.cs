@@ -171,7 +171,7 @@ namespace Cymetra.Assets.ContentHandlers
             // defines it. The display view reads these string values.
             popup.Params.Add("type", asset.Content.Type);
             popup.Params.Add("config", config);
-            popup.Params.Add("title", asset.Content.GetElement("title", ""));
+            popup.Params.Add("title", asset.Content.GetElement("title", asset.Title ?? ""));
 
             popup.Params.Add("tools", showTools.ToString().ToLower());
             popup.Params.Add("halign", hAlign);
