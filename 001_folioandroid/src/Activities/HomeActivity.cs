@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 using Android.App;
 using Android.OS;
@@ -30,13 +31,14 @@ namespace folio_android.Activities
 			FindViewById<TextView> (Resource.Id.home_subtitle).Text = shell.SubTitle;
 			AndroidShellController.ApplyTheme (this, shell.CurrentTheme);
 
-			var adapter = new HomeAdapter (this, shell.Sections);
+			var help = AppManager.Help.GetHelpSection ();
+			var adapter = new HomeAdapter (this, help == null ? shell.Sections : shell.Sections.Concat (new[] { help }));
 			var list = FindViewById<ListView> (Resource.Id.home_sections);
 			list.Adapter = adapter;
 			list.ItemClick += (sender, e) => {
 				var module = adapter [e.Position];
 				if (module != null) {
-					OpenModule (module);
+					OpenModule (module, adapter.SectionAt (e.Position));
 				}
 			};
 			FindViewById (Resource.Id.home_empty).Visibility = adapter.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
@@ -53,11 +55,12 @@ namespace folio_android.Activities
 		}
 
 		/// <summary>
-		/// Starts the module's view: its type's own view controller, or the generic one.
+		/// Starts the module's view: its type's own view controller, or the generic one, with the
+		/// module's section as its section controller.
 		/// </summary>
-		public void OpenModule (Module module)
+		public void OpenModule (Module module, Section section)
 		{
-			ModuleViewController.CreateFromModule (this, module).PushActivity ();
+			ModuleViewController.CreateFromModule (new SectionContext (this, section), module).PushActivity ();
 		}
 
 		// The user summary tile, while the user controller has it enabled.
@@ -103,6 +106,11 @@ namespace folio_android.Activities
 				get { return m_modules [position]; }
 			}
 
+			public Section SectionAt (int position)
+			{
+				return m_sections [position];
+			}
+
 			public override int Count {
 				get { return m_modules.Count; }
 			}
@@ -118,7 +126,7 @@ namespace folio_android.Activities
 
 				var tile = m_context.LayoutInflater.Inflate (Resource.Layout.home_module, null);
 				tile.FindViewById<FrameLayout> (Resource.Id.home_module_content).AddView (new GenericModule (m_context, module));
-				tile.Click += (sender, e) => m_context.OpenModule (module);
+				tile.Click += (sender, e) => m_context.OpenModule (module, m_sections [position]);
 				return tile;
 			}
 		}
