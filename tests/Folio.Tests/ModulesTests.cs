@@ -67,6 +67,37 @@ namespace Folio.Tests
 		}
 
 		[Fact]
+		public void ACommandBarPageVerbWorksOnThePageOnShowAndARegionNeedsAPageOnShow ()
+		{
+			var jump = new Cymetra.Assets.Asset ("test-jump");
+			jump.Content.Type = "page";
+			jump.Content.Verbs.Add (new Cymetra.Assets.AssetVerb (jump) { Type = "open", Elements = { ["display"] = "jump", ["ref"] = "1" } });
+			var region = new Cymetra.Assets.Asset ("test-region");
+			region.Content.Type = "region";
+			region.Content.Frame = new Cymetra.UI.Rectangle (0, 0, 1, 1);
+			region.Content.Verbs.Add (new Cymetra.Assets.AssetVerb (region) { Type = "save" });
+			AppManager.Content.Shell.Assets.Add (jump);
+			AppManager.Content.Shell.Assets.Add (region);
+			string Tap (Cymetra.Assets.Asset asset)
+			{
+				TestSetup.OnUi (() => CommandsHelper.CreateBarButton (new CommandButton { AssetId = asset.Id }).PerformClick ());
+				return string.Join ("\n", AppRuntime.TakeToasts ());
+			}
+
+			var photos = LoadModules ().Single (m => m.Id == "photos");
+			photos.ParseItems ();
+			Open (photos);
+			Assert.Equal ("Selected region contains no data, ignoring request", Tap (region));
+
+			Assert.Null (_device.Execute ("tapitem module_items 0"));
+			Tap (jump);
+			Assert.Contains ("Page 2 of 2", _device.Screen ());
+			Assert.Equal ("Your image was saved to your pictures", Tap (region));
+			Assert.Null (_device.Execute ("back"));
+			Assert.Null (_device.Execute ("back"));
+		}
+
+		[Fact]
 		public void ThePresentationsModuleListsStoredPresentationsWithTheirSlides ()
 		{
 			var modules = LoadModules ();
