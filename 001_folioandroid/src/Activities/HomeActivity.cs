@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 using Android.App;
 using Android.Content;
@@ -37,13 +38,14 @@ namespace folio_android.Activities
 			FindViewById<TextView> (Resource.Id.home_subtitle).Text = shell.SubTitle;
 			AndroidShellController.ApplyTheme (this, shell.CurrentTheme);
 
-			var adapter = new HomeAdapter (this, shell.Sections);
+			var help = AppManager.Help.GetHelpSection ();
+			var adapter = new HomeAdapter (this, help == null ? shell.Sections : shell.Sections.Concat (new[] { help }));
 			var list = FindViewById<ListView> (Resource.Id.home_sections);
 			list.Adapter = adapter;
 			list.ItemClick += (sender, e) => {
 				var module = adapter [e.Position];
 				if (module != null) {
-					OpenModule (module);
+					OpenModule (module, adapter.SectionAt (e.Position));
 				}
 			};
 			FindViewById (Resource.Id.home_empty).Visibility = adapter.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
@@ -60,16 +62,17 @@ namespace folio_android.Activities
 		}
 
 		/// <summary>
-		/// Starts the module's view: its type's own view controller, or the generic one; a menu
-		/// module starts the order list for a result.
+		/// Starts the module's view: its type's own view controller, or the generic one, with the
+		/// module's section as its section controller; a menu module starts the order list for a
+		/// result.
 		/// </summary>
-		public void OpenModule (Module module)
+		public void OpenModule (Module module, Section section)
 		{
 			if (module.Type == "va-menu") {
 				StartActivityForResult (new Intent (this, typeof (OrderList)), OrderListRequest);
 				return;
 			}
-			ModuleViewController.CreateFromModule (this, module).PushActivity ();
+			ModuleViewController.CreateFromModule (new SectionContext (this, section), module).PushActivity ();
 		}
 
 		protected override void OnActivityResult (int requestCode, Result resultCode, Intent data)
@@ -123,6 +126,11 @@ namespace folio_android.Activities
 				get { return m_modules [position]; }
 			}
 
+			public Section SectionAt (int position)
+			{
+				return m_sections [position];
+			}
+
 			public override int Count {
 				get { return m_modules.Count; }
 			}
@@ -144,7 +152,7 @@ namespace folio_android.Activities
 					content = new GenericModule (m_context, module);
 				}
 				tile.FindViewById<FrameLayout> (Resource.Id.home_module_content).AddView (content);
-				tile.Click += (sender, e) => m_context.OpenModule (module);
+				tile.Click += (sender, e) => m_context.OpenModule (module, m_sections [position]);
 				return tile;
 			}
 		}
