@@ -266,6 +266,47 @@ namespace Folio.Tests
 			Assert.Null (sent);
 		}
 
+		[Fact]
+		public void ThePresentationIsSentWithTheContentsSendFormItsFieldsInThePackagesInfo ()
+		{
+			var settings = AppManager.Content.Shell.PresentationSettings;
+			var forms = settings.FormsSettings;
+			new Cyvetix.Folio.Parsers.FormsSettingsParser ().LoadFromXml (System.Xml.Linq.XElement.Parse ("<send><forms><form id='send'><fields>" +
+				"<field id='email-recipients' type='emails'><label>To</label></field><field id='email-subject'><label>Subject</label></field>" +
+				"<field id='table'><label>Table</label></field></fields></form></forms></send>"), "", "", ref forms);
+			var presentation = new Presentation { Title = "Menu " + Guid.NewGuid ().ToString ("N"), Category = "General", Description = "", IconImage = TestFiles.NewImage (8, 8) };
+			using (var store = new Presentations ())
+				store.Add (presentation);
+			using (var server = new TestServer ()) {
+				settings.SendPackageServerURL = server.Url;
+				settings.SendPackageServerAPI = TestServer.ApiKey;
+				try {
+					bool? sent = null;
+					TestSetup.OnUi (() => new AndroidPresentationSendController ().Invoke (presentation, ok => sent = ok));
+					string screen = _device.Screen ();
+					Assert.DoesNotContain ("#send_recipients", screen);
+					foreach (var entry in new [] { "To|ann@example.com", "Subject|Our menu", "Table|12" })
+						Assert.Null (_device.Execute ("type " + StartTests.Box (screen, entry.Split ('|') [0]) + " " + entry.Split ('|') [1]));
+					Assert.Equal ("toast: Presentation '" + presentation.Title + "' was sent successfully", _device.Execute ("tap send_ok"));
+					Assert.True (sent);
+
+					string package = Directory.GetFiles (server.Folder, "*.mpkg").Single ();
+					using (var zip = System.IO.Compression.ZipFile.OpenRead (package)) {
+						var info = System.Xml.Linq.XDocument.Load (zip.GetEntry ("content.xml").Open ()).Root.Element ("presentationInfo").Elements ("info")
+							.ToDictionary (i => (string) i.Attribute ("key"), i => (string) i.Attribute ("value"));
+						Assert.Equal ("12|Our menu|ann@example.com", string.Join ("|", info ["table"], info ["email-subject"], info ["email-recipients"]));
+					}
+				} finally {
+					forms.Forms.Clear ();
+					forms.StartupId = null;
+					settings.SendPackageServerURL = "";
+					settings.SendPackageServerAPI = "";
+					using (var store = new Presentations ())
+						store.Delete (presentation);
+				}
+			}
+		}
+
 		#endregion
 
 		#region Order list

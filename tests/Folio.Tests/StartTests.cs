@@ -188,20 +188,36 @@ namespace Folio.Tests
 	[Collection ("Device")]
 	public class StartTests
 	{
-		static readonly string Sample = Path.Combine (AppContext.BaseDirectory, "sample");
+		static readonly string SampleFolder = Path.Combine (AppContext.BaseDirectory, "sample");
+
+		// The sample with its users off, so that a start goes straight to the home screen.
+		static readonly string Sample = Changed (SampleFolder, "content.xml", "<users enabled=\"true\">", "<users enabled=\"false\">");
 
 		/// <summary>
-		/// A copy of the sample shell package with its text changed.
+		/// A copy of the sample shell package (its users off) with its text changed.
 		/// </summary>
 		static string SampleWith (string file, string text, string replacement)
 		{
+			return Changed (Sample, file, text, replacement);
+		}
+
+		static string Changed (string folder, string file, string text, string replacement)
+		{
 			string copy = TestServer.NewFolder ();
-			Cymetra.And.Packaging.Packager.DirectoryCopy (Sample, copy, true);
+			Cymetra.And.Packaging.Packager.DirectoryCopy (folder, copy, true);
 			string changed = Path.Combine (copy, file);
 			string before = File.ReadAllText (changed);
 			Assert.Contains (text, before);
 			File.WriteAllText (changed, before.Replace (text, replacement));
 			return copy;
+		}
+
+		// The sample as version 1.1, titled "Folio Sample Two".
+		static string NewerSample ()
+		{
+			string newer = SampleWith ("content.xml", "Folio Sample", "Folio Sample Two");
+			File.WriteAllText (Path.Combine (newer, "folio-v2.mspec"), File.ReadAllText (Path.Combine (newer, "folio-v2.mspec")).Replace ("<version>1.0</version>", "<version>1.1</version>"));
+			return newer;
 		}
 
 		static string InstalledVersion (AppProcess app)
@@ -271,9 +287,7 @@ namespace Folio.Tests
 				Assert.Contains ("\"Folio Sample\"", app.Run ());
 				Assert.Equal ("1.0", InstalledVersion (app));
 
-				string newer = SampleWith ("content.xml", "Folio Sample", "Folio Sample Two");
-				File.WriteAllText (Path.Combine (newer, "folio-v2.mspec"), File.ReadAllText (Path.Combine (newer, "folio-v2.mspec")).Replace ("<version>1.0</version>", "<version>1.1</version>"));
-				server.Server.PackFolder (newer);
+				server.Server.PackFolder (NewerSample ());
 
 				Assert.Contains ("\"Folio Sample Two\"", app.Run ());
 				Assert.Equal ("1.1", InstalledVersion (app));
@@ -328,11 +342,11 @@ namespace Folio.Tests
 		}
 
 		[Fact]
-		public void WithUsersOnTheFirstStartAsksForTheUserAndTheHomeScreenShowsThem ()
+		public void WithUsersAndNoUserFormTheFirstStartAsksForTheUserInTheFixedBoxesAndTheHomeScreenShowsThem ()
 		{
 			using (var server = new TestServer ())
 			using (var app = new AppProcess ()) {
-				server.Server.PackFolder (SampleWith ("content.xml", "<users enabled=\"false\" />", "<users enabled=\"true\" />"));
+				server.Server.PackFolder (Changed (SampleFolder, "content.xml", "forms>", "unused>"));
 				app.SetServer (server.Url);
 				app.Start ();
 				string edit = app.WaitFor ("EditText #user_name");
@@ -350,6 +364,73 @@ namespace Folio.Tests
 				Assert.DoesNotContain ("#user_cancel", edit);
 				Assert.Contains ("A user name is required.", required);
 				Assert.Contains ("TextView #home_user \"Ann Lee\"", home);
+			}
+		}
+
+		// The id of the edit box under a label of a form built in code.
+		internal static string Box (string screen, string label)
+		{
+			var box = System.Text.RegularExpressions.Regex.Match (screen, "\"" + label + "\"\n\\s*EditText #(\\S+)");
+			Assert.True (box.Success, label);
+			return box.Groups [1].Value;
+		}
+
+		[Fact]
+		public void TheContentsUserFormAsksForTheUserAndWhatIsEnteredIsKeptAcrossAStart ()
+		{
+			using (var server = new TestServer ())
+			using (var app = new AppProcess ()) {
+				server.Server.PackFolder (SampleFolder);
+				app.SetServer (server.Url);
+				app.Start ();
+				string form = app.WaitFor ("\"Company\"");
+				foreach (var entry in new [] { "First name|Ann", "Last name|Lee", "User name|ann", "Company|Acme" })
+					app.Send ("type " + Box (form, entry.Split ('|') [0]) + " " + entry.Split ('|') [1]);
+				app.Send ("tap user_save");
+				Assert.Contains ("TextView #home_user \"Ann Lee\"", app.WaitFor ("ListView #home_sections"));
+				app.Quit ();
+
+				app.Start ();
+				app.WaitFor ("ListView #home_sections");
+				app.Send ("tap home_user");
+				string again = app.WaitFor ("\"Company\"");
+				app.Quit ();
+
+				Assert.DoesNotContain ("#user_first_name", form);
+				Assert.Contains ("TextView \"About you\"", form);
+				Assert.Contains ("EditText #" + Box (again, "Company") + " \"Acme\"", again);
+				Assert.Contains ("EditText #" + Box (again, "User name") + " \"ann\"", again);
+			}
+		}
+
+		[Theory]
+		[InlineData ("Yes", "Folio Sample Two", "1.1")]
+		[InlineData ("No", "Folio Sample", "1.0")]
+		public void AnUpdateFoundWhileTheAppRunsIsOfferedAndInstalledOnlyOnceConfirmed (string answer, string title, string version)
+		{
+			using (var server = new TestServer ())
+			using (var app = new AppProcess ()) {
+				server.Server.PackFolder (Sample);
+				app.SetServer (server.Url);
+				app.Run ();
+				app.Start ();
+				app.WaitFor ("ListView #home_sections");
+
+				server.Server.PackFolder (NewerSample ());
+				// The timed check runs 15 s after the start; the device shows the offer at the next action.
+				string offer = "";
+				for (int i = 0; i < 60 && !offer.Contains ("-- dialog: Content Updates --"); i++) {
+					System.Threading.Thread.Sleep (1000);
+					app.Send ("tap home_title");
+					offer = app.WaitFor ("\n\n");
+				}
+				app.Send ("press " + answer);
+				string home = app.WaitFor ("ListView #home_sections");
+				app.Quit ();
+
+				Assert.Contains ("buttons: [No] [Yes]", offer);
+				Assert.Contains ("TextView #home_title \"" + title + "\"", home);
+				Assert.Equal (version, InstalledVersion (app));
 			}
 		}
 	}

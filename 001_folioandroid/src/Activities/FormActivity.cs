@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Cyvetix.Folio.Api;
+using Cyvetix.Folio.Forms;
 
 namespace folio_android.Activities
 {
@@ -36,6 +40,15 @@ namespace folio_android.Activities
 			_launching = null;
 			if (setup != null)
 				setup (this);
+		}
+
+		/// <summary>
+		/// What the form holds for each field with an id in the forms (a nested form's link aside).
+		/// </summary>
+		public static Dictionary<string, string> Values (FormsSettings forms, Form form)
+		{
+			return forms.Forms.SelectMany (f => f.Fields).Where (f => f.Type != FormFieldType.Form && !string.IsNullOrEmpty (f.Id))
+				.GroupBy (f => f.Id).ToDictionary (g => g.Key, g => form.GetValue (g.Key));
 		}
 
 		public void Close (bool result)

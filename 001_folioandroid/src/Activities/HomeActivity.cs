@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 using Android.App;
@@ -24,26 +25,64 @@ namespace folio_android.Activities
 		{
 			base.OnCreate (bundle);
 			SetContentView (Resource.Layout.home);
+			ShowShell ();
 
+			var list = FindViewById<ListView> (Resource.Id.home_sections);
+			list.ItemClick += (sender, e) => {
+				var module = ((HomeAdapter) list.Adapter) [e.Position];
+				if (module != null) {
+					OpenModule (module);
+				}
+			};
+
+			FindViewById (Resource.Id.home_user).Click += (sender, e) => {
+				AppManager.Users.EditUser (null, (saved) => ShowUser ());
+			};
+			AppManager.Packages.UpdatesChanged += HandleUpdatesChanged;
+			AppManager.Events.PackagesChanged += HandlePackagesChanged;
+		}
+
+		protected override void OnDestroy ()
+		{
+			AppManager.Packages.UpdatesChanged -= HandleUpdatesChanged;
+			AppManager.Events.PackagesChanged -= HandlePackagesChanged;
+			base.OnDestroy ();
+		}
+
+		// The shell's title, theme and sections; drawn again once the content has reloaded.
+		private void ShowShell ()
+		{
 			var shell = AppManager.Content.Shell;
 			FindViewById<TextView> (Resource.Id.home_title).Text = string.IsNullOrEmpty (shell.Title) ? shell.Name : shell.Title;
 			FindViewById<TextView> (Resource.Id.home_subtitle).Text = shell.SubTitle;
 			AndroidShellController.ApplyTheme (this, shell.CurrentTheme);
 
 			var adapter = new HomeAdapter (this, shell.Sections);
-			var list = FindViewById<ListView> (Resource.Id.home_sections);
-			list.Adapter = adapter;
-			list.ItemClick += (sender, e) => {
-				var module = adapter [e.Position];
-				if (module != null) {
-					OpenModule (module);
-				}
-			};
+			FindViewById<ListView> (Resource.Id.home_sections).Adapter = adapter;
 			FindViewById (Resource.Id.home_empty).Visibility = adapter.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
+		}
 
-			FindViewById (Resource.Id.home_user).Click += (sender, e) => {
-				AppManager.Users.EditUser (null, (saved) => ShowUser ());
-			};
+		// The content reloads on the same event before this runs (ContentManager subscribes first).
+		private void HandlePackagesChanged (object sender, EventArgs e)
+		{
+			RunOnUiThread (ShowShell);
+		}
+
+		/// <summary>
+		/// The timed update check found new content while the app runs: the user may install it now.
+		/// </summary>
+		private void HandleUpdatesChanged (object sender, EventArgs e)
+		{
+			if (AppManager.Packages.UpdatesAvailable == 0) {
+				return;
+			}
+			RunOnUiThread (() => Cymetra.MessageBox.Confirm (Resources.GetString (Resource.String.updates_title), Resources.GetString (Resource.String.updates_message), yes => {
+				if (yes) {
+					var popup = AppManager.UI.GetNewProgressPopup ();
+					popup.TitleText = Resources.GetString (Resource.String.start_installing);
+					popup.ShowWhileExecuting (() => AppManager.Packages.UpdateAll (), true);
+				}
+			}));
 		}
 
 		protected override void OnResume ()
