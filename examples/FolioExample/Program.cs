@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Android.OS;
@@ -178,7 +179,8 @@ namespace FolioExample
 			}
 			foreach (var p in packages.GetLocalAllPackagesInfo ())
 				Console.WriteLine ("MPackages local: {0} {1}", p.ID, p.Version);
-			foreach (var d in packages.GetAsyncDependencies (AppManager.Config.ShellPackageKey))
+			// None (null) once the shell is uninstalled.
+			foreach (var d in packages.GetAsyncDependencies (AppManager.Config.ShellPackageKey) ?? new List<AsyncDependency> ())
 				Console.WriteLine ("MPackages async dependency: {0} (client download {1})", d.ID, d.ClientDownload);
 		}
 
