@@ -25,7 +25,7 @@ namespace Folio.Tests
 
 			public SampleApp ()
 			{
-				Server.Server.PackFolder (Path.Combine (AppContext.BaseDirectory, "sample"));
+				Server.Server.PackFolder (StartTests.Sample);
 				App.SetServer (Server.Url);
 				App.Start ();
 				Home = App.WaitFor ("ListView #home_sections");

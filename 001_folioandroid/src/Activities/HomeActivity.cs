@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -32,7 +33,34 @@ namespace folio_android.Activities
 		{
 			base.OnCreate (bundle);
 			SetContentView (Resource.Layout.home);
+			ShowShell ();
 
+			var list = FindViewById<ListView> (Resource.Id.home_sections);
+			list.ItemClick += (sender, e) => {
+				var adapter = (HomeAdapter) list.Adapter;
+				var module = adapter [e.Position];
+				if (module != null) {
+					OpenModule (module, adapter.SectionAt (e.Position));
+				}
+			};
+
+			FindViewById (Resource.Id.home_user).Click += (sender, e) => {
+				AppManager.Users.EditUser (null, (saved) => ShowUser ());
+			};
+			AppManager.Packages.UpdatesChanged += HandleUpdatesChanged;
+			AppManager.Events.PackagesChanged += HandlePackagesChanged;
+		}
+
+		protected override void OnDestroy ()
+		{
+			AppManager.Packages.UpdatesChanged -= HandleUpdatesChanged;
+			AppManager.Events.PackagesChanged -= HandlePackagesChanged;
+			base.OnDestroy ();
+		}
+
+		// The shell's title, theme and sections; drawn again once the content has reloaded.
+		private void ShowShell ()
+		{
 			var shell = AppManager.Content.Shell;
 			FindViewById<TextView> (Resource.Id.home_title).Text = string.IsNullOrEmpty (shell.Title) ? shell.Name : shell.Title;
 			FindViewById<TextView> (Resource.Id.home_subtitle).Text = shell.SubTitle;
@@ -40,19 +68,31 @@ namespace folio_android.Activities
 
 			var help = AppManager.Help.GetHelpSection ();
 			var adapter = new HomeAdapter (this, help == null ? shell.Sections : shell.Sections.Concat (new[] { help }));
-			var list = FindViewById<ListView> (Resource.Id.home_sections);
-			list.Adapter = adapter;
-			list.ItemClick += (sender, e) => {
-				var module = adapter [e.Position];
-				if (module != null) {
-					OpenModule (module, adapter.SectionAt (e.Position));
-				}
-			};
+			FindViewById<ListView> (Resource.Id.home_sections).Adapter = adapter;
 			FindViewById (Resource.Id.home_empty).Visibility = adapter.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
+		}
 
-			FindViewById (Resource.Id.home_user).Click += (sender, e) => {
-				AppManager.Users.EditUser (null, (saved) => ShowUser ());
-			};
+		// The content reloads on the same event before this runs (ContentManager subscribes first).
+		private void HandlePackagesChanged (object sender, EventArgs e)
+		{
+			RunOnUiThread (ShowShell);
+		}
+
+		/// <summary>
+		/// The timed update check found new content while the app runs: the user may install it now.
+		/// </summary>
+		private void HandleUpdatesChanged (object sender, EventArgs e)
+		{
+			if (AppManager.Packages.UpdatesAvailable == 0) {
+				return;
+			}
+			RunOnUiThread (() => Cymetra.MessageBox.Confirm (Resources.GetString (Resource.String.updates_title), Resources.GetString (Resource.String.updates_message), yes => {
+				if (yes) {
+					var popup = AppManager.UI.GetNewProgressPopup ();
+					popup.TitleText = Resources.GetString (Resource.String.start_installing);
+					popup.ShowWhileExecuting (() => AppManager.Packages.UpdateAll (), true);
+				}
+			}));
 		}
 
 		protected override void OnResume ()
