@@ -26,10 +26,10 @@ namespace PackageServer
 			string sample = config ["sample"] ?? Path.Combine (AppContext.BaseDirectory, "sample");
 
 			using (var server = new Server (folder, apiKey)) {
+				server.Start (port);
 				if (sample.Length > 0) {
 					Console.WriteLine ("Sample package: {0}", server.PackFolder (sample));
 				}
-				server.Start (port);
 				Console.WriteLine ("Package server on {0}, serving {1}", server.Url, Path.GetFullPath (folder));
 				server.WaitForShutdown ();
 			}

@@ -286,7 +286,8 @@ namespace PackageServer
 		/// <summary>
 		/// Packs a package's source folder (its .mspec manifest, content.xml and contents/) into
 		/// &lt;id&gt;.&lt;version&gt;.mpkg in the served folder, unless the folder has that version
-		/// already; returns the package file.
+		/// already; returns the package file. "{server}" in content.xml becomes the server's
+		/// address, so content can name this server (for example to send presentations to).
 		/// </summary>
 		public string PackFolder (string source)
 		{
@@ -301,8 +302,12 @@ namespace PackageServer
 				using (var zip = ZipFile.Open (file, ZipArchiveMode.Create)) {
 					zip.CreateEntryFromFile (manifest, package.Id + ".mspec");
 					foreach (string path in Directory.GetFiles (source, "*", SearchOption.AllDirectories)) {
-						if (path != manifest) {
-							zip.CreateEntryFromFile (path, Path.GetRelativePath (source, path).Replace ('\\', '/'));
+						string name = Path.GetRelativePath (source, path).Replace ('\\', '/');
+						if (name == "content.xml") {
+							using (var writer = new StreamWriter (zip.CreateEntry (name).Open ()))
+								writer.Write (File.ReadAllText (path).Replace ("{server}", Url));
+						} else if (path != manifest) {
+							zip.CreateEntryFromFile (path, name);
 						}
 					}
 				}

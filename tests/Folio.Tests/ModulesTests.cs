@@ -70,7 +70,7 @@ namespace Folio.Tests
 		}
 
 		[Fact]
-		public void ThePresentationsModuleListsStoredPresentationsWithTheirSlides ()
+		public void ThePresentationsModuleListsStoredPresentationsAndATapOpensOneWithItsSlidesAndCommands ()
 		{
 			var modules = LoadModules ();
 			var deck = modules.Single (m => m.Id == "deck");
@@ -86,13 +86,14 @@ namespace Folio.Tests
 			Open (decks);
 			string screen = _device.Screen ();
 			Assert.Contains ("== Decks ==", screen);
-			var row = Regex.Match (screen, @"\[(\d+)\] " + presentation.Title);
+			var row = Regex.Match (screen, @"\[(\d+)\] " + presentation.Title + @" \| 1 slides");
 			Assert.True (row.Success);
 
 			Assert.Null (_device.Execute ("tapitem module_items " + row.Groups [1].Value));
 			screen = _device.Screen ();
-			Assert.Contains ("TextView #module_item_text \"1 slides\"", screen);
-			Assert.Contains ("ImageView #module_item_image", screen);
+			Assert.Contains ("== " + presentation.Title + " ==", screen);
+			Assert.Contains ("[0] img.png", screen);
+			Assert.Matches ("\"Insert Slide\"[^=]*\"Edit Slide\" \\(disabled\\)[^=]*\"Send\"[^=]*\"Pin\"", screen);
 		}
 
 		[Fact]

@@ -23,9 +23,9 @@ namespace folio_android.Controllers
 		}
 
 		/// <summary>
-		/// folio://root goes back to the home screen; folio://&lt;module id or type&gt;/... opens
-		/// that module's view (for example folio://presentations/presentation/3 the presentations
-		/// module).
+		/// folio://root goes back to the home screen; folio://presentations/presentation/&lt;id&gt;
+		/// opens that presentation's screen; folio://&lt;module id or type&gt;/... opens that
+		/// module's view.
 		/// </summary>
 		public override void OnNavigate (Uri url)
 		{
@@ -34,6 +34,12 @@ namespace folio_android.Controllers
 				foreach (var activity in MyApp.Activities.SkipWhile (a => !(a is HomeActivity)).Skip (1).ToList ()) {
 					activity.Finish ();
 				}
+				return;
+			}
+			if (url.Host == "presentations" && url.Segments.Length == 3 && url.Segments [1] == "presentation/") {
+				var presentation = PresentationManager.GetPresentation (int.Parse (url.Segments [2]));
+				if (presentation != null)
+					new AndroidPresentationController (presentation).Show ();
 				return;
 			}
 

@@ -8,6 +8,7 @@ using Cyvetix.Folio.Models;
 using Cyvetix.Folio.Stores;
 using folio_android.Activities;
 using Image = Cymetra.UI.Image;
+using Size = Cymetra.UI.Size;
 
 namespace folio_android.Controllers
 {
@@ -86,13 +87,18 @@ namespace folio_android.Controllers
 
 		/// <summary>
 		/// Draws the slide (its title and body lines on a box of the text background over the
-		/// background colour) and saves it with its spec.
+		/// background picture or colour) and saves it with its spec.
 		/// </summary>
 		public override bool CreateSlideFromState (CustomSlideState state)
 		{
 			using (var bitmap = Bitmap.CreateBitmap (SlideWidth, SlideHeight, Bitmap.Config.Argb8888))
 			using (var canvas = new Canvas (bitmap)) {
 				canvas.DrawColor (state.BackgroundColor);
+				if (state.BackgroundImage != null) {
+					// The picture covers the slide, cut to its shape, under the text.
+					byte[] background = state.BackgroundImage.Fill (new Size (SlideWidth, SlideHeight)).ToByteArray ();
+					canvas.DrawBitmap (BitmapFactory.DecodeByteArray (background, 0, background.Length), 0, 0, null);
+				}
 
 				var title = new Paint { Color = state.TextForeColor, TextSize = state.TextSize };
 				var body = new Paint { Color = state.TextForeColor, TextSize = state.TextSize * 2 / 3 };

@@ -38,7 +38,7 @@ namespace folio_android.Modules
 		/// <summary>
 		/// One module type: its view (given the module and the plural name as the default menu
 		/// title), its repository and its names from the app's strings. Inside a presentation a
-		/// module's items are clipped items, which the slides view shows for every type.
+		/// module's items are clipped items, which the presentation's view shows for every type.
 		/// </summary>
 		private class Definition : ModuleDefinition
 		{
@@ -64,7 +64,7 @@ namespace folio_android.Modules
 
 			public override ModuleViewController LoadPresentationViewController (PresentationModule module)
 			{
-				return new SlidesModuleView (module, NamePlural);
+				return new PresentationItemsView (module, NamePlural);
 			}
 
 			public override ModuleItemRepository LoadItemRepository ()

@@ -7,7 +7,7 @@ namespace folio_android.Modules
 {
 	/// <summary>
 	/// A "presentations" module: the stored presentations by title, read afresh each time the
-	/// items load; a tap shows the presentation's slide count and first slide.
+	/// items load, each with its slide count; a tap opens the presentation.
 	/// </summary>
 	[Activity]
 	public class PresentationsModuleView : ModuleItemsView<ModuleItem>
@@ -31,18 +31,27 @@ namespace folio_android.Modules
 			return item.Description;
 		}
 
-		protected override string ItemText (ModuleItem item)
+		protected override string ItemDescription (ModuleItem item)
 		{
 			using (var slides = Slides (item))
 				return slides == null ? null : string.Format (Resources.GetString (Resource.String.module_slides_count), slides.Items.Count);
 		}
 
-		protected override string ItemImagePath (ModuleItem item)
+		/// <summary>
+		/// The presentations are listed afresh on coming back, as one may have been made, changed
+		/// or deleted.
+		/// </summary>
+		protected override void OnResume ()
 		{
-			using (var slides = Slides (item)) {
-				var first = slides == null ? null : slides.Items.FirstOrDefault ();
-				return first == null ? null : first.GetImagePath (ImagePathType.Full);
-			}
+			base.OnResume ();
+			ReloadItems ();
+		}
+
+		public override void OnPushItem (object navContext, int itemIndex, bool animate)
+		{
+			var presentation = PresentationManager.GetPresentation (int.Parse (Module.Items [itemIndex].Id));
+			if (presentation != null)
+				AppManager.Presentations.PushPresentation (presentation);
 		}
 
 		/// <summary>

@@ -147,15 +147,33 @@ namespace Cyvetix.Folio.Api
 
 			viewController._sectionViewController = sectionViewController as ISectionController;
 			viewController.ParentViewController = sectionViewController as IPresentationController;
-			viewController._androidContext = sectionViewController;
+			viewController.SetLaunch(sectionViewController, module);
+
+			return viewController;
+		}
+
+		/// <summary>
+		/// The module type's view of a presentation's items, hosted by the presentation controller
+		/// and started from context.
+		/// </summary>
+		public static ModuleViewController CreateFromPresentation(Context context, IPresentationController presentationController, PresentationModule module)
+		{
+			ModuleViewController viewController = AppManager.Modules.Find(module.Type).LoadPresentationViewController(module);
+			viewController.ParentViewController = presentationController;
+			viewController.SetLaunch(context, module);
+
+			return viewController;
+		}
+
+		private void SetLaunch(Context context, Module module)
+		{
+			_androidContext = context;
 
 			// Android creates a fresh instance from this intent; OnCreate takes the rest from the
 			// instance that pushed it.
-			viewController._intent = new Intent(sectionViewController, viewController.GetType());
-			viewController._intent.PutExtra("module-id", module.Id);
-			viewController._intent.PutExtra("menu-title", viewController._defaultMenuTitle);
-
-			return viewController;
+			_intent = new Intent(context, GetType());
+			_intent.PutExtra("module-id", module.Id);
+			_intent.PutExtra("menu-title", _defaultMenuTitle);
 		}
 
 		public void SetBooleanExtra(String sID, Boolean bValue)

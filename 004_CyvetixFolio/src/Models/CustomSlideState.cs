@@ -287,6 +287,7 @@ namespace Cyvetix.Folio.Models
 				this.TextBackAlpha = (float)Convert.ToDecimal(doc.Element("slide").Element("textBackAlpha").Value);
 				this.TextSize = Convert.ToInt32(doc.Element("slide").Element("textSize").Value);
 				this.BackgroundColor = Parsing.TryParseColor(doc.Element("slide").Element("backgroundColor").Value, Color.White);
+				this.BackgroundImage = Image.FromFile(BackgroundImagePath);
 				if (doc.Element("slide").Element("canEdit") != null)
 				{
 					// Any value other than "false" counts as editable.

@@ -36,7 +36,7 @@ namespace Cyvetix.Folio.Presentations
 
             // moduleView is not null here, because presItemCount is only above zero when a module
             // exists.
-            if (!controller.Presentation.Imported && presItemCount > 0 && moduleView.Module.CurrentIndex < presItemCount)
+            if (!controller.Presentation.Imported && presItemCount > 0 && moduleView.Module.CurrentIndex >= 0 && moduleView.Module.CurrentIndex < presItemCount)
             {
                 var presItem = moduleView.Module.Items[moduleView.Module.CurrentIndex] as PresentationModuleItem;
                 // Only a CustomSlide marked CanEdit can be edited, so other item types leave Edit
@@ -119,8 +119,7 @@ namespace Cyvetix.Folio.Presentations
                 }
             }
 
-            // This check does not compare CurrentIndex with the item count, unlike GetCommands.
-            if (!controller.Presentation.Imported && presItemCount > 0)
+            if (!controller.Presentation.Imported && presItemCount > 0 && moduleView.Module.CurrentIndex >= 0 && moduleView.Module.CurrentIndex < presItemCount)
             {
                 var presItem = moduleView.Module.Items[moduleView.Module.CurrentIndex] as PresentationModuleItem;
                 isSlideEditable = presItem != null && presItem.OriginalItem.GetType() == typeof(CustomSlide) && ((CustomSlide)presItem.OriginalItem).CanEdit;

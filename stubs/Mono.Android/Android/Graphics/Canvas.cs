@@ -1,4 +1,4 @@
-// Stands in for the Android platform: drawing colours, rectangles and text on a bitmap, handed on to SkiaSharp.
+// Stands in for the Android platform: drawing colours, bitmaps, rectangles and text on a bitmap, handed on to SkiaSharp.
 using SkiaSharp;
 
 namespace Android.Graphics
@@ -22,6 +22,13 @@ namespace Android.Graphics
 		{
 			using (var p = paint.ToSkPaint ())
 				_canvas.DrawRect (new SKRect (left, top, right, bottom), p);
+			_canvas.Flush ();
+		}
+
+		/// <summary>The bitmap at its own size with its top left corner at (left, top).</summary>
+		public void DrawBitmap (Bitmap bitmap, float left, float top, Paint paint)
+		{
+			_canvas.DrawBitmap (bitmap.Pixels, left, top);
 			_canvas.Flush ();
 		}
 
