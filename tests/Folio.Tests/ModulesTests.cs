@@ -220,6 +220,10 @@ namespace Folio.Tests
 			TestSetup.OnUi (() => AppManager.Presentations.PickPresentation (callback));
 			Assert.Null (_device.Execute ("press New"));
 			Assert.Contains ("== New Presentation ==", _device.Screen ());
+			// An empty title keeps the form open.
+			Assert.Null (_device.Execute ("tap presentation_edit_save"));
+			Assert.Contains ("Title is required", _device.Screen ());
+			Assert.Null (_device.Execute ("press OK"));
 			string title = "Specials " + Guid.NewGuid ().ToString ("N");
 			Assert.Null (_device.Execute ("type presentation_edit_title " + title));
 			Assert.Equal ("toast: Presentation '" + title + "' created", _device.Execute ("tap presentation_edit_save"));

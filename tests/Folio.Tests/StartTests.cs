@@ -199,7 +199,7 @@ namespace Folio.Tests
 		/// <summary>
 		/// A copy of the sample shell package with its text changed.
 		/// </summary>
-		static string SampleWith (string file, string text, string replacement)
+		internal static string SampleWith (string file, string text, string replacement)
 		{
 			string copy = TestServer.NewFolder ();
 			Cymetra.And.Packaging.Packager.DirectoryCopy (Sample, copy, true);
