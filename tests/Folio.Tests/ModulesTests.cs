@@ -98,7 +98,7 @@ namespace Folio.Tests
 		}
 
 		[Fact]
-		public void ThePresentationsModuleListsStoredPresentationsWithTheirSlides ()
+		public void ThePresentationsModuleListsStoredPresentationsAndATapOpensOneWithItsSlidesAndCommands ()
 		{
 			var modules = LoadModules ();
 			var deck = modules.Single (m => m.Id == "deck");
@@ -114,13 +114,14 @@ namespace Folio.Tests
 			Open (decks);
 			string screen = _device.Screen ();
 			Assert.Contains ("== Decks ==", screen);
-			var row = Regex.Match (screen, @"\[(\d+)\] " + presentation.Title);
+			var row = Regex.Match (screen, @"\[(\d+)\] " + presentation.Title + @" \| 1 slides");
 			Assert.True (row.Success);
 
 			Assert.Null (_device.Execute ("tapitem module_items " + row.Groups [1].Value));
 			screen = _device.Screen ();
-			Assert.Contains ("TextView #module_item_text \"1 slides\"", screen);
-			Assert.Contains ("ImageView #module_item_image", screen);
+			Assert.Contains ("== " + presentation.Title + " ==", screen);
+			Assert.Contains ("[0] img.png", screen);
+			Assert.Matches ("\"Insert Slide\"[^=]*\"Edit Slide\" \\(disabled\\)[^=]*\"Send\"[^=]*\"Pin\"", screen);
 		}
 
 		[Fact]
@@ -247,6 +248,10 @@ namespace Folio.Tests
 			TestSetup.OnUi (() => AppManager.Presentations.PickPresentation (callback));
 			Assert.Null (_device.Execute ("press New"));
 			Assert.Contains ("== New Presentation ==", _device.Screen ());
+			// An empty title keeps the form open.
+			Assert.Null (_device.Execute ("tap presentation_edit_save"));
+			Assert.Contains ("Title is required", _device.Screen ());
+			Assert.Null (_device.Execute ("press OK"));
 			string title = "Specials " + Guid.NewGuid ().ToString ("N");
 			Assert.Null (_device.Execute ("type presentation_edit_title " + title));
 			Assert.Equal ("toast: Presentation '" + title + "' created", _device.Execute ("tap presentation_edit_save"));

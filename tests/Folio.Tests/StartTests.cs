@@ -202,7 +202,7 @@ namespace Folio.Tests
 		/// <summary>
 		/// A copy of the sample shell package (its users off) with its text changed.
 		/// </summary>
-		static string SampleWith (string file, string text, string replacement)
+		internal static string SampleWith (string file, string text, string replacement)
 		{
 			return Changed (Sample, file, text, replacement);
 		}
