@@ -79,7 +79,7 @@ namespace Cyvetix.Folio.Models
 					File.Copy(oldSlide.BackgroundImagePath, newState.BackgroundImagePath);
 				}
 
-				return FromState(newState);
+				return FromState(CustomSlideState.FromId(newState.Id));
 			}
 
 			return item;
