@@ -1,6 +1,8 @@
 using System.IO;
 using System.Linq;
 using Android.App;
+using Android.Views;
+using Cymetra.UI;
 using Cyvetix.Folio;
 using Cyvetix.Folio.Api;
 
@@ -13,6 +15,8 @@ namespace folio_android.Modules
 	[Activity]
 	public class SlidesModuleView : ModuleItemsView<ModuleItem>
 	{
+		private ToolbarButton _clip;
+
 		public SlidesModuleView ()
 		{
 		}
@@ -52,9 +56,22 @@ namespace folio_android.Modules
 				else
 					pinItems.AddRange (Module.GetTypedItems<ModuleItem> ().Select (i => new PinItem (i)));
 			};
+			_clip = AppManager.Presentations.CreateClipButton (context);
 			Commands.Clear ();
-			Commands.Add (AppManager.Presentations.CreateClipButton (context));
+			Commands.Add (_clip);
 			Commands.Update ();
+		}
+
+		/// <summary>
+		/// Coming back to a shown slide brings its Clip button back before the module's buttons.
+		/// </summary>
+		protected override void OnResume ()
+		{
+			if (_clip != null && FindViewById (Resource.Id.module_item).Visibility == ViewStates.Visible) {
+				Commands.Clear ();
+				Commands.Add (_clip);
+			}
+			base.OnResume ();
 		}
 	}
 }
