@@ -52,6 +52,17 @@ namespace folio_android.Modules
 		}
 
 		/// <summary>
+		/// Back from the slide editor (or any other screen), a shown slide shows as it now is: the
+		/// saved one, or the inserted one that is now current.
+		/// </summary>
+		protected override void OnResume ()
+		{
+			base.OnResume ();
+			if (FindViewById (Resource.Id.module_item).Visibility == ViewStates.Visible && Module.CurrentIndex < Module.Items.Count)
+				PushItem (null, Module.CurrentIndex, false);
+		}
+
+		/// <summary>
 		/// Edit Slide follows the shown slide.
 		/// </summary>
 		public override void OnPushItem (object navContext, int itemIndex, bool animate)
