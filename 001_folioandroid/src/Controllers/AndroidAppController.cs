@@ -25,7 +25,7 @@ namespace folio_android.Controllers
 		/// <summary>
 		/// folio://root goes back to the home screen; folio://presentations/presentation/&lt;id&gt;
 		/// opens that presentation's screen; folio://&lt;module id or type&gt;/... opens that
-		/// module's view.
+		/// module's view with its section.
 		/// </summary>
 		public override void OnNavigate (Uri url)
 		{
@@ -50,7 +50,9 @@ namespace folio_android.Controllers
 				Tracing.Trace ("Nowhere to navigate for {0}", url);
 				return;
 			}
-			ModuleViewController.CreateFromModule (MyApp.CurrentActivity, module).PushActivity ();
+			// With the module's section, as from the home screen, the view shows the section's buttons.
+			var section = AppManager.Content.Shell.Sections.FirstOrDefault (s => s.Modules.Contains (module));
+			ModuleViewController.CreateFromModule (section == null ? MyApp.CurrentActivity : new SectionContext (MyApp.CurrentActivity, section), module).PushActivity ();
 		}
 
 		public override object CurrentView {
