@@ -157,8 +157,13 @@ namespace FolioExample
 						Console.WriteLine ("shared presentation: {0} {1} '{2}'", p.Id, p.Version, p.Description);
 					return;
 				}
+				var package = shared.FirstOrDefault (p => p.Id == id);
+				if (package == null) {
+					Console.WriteLine ("no shared presentation: {0}", id);
+					return;
+				}
 				Console.WriteLine ("installed: {0}", packager.InstallPackage (id, null, false));
-				Console.WriteLine ("PresentationPackager.UnpackagePackage: {0}", PresentationPackager.UnpackagePackage (shared.Single (p => p.Id == id), server, folder));
+				Console.WriteLine ("PresentationPackager.UnpackagePackage: {0}", PresentationPackager.UnpackagePackage (package, server, folder));
 			}
 			using (var presentations = new Presentations ())
 				foreach (var p in presentations.GetAll ().Where (p => p.Imported))
