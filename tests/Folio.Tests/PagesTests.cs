@@ -139,6 +139,8 @@ namespace Folio.Tests
 
 				Assert.Contains ("intent: Intent { act=android.intent.action.VIEW dat=https://www.example.com/ }", web);
 				Assert.Contains ("[0] Photo", folio);
+				// Opened by the link, the module shows its section's button as from the home screen.
+				Assert.Contains ("\"Brochure\"", folio);
 			}
 		}
 

@@ -46,6 +46,8 @@ namespace Folio.Tests
 			app.Send ("tap presentation_edit_save");
 			// The clip runs on a worker thread; its toast shows at the end of a step after it.
 			string output = app.WaitFor ("== Slides ==");
+			// Back from the form, the shown slide keeps its Clip button.
+			Assert.Contains ("\"Clip\"", output);
 			while (!output.Contains ("toast: Slide has been clipped to '" + title + "'")) {
 				app.Send ("tap no_such_view");
 				output = app.WaitFor ("error:");
@@ -59,7 +61,7 @@ namespace Folio.Tests
 		}
 
 		[Fact]
-		public void AClippedSlideOpensInItsNewPresentationWhereACustomSlideIsInsertedOnItsPictureMovedAndDeleted ()
+		public void AClippedSlideOpensInItsNewPresentationWhereACustomSlideIsInsertedOnItsPictureMovedDeletedEditedAndClippedOnward ()
 		{
 			using (var server = new TestServer ())
 			using (var app = new AppProcess ()) {
@@ -80,15 +82,37 @@ namespace Folio.Tests
 				app.Send ("press slide1.png");
 				app.Send ("press Delete");
 				string deleted = app.WaitFor ("(1 rows)");
+				string slide = Directory.GetFiles (Path.Combine (app.DataDir, "Documents", "custom-slides"), "generated.jpg", SearchOption.AllDirectories).Single ();
+				app.Send ("press Done");
+				app.WaitFor ("== Fair ==");
+				app.Send ("tapitem module_items 0");
+				TapButton (app, app.WaitFor ("#module_item_title"), "Edit Slide", "slide_edit_save");
+				app.Send ("type slide_edit_title Hello");
+				app.Send ("tap slide_edit_save");
+				string edited = app.WaitFor ("== Fair ==");
+				TapButton (app, edited, "Clip", "Choose a Presentation");
+				app.Send ("press New");
+				app.WaitFor ("presentation_edit_save");
+				app.Send ("type presentation_edit_title Other");
+				app.Send ("tap presentation_edit_save");
+				app.WaitFor ("== Fair ==");
+				app.Send ("back");
+				app.WaitFor ("(1 rows)");
+				app.Send ("back");
+				app.WaitFor ("== Presentations ==");
+				app.Send ("tapitem module_items 1");
+				string other = app.WaitFor ("== Other ==");
 				app.Quit ();
 
 				Assert.Contains ("== Fair ==", deck);
 				Assert.Contains ("[0] slide1.png", deck);
 				Assert.Contains ("[0] slide1.png\n  [1] Welcome", inserted);
-				string slide = Directory.GetFiles (Path.Combine (app.DataDir, "Documents", "custom-slides"), "generated.jpg", SearchOption.AllDirectories).Single ();
 				Assert.True (TestFiles.IsReddish (TestFiles.PixelAt (Cymetra.UI.Image.FromFile (slide), 512, 700)));
 				Assert.Contains ("ListView #module_items (2 rows)\n  [0] Welcome\n  [1] slide1.png", moved);
 				Assert.Contains ("ListView #module_items (1 rows)\n  [0] Welcome\n", deleted);
+				Assert.Contains ("TextView #module_item_title \"Hello\"", edited);
+				// The custom slide clipped into another presentation keeps its title.
+				Assert.Contains ("(1 rows)\n  [0] Hello", other);
 			}
 		}
 
