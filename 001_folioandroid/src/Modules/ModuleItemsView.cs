@@ -98,13 +98,19 @@ namespace folio_android.Modules
 		}
 
 		/// <summary>
+		/// Whether an item shows in place of the list.
+		/// </summary>
+		protected bool ItemShown {
+			get { return FindViewById (Resource.Id.module_item).Visibility == ViewStates.Visible; }
+		}
+
+		/// <summary>
 		/// Back from a shown item returns to the list.
 		/// </summary>
 		public override void OnBackPressed ()
 		{
-			var item = FindViewById (Resource.Id.module_item);
-			if (item.Visibility == ViewStates.Visible) {
-				item.Visibility = ViewStates.Gone;
+			if (ItemShown) {
+				FindViewById (Resource.Id.module_item).Visibility = ViewStates.Gone;
 				FindViewById (Resource.Id.module_items).Visibility = ViewStates.Visible;
 				return;
 			}

@@ -58,7 +58,7 @@ namespace folio_android.Modules
 		protected override void OnResume ()
 		{
 			base.OnResume ();
-			if (FindViewById (Resource.Id.module_item).Visibility == ViewStates.Visible && Module.CurrentIndex < Module.Items.Count)
+			if (ItemShown && Module.CurrentIndex < Module.Items.Count)
 				PushItem (null, Module.CurrentIndex, false);
 		}
 

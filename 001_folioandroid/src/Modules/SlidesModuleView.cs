@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using Android.App;
-using Android.Views;
 using Cymetra.UI;
 using Cyvetix.Folio;
 using Cyvetix.Folio.Api;
@@ -67,7 +66,7 @@ namespace folio_android.Modules
 		/// </summary>
 		protected override void OnResume ()
 		{
-			if (_clip != null && FindViewById (Resource.Id.module_item).Visibility == ViewStates.Visible) {
+			if (_clip != null && ItemShown) {
 				Commands.Clear ();
 				Commands.Add (_clip);
 			}
