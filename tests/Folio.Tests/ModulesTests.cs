@@ -367,6 +367,10 @@ namespace Folio.Tests
 				OrderList.SetOrderListItemsFromString ("b,a");
 				Assert.Equal (Result.Canceled, OpenOrderListThenBack ());
 				Assert.Equal ("b,a", OrderList.GetOrderListItemsAsString ());
+				// A saved uid that no menu item has any more is not shown, and stays saved.
+				OrderList.SetOrderListItemsFromString ("b,gone,a");
+				Assert.Equal (Result.Canceled, OpenOrderListThenBack ());
+				Assert.Equal ("b,gone,a", OrderList.GetOrderListItemsAsString ());
 
 				Assert.Equal (Result.Ok, OpenOrderListThenBack ("tap order_list_clear_all"));
 				Assert.Equal ("", OrderList.GetOrderListItemsAsString ());

@@ -170,6 +170,7 @@ namespace folio_android.Activities
 				} else {
 					// Flattens every group of every menu so rows can be looked up by Uid.
 					m_menuItems = menus.SelectMany (i => i.Groups.SelectMany (j => j.Items)).ToList ();
+					Ids = Ids.Where (id => m_menuItems.Any (m => m.Uid.Equals (id))).ToList ();
 				}
 			}
 
@@ -197,7 +198,7 @@ namespace folio_android.Activities
 					view = m_context.LayoutInflater.Inflate(Resource.Layout.menu_listing, null);
 				}
 
-				// Null when a saved id no longer matches a menu item.
+				// Ids holds only saved ids that match a menu item.
 				var mi = m_menuItems.Where(m => m.Uid.Equals(Ids[position])).FirstOrDefault();
 
 				view.SetBackgroundColor ((Color)Cyvetix.Folio.Resources.ColorMenuBackground);
