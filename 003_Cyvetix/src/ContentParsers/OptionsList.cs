@@ -36,9 +36,9 @@ namespace Cyvetix.ContentParsers
 		{
 			if (_options != null)
 			{
-				// Tabs and newlines become spaces. A quote becomes two backslashes followed by a
-				// quote. Keys are not escaped.
-				var items = _options.Select(d => string.Format("\"{0}\": \"{1}\"", d.Key, string.Join(",", d.Value.Replace("\t"," ").Replace("\r"," ").Replace("\n"," ").Replace("\"","\\\\\""))));
+				// Tabs and newlines become spaces. A backslash or a quote is preceded by a
+				// backslash. Keys are not escaped.
+				var items = _options.Select(d => string.Format("\"{0}\": \"{1}\"", d.Key, string.Join(",", d.Value.Replace("\t"," ").Replace("\r"," ").Replace("\n"," ").Replace("\\","\\\\").Replace("\"","\\\""))));
 				return "{" + string.Join(",", items) + "}";
 			}
 			return "{}";
