@@ -1175,6 +1175,7 @@ namespace Cyvetix.Ios
 			catch (Exception ex)
 			{
 				OnPackageActionFailed(string.Format("Install '{0}'", packageId), ex);
+				return false;
 			}
 			finally
 			{
@@ -1364,6 +1365,7 @@ namespace Cyvetix.Ios
 			catch (Exception ex)
 			{
 				OnPackageActionFailed(string.Format("Update '{0}'", packageId), ex);
+				return false;
 			}
 			finally
 			{
@@ -1423,6 +1425,7 @@ namespace Cyvetix.Ios
 			catch (Exception ex)
 			{
 				OnPackageActionFailed(string.Format("Update all"), ex);
+				return false;
 			}
 			finally
 			{
