@@ -221,7 +221,7 @@ namespace Cyvetix.Folio.Api
 						{
 							modulePath = _currentModule.Path;
 						}
-						Diagnostics.WriteWarning ("Missing thumbnail for '{0}'", full.Replace (modulePath, ""));
+						Diagnostics.WriteWarning ("Missing thumbnail for '{0}'", string.IsNullOrEmpty (modulePath) ? full : full.Replace (modulePath, ""));
 					}
 					// With no thumbnail found, the full image is used, so the result is never
 					// empty unless full is.
