@@ -81,7 +81,7 @@ namespace Cyvetix.Folio.Api
 		}
 		
 		/// <summary>
-		/// Inserts then reorders on the "slides" ordering, whatever this module's Type is, and
+		/// Inserts then reorders on this module's Type ordering, and
 		/// returns the new row id.
 		/// </summary>
 		public long InsertItem (PresentationItem item, int index)
@@ -96,7 +96,7 @@ namespace Cyvetix.Folio.Api
 				id = presentationItems.AddWithoutNotification (item);
 				
 				// Reorder the presentation items to insert the item where it belongs
-				presentationItems.ReorderForPresentationByType (Presentation.ID, "slides", item.Order, index);
+				presentationItems.ReorderForPresentationByType (Presentation.ID, Type, item.Order, index);
 			}
 			
 			ReloadItems ();
