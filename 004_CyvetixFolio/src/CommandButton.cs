@@ -120,7 +120,7 @@ namespace Cyvetix.Folio
 				else
 				{
 					// Backslashes in XML paths become forward slashes for the Android file system.
-					iconFile = Path.Combine(this.IconPath, Icon.Replace("\\", "/"));
+					iconFile = Path.Combine(this.IconPath, Icon.Replace("\\", "/").TrimStart('/'));
 					if (File.Exists(iconFile))
 					{
 						return Cymetra.UI.Image.FromFile(iconFile);
