@@ -63,6 +63,11 @@ namespace Folio.Tests
 			var installed = packages.GetLocalAllPackagesInfo ();
 			Assert.Contains (installed, p => p.ID == "mp-v2" && p.Version == "1.0");
 			Assert.Contains (installed, p => p.ID == "mp-menu" && p.Version == "1.0");
+
+			// A newer version installs over the installed one.
+			_server.Add ("mp-v2", "2.0");
+			Assert.True (packages.InstallPackage (packages.GetRemoteAllPackagesInfo ().Single (p => p.ID == "mp-v2")));
+			Assert.Contains (packages.GetLocalAllPackagesInfo (), p => p.ID == "mp-v2" && p.Version == "2.0");
 		}
 
 		[Fact]

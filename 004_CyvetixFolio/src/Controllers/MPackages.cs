@@ -175,7 +175,7 @@ namespace Cyvetix.Folio.Controllers
                 }
                 string sOldFile = Path.Combine(sPackageFolder, pi.ID + ".mspec");
                 string sNewFile = Path.Combine(sPackageFolder, pi.ID + ".mpkg.1.xml");
-                File.Move(sOldFile, sNewFile);
+                File.Move(sOldFile, sNewFile, true);
             }
 
             return result;
