@@ -285,7 +285,7 @@ namespace Cyvetix.Folio.Models
 				this.TextForeColor = Parsing.TryParseColor(doc.Element("slide").Element("textForeColor").Value, Color.Black);
 				this.TextBackColor = Parsing.TryParseColor(doc.Element("slide").Element("textBackColor").Value, Color.White);
 				this.TextBackAlpha = (float)Convert.ToDecimal(doc.Element("slide").Element("textBackAlpha").Value);
-				this.TextSize = Convert.ToInt32(doc.Element("slide").Element("textSize").Value);
+				this.TextSize = (float)Convert.ToDecimal(doc.Element("slide").Element("textSize").Value);
 				this.BackgroundColor = Parsing.TryParseColor(doc.Element("slide").Element("backgroundColor").Value, Color.White);
 				this.BackgroundImage = Image.FromFile(BackgroundImagePath);
 				if (doc.Element("slide").Element("canEdit") != null)
