@@ -210,9 +210,9 @@ namespace Cyvetix.Folio.Models
 				parameters.Add(field, GetValue(field));
 			}
 			
-			// A placeholder naming no known field throws KeyNotFoundException, and keys are
-			// matched case-sensitively.
-			return Regex.Replace(input, @"\{(.+?)\}", m => parameters[m.Groups[1].Value]);
+			// A placeholder naming no known field is replaced by an empty string, and names are
+			// lowered before lookup.
+			return Regex.Replace(input, @"\{(.+?)\}", m => { string value; return parameters.TryGetValue(m.Groups[1].Value.ToLower(), out value) ? value : ""; });
 		}
 
 	}
