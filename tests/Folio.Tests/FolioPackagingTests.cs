@@ -155,6 +155,41 @@ namespace Folio.Tests
 		}
 
 		[Fact]
+		public void AnIssueInASessionIsPackedAsAnAddendumThatRefersToItsCopiedPages ()
+		{
+			FolioApp.Start ();
+			Packager.DirectoryCopy (FolioApp.Data ("modules"), Path.Combine (Packager.DefaultPackageFolder, "session-modules"), true);
+			var mags = new PackageContext ("session-modules").FindModules ().Single (m => m.Id == "mags");
+			Assert.True (mags.ParseItems ());
+			AppManager.Content.Shell.Modules.Add (mags);
+			var presentation = new Presentation { Title = "Reading", Description = "" };
+			using (var presentations = new Presentations ())
+				presentations.Add (presentation);
+			using (var items = new PresentationItems ())
+				items.Add (new PresentationItem { PresentationID = presentation.ID, ModuleType = "issues", ModuleId = "mags", PackageId = "session-modules", ModuleItemId = mags.Items [0].Id, Order = 0 });
+			try {
+				var builder = new PackageBuilder ();
+				builder.AddPresentation (presentation);
+				var meta = new Metadata { Id = Unique ("session"), Version = "1.0", Authors = "ann@example.com", Description = "Reading", Summary = "", Tags = "", ReleaseNotes = "" };
+				using (var package = builder.Build (meta, false))
+				using (var zip = ZipFile.OpenRead (package.Path)) {
+					var content = XDocument.Load (zip.GetEntry ("content.xml").Open ()).Root;
+					var addendum = content.Elements ("issue").Single (i => (string) i.Attribute ("id") == "presentation-" + presentation.ID + "-issues-0");
+					string page = addendum.Element ("pages").Element ("page").Element ("ref").Value;
+					// The processing copies the page's file to this ref.
+					Assert.Equal ("session-modules/img.png", (string) content.Element ("processing").Element ("files").Elements ("file").Single (f => (string) f.Attribute ("src") == page).Attribute ("dest"));
+				}
+			} finally {
+				AppManager.Content.Shell.Modules.Remove (mags);
+				using (var presentations = new Presentations ())
+				using (var items = new PresentationItems ()) {
+					items.DeleteAllForPresentation (presentation.ID);
+					presentations.Delete (presentation);
+				}
+			}
+		}
+
+		[Fact]
 		public void AnOldPackagesIssuePagesBecomeCustomSlides ()
 		{
 			string folder = TestServer.NewFolder (), id = Unique ("old"), author = Unique ("old");
