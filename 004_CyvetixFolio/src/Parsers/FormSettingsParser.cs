@@ -1,5 +1,6 @@
 using System.Xml.Linq;
 using System.Collections.Generic;
+using System.Linq;
 using System;
 
 using Cyvetix.Folio.Api;
@@ -31,7 +32,7 @@ namespace Cyvetix.Folio.Parsers
 						
 						// The element text is only the fallback label; a label child replaces it
 						// further down.
-						field.Label = fieldEl.Value;
+						field.Label = string.Concat(fieldEl.Nodes().OfType<XText>().Select(t => t.Value));
 						field.Id = LoadAttribute(fieldEl, "id", false, "");
 						field.Optional = LoadAttributeAsBool(fieldEl, "optional", false, false);
 						field.Placeholder = LoadAttribute(fieldEl, "placeholder", false, "");
