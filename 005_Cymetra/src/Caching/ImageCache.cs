@@ -117,8 +117,10 @@ namespace Cymetra.Caching
 		{
 			long sum = 0;
 
-			foreach (var pair in _cache) {
-				sum += pair.Value.EstimateSizeInBytes;
+			lock (_cache) {
+				foreach (var pair in _cache) {
+					sum += pair.Value.EstimateSizeInBytes;
+				}
 			}
 
 			return sum;
@@ -187,11 +189,13 @@ namespace Cymetra.Caching
 			string cacheKey = GetCacheKeyFromId (id);
 			Image img = null;
 
-			// This first check runs without the lock; the worker thread checks again under the
+			// This first check runs on the caller's thread; the worker thread checks again under the
 			// lock.
-			if (_cache.ContainsKey(cacheKey)) {
-				img = _cache[cacheKey];
-			}    
+			lock (_cache) {
+				if (_cache.ContainsKey(cacheKey)) {
+					img = _cache[cacheKey];
+				}
+			}
 
 			if (img != null && img.Size != UI.Size.Empty) {
 				callback (img);
