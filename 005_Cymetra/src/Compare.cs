@@ -30,7 +30,8 @@ namespace Cymetra
             /// </summary>
             public int GetHashCode(T obj)
             {
-                return identitySelector(obj).GetHashCode();
+                TIdentity identity = identitySelector(obj);
+                return identity == null ? 0 : identity.GetHashCode();
             }
         }
 
