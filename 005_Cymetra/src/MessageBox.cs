@@ -123,8 +123,10 @@ namespace Cymetra
     {
       var box = new MessageBox(title, message, cancelButtonTitle);
       box.PromptStyle = promptStyle;
+      var input = new EditText(App.Current);
+      box._box.SetView(input);
       box.AddButton("OK");                 
-      box.Show((ret) => { if (callback != null) callback(ret == -1 ? false : true, box.Text); });
+      box.Show((ret) => { box._text = input.Text; if (callback != null) callback(ret == -1 ? false : true, box.Text); });
     }
 
     public static void Prompt(string title, string message, PromptStyle promptStyle, Action<bool, string> callback = null)

@@ -107,6 +107,12 @@ namespace Android.App
 				return this;
 			}
 
+			/// <summary>Views inside a dialog are not drawn by the device; the view is accepted and ignored.</summary>
+			public Builder SetView (Android.Views.View view)
+			{
+				return this;
+			}
+
 			public Builder SetCancelable (bool cancelable)
 			{
 				_cancelable = cancelable;
