@@ -333,6 +333,7 @@ namespace Cymetra.Network
 				{
 					status = (int)errorHwr.StatusCode;
 					statusDescription = errorHwr.StatusDescription;
+					errorHwr.Close();
 				}
 				else
 				{
