@@ -32,13 +32,20 @@ namespace Cymetra.Assets.ContentHandlers
             // print.
             var img = RegionHandler.GetPageRegionAsImage(provider, new Rectangle(Point.Empty, provider.CurrentPage.ContentSize));
 
+            if (img == null)
+            {
+                base.Run(provider, asset, verb, completed);
+                return;
+            }
+
             if (verb.Type == "email")
             {
                 // Pages wider or taller than 800 are scaled down for mail; for example, 1600x1200
                 // becomes 800x600.
                 if (img.Size.Width > 800 || img.Size.Height > 800)
                 {
-                    img = img.Fit(RegionHandler.ScaleSizeForWidth(800, img, img.Size));
+                    var width = img.Size.Height > img.Size.Width ? img.Size.Width * 800 / img.Size.Height : 800;
+                    img = img.Fit(RegionHandler.ScaleSizeForWidth(width, img, img.Size));
                 }
 
                 HandleEmailVerb(provider, asset, verb, EmailAttachment.FromImage(img, "image.png"), completed);
