@@ -181,6 +181,7 @@ namespace Cymetra.Viewer
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 
