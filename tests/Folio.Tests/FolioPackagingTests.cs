@@ -38,6 +38,28 @@ namespace Folio.Tests
 			return string.Join (" ", item.ModuleType, item.ModuleId, item.Order, item.IsSlide);
 		}
 
+		/// <summary>
+		/// A module of Data/modules, installed as the package of this id and added to the shell,
+		/// where presentation items resolve.
+		/// </summary>
+		static Cyvetix.Folio.Api.Module AddDataModule (string packageId, string moduleId)
+		{
+			Packager.DirectoryCopy (FolioApp.Data ("modules"), Path.Combine (Packager.DefaultPackageFolder, packageId), true);
+			var module = new PackageContext (packageId).FindModules ().Single (m => m.Id == moduleId);
+			Assert.True (module.ParseItems ());
+			AppManager.Content.Shell.Modules.Add (module);
+			return module;
+		}
+
+		static void DeletePresentation (Presentation presentation)
+		{
+			using (var presentations = new Presentations ())
+			using (var items = new PresentationItems ()) {
+				items.DeleteAllForPresentation (presentation.ID);
+				presentations.Delete (presentation);
+			}
+		}
+
 		[Fact]
 		public async Task TheNextVersionIsOneMajorAboveTheServersLatest ()
 		{
@@ -56,10 +78,7 @@ namespace Folio.Tests
 			string id = Unique ("share"), author = Unique ("sharer");
 			FolioApp.Start ();
 			// The sharer's gallery module (of Data/modules) holds the picture; the importer's does not.
-			Packager.DirectoryCopy (FolioApp.Data ("modules"), Path.Combine (Packager.DefaultPackageFolder, "share-modules"), true);
-			var photos = new PackageContext ("share-modules").FindModules ().Single (m => m.Id == "photos");
-			Assert.True (photos.ParseItems ());
-			AppManager.Content.Shell.Modules.Add (photos);
+			var photos = AddDataModule ("share-modules", "photos");
 			var slide = NewCustomSlide ("Welcome");
 			var presentation = new Presentation { Title = "Deck", Description = "For the fair", Category = "sales", Username = author, IconImage = NewImage (16, 12) };
 			using (var presentations = new Presentations ())
@@ -77,11 +96,7 @@ namespace Folio.Tests
 					package.Publish (server.Url, TestServer.ApiKey);
 				photos.Items.Clear ();
 				CustomSlideState.Delete (slide.Id);
-				using (var presentations = new Presentations ())
-				using (var items = new PresentationItems ()) {
-					items.DeleteAllForPresentation (presentation.ID);
-					presentations.Delete (presentation);
-				}
+				DeletePresentation (presentation);
 
 				string folder = TestServer.NewFolder ();
 				using (var packager = new Packager (server.Url, folder)) {
@@ -147,21 +162,14 @@ namespace Folio.Tests
 				Assert.NotNull (zip.GetEntry ("contents/" + intro.ID + "/slides/0/generated.jpg"));
 			}
 			CustomSlideState.Delete (slide.Id);
-			using (var presentations = new Presentations ())
-			using (var items = new PresentationItems ()) {
-				items.DeleteAllForPresentation (intro.ID);
-				presentations.Delete (intro);
-			}
+			DeletePresentation (intro);
 		}
 
 		[Fact]
 		public void AnIssueInASessionIsPackedAsAnAddendumThatRefersToItsCopiedPages ()
 		{
 			FolioApp.Start ();
-			Packager.DirectoryCopy (FolioApp.Data ("modules"), Path.Combine (Packager.DefaultPackageFolder, "session-modules"), true);
-			var mags = new PackageContext ("session-modules").FindModules ().Single (m => m.Id == "mags");
-			Assert.True (mags.ParseItems ());
-			AppManager.Content.Shell.Modules.Add (mags);
+			var mags = AddDataModule ("session-modules", "mags");
 			var presentation = new Presentation { Title = "Reading", Description = "" };
 			using (var presentations = new Presentations ())
 				presentations.Add (presentation);
@@ -181,11 +189,7 @@ namespace Folio.Tests
 				}
 			} finally {
 				AppManager.Content.Shell.Modules.Remove (mags);
-				using (var presentations = new Presentations ())
-				using (var items = new PresentationItems ()) {
-					items.DeleteAllForPresentation (presentation.ID);
-					presentations.Delete (presentation);
-				}
+				DeletePresentation (presentation);
 			}
 		}
 
