@@ -44,8 +44,7 @@ namespace Cymetra.Assets.ContentHandlers
                 // becomes 800x600.
                 if (img.Size.Width > 800 || img.Size.Height > 800)
                 {
-                    var width = img.Size.Height > img.Size.Width ? img.Size.Width * 800 / img.Size.Height : 800;
-                    img = img.Fit(RegionHandler.ScaleSizeForWidth(width, img, img.Size));
+                    img = img.Fit(new Size(800, 800));
                 }
 
                 HandleEmailVerb(provider, asset, verb, EmailAttachment.FromImage(img, "image.png"), completed);

@@ -57,7 +57,7 @@ namespace Cymetra.Assets.ContentHandlers
                 // Mail attachments are limited to 800 on either side; the aspect ratio is kept.
                 if (img.Size.Width > 800 || img.Size.Height > 800)
                 {
-                    img = img.Fit(ScaleSizeForWidth(img.Size.Width >= img.Size.Height ? 800f : 800f * img.Size.Width / img.Size.Height, img, img.Size));
+                    img = img.Fit(new Size(800, 800));
                 }
 
                 HandleEmailVerb(provider, asset, verb, EmailAttachment.FromImage(img, "image.png"), completed);
