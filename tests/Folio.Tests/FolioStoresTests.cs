@@ -382,6 +382,9 @@ namespace Folio.Tests
 				Assert.Equal (1, copy.Order);
 				Assert.NotEqual (slide.Id, copy.ModuleItemId);
 				Assert.Equal ("Welcome", CustomSlideState.FromId (copy.ModuleItemId).Title);
+				// A failed save of a stored slide (no generated image set) keeps its files.
+				Assert.False (CustomSlideState.FromId (slide.Id).Save ());
+				Assert.Equal ("Welcome", CustomSlideState.FromId (slide.Id).Title);
 				CustomSlideState.Delete (copy.ModuleItemId);
 				CustomSlideState.Delete (slide.Id);
 			}

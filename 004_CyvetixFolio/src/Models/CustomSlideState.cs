@@ -304,11 +304,12 @@ namespace Cyvetix.Folio.Models
 
 		/// <summary>
 		/// SetGeneratedImage must be called first; a null image throws here and lands in the catch
-		/// below. On any failure the whole slide folder is deleted, including files from an earlier
-		/// successful save.
+		/// below. On failure a slide folder that this save created is deleted; an earlier save's
+		/// folder keeps its files.
 		/// </summary>
 		bool WriteToDisk()
 		{
+			bool isNew = !Directory.Exists(this.FolderPath);
 			try
 			{
 				if (!Directory.Exists(this.FolderPath))
@@ -350,7 +351,7 @@ namespace Cyvetix.Folio.Models
 			catch (Exception ex)
 			{
 				TrackingManager.TrackException(ex, "Writing state to disk: state id=" + Id);
-				if (Directory.Exists(FolderPath))
+				if (isNew && Directory.Exists(FolderPath))
 				{
 					Directory.Delete(FolderPath, true);
 				}
