@@ -79,6 +79,7 @@ namespace Folio.Tests
 			FolioApp.Start ();
 			// The sharer's gallery module (of Data/modules) holds the picture; the importer's does not.
 			var photos = AddDataModule ("share-modules", "photos");
+			var mags = AddDataModule ("share-modules", "mags");
 			var slide = NewCustomSlide ("Welcome");
 			var presentation = new Presentation { Title = "Deck", Description = "For the fair", Category = "sales", Username = author, IconImage = NewImage (16, 12) };
 			using (var presentations = new Presentations ())
@@ -89,18 +90,23 @@ namespace Folio.Tests
 				item.Order = 0;
 				items.Add (item);
 				items.Add (new PresentationItem { PresentationID = presentation.ID, ModuleType = "gallery", ModuleId = "photos", PackageId = "share-modules", ModuleItemId = photos.Items [0].Id, Order = 0 });
+				items.Add (new PresentationItem { PresentationID = presentation.ID, ModuleType = "issues", ModuleId = "mags", PackageId = "share-modules", ModuleItemId = mags.Items [0].Id, Order = 1 });
 			}
 			using (var server = new TestServer ()) {
 				// Built and published as PresentationManager shares one.
 				using (var package = new PresentationPackager (presentation, id, false).CreatePackage (server.Url))
 					package.Publish (server.Url, TestServer.ApiKey);
 				photos.Items.Clear ();
+				AppManager.Content.Shell.Modules.Remove (mags);
 				CustomSlideState.Delete (slide.Id);
 				DeletePresentation (presentation);
 
 				string folder = TestServer.NewFolder ();
 				using (var packager = new Packager (server.Url, folder)) {
 					Assert.True (packager.InstallPackage (id, null, false));
+					// The issue's addendum keeps its two pages apart.
+					var addendum = XDocument.Load (Path.Combine (folder, id, "content.xml")).Root.Elements ("issue").Single (i => (string) i.Attribute ("id") == id + "_issues_1");
+					Assert.Equal (new [] { "0", "1" }, addendum.Element ("pages").Elements ("page").Select (p => (string) p.Attribute ("id")));
 					var shared = packager.GetAvailablePackages (true).Single (p => p.Id == id);
 					// The gallery item does not resolve, so the import is reported incomplete.
 					Assert.False (PresentationPackager.UnpackagePackage (shared, server.Url, folder));
@@ -114,7 +120,7 @@ namespace Folio.Tests
 				Assert.Equal (new Cymetra.UI.Size (16, 12), imported.IconImage.Size);
 
 				var stored = items.GetByPresentationId (imported.ID).OrderBy (i => i.ID).ToList ();
-				Assert.Equal (new [] { "slides custom 0 True", "gallery photos 0 False" }, stored.Select (Describe));
+				Assert.Equal (new [] { "slides custom 0 True", "gallery photos 0 False", "issues mags 0 False" }, stored.Select (Describe));
 				// The slide's files are copied into a new slide of its own.
 				Assert.NotEqual (slide.Id, stored [0].ModuleItemId);
 				Assert.Equal ("Welcome", CustomSlideState.FromId (stored [0].ModuleItemId).Title);
@@ -183,6 +189,7 @@ namespace Folio.Tests
 				using (var zip = ZipFile.OpenRead (package.Path)) {
 					var content = XDocument.Load (zip.GetEntry ("content.xml").Open ()).Root;
 					var addendum = content.Elements ("issue").Single (i => (string) i.Attribute ("id") == "presentation-" + presentation.ID + "-issues-0");
+					Assert.Equal (new [] { "0", "1" }, addendum.Element ("pages").Elements ("page").Select (p => (string) p.Attribute ("id")));
 					string page = addendum.Element ("pages").Element ("page").Element ("ref").Value;
 					// The processing copies the page's file to this ref.
 					Assert.Equal ("session-modules/img.png", (string) content.Element ("processing").Element ("files").Elements ("file").Single (f => (string) f.Attribute ("src") == page).Attribute ("dest"));

@@ -43,7 +43,7 @@ namespace Folio.Tests
 		[InlineData ("about", "[0] About us", "TextView #module_item_text \"About us\\nWe cook\\nwith care.\"")]
 		[InlineData ("photos", "[0] Red door", "TextView #page_number \"Page 1 of 2\"")]
 		[InlineData ("guides", "[0] Wine guide", "TextView #page_number \"Page 1 of 1\"")]
-		[InlineData ("mags", "[0] Spring", "TextView #page_number \"Page 1 of 1\"")]
+		[InlineData ("mags", "[0] Spring", "TextView #page_number \"Page 1 of 2\"")]
 		[InlineData ("deck", "[0] img.png", "ImageView #module_item_image")]
 		[InlineData ("tour", "[0] Dining room | Upstairs", "ImageView #module_item_image")]
 		public void AModuleViewListsTheItemsAndATapShowsOne (string moduleId, string row, string shown)

@@ -574,9 +574,9 @@ namespace Cyvetix.Folio.Mspec
 							var fileName = new System.IO.FileInfo(moduleImagePath).Name;
 
 						var newPage = new XElement("page");
-							// The page id is Order. Document pages made from one item all share
-							// the parent's Order, so their page ids repeat.
-							newPage.Add(new XAttribute("id", item.Order.ToString()));
+							// The page id is the item's place in the list, as document pages made
+							// from one item all share the parent's Order.
+							newPage.Add(new XAttribute("id", items.IndexOf(item).ToString()));
 							newPage.Add(new XAttribute("type", "image"));
 
 						var xmlRef = new XElement("ref");

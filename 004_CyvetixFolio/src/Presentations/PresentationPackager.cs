@@ -787,9 +787,9 @@ namespace Cyvetix.Folio.Presentations
 
 						// Build page ref
 						var page = new XElement ("page");
-						// Page ids are item orders, which keeps asset keys and file folders
-						// consistent with the same item.
-						page.Add (new XAttribute ("id", item.Order));
+						// Page ids are the items' places in the list: the pages of one document
+						// or issue share its Order.
+						page.Add (new XAttribute ("id", items.IndexOf (item)));
 						page.Add (new XAttribute ("type", "image"));
 						var uri = new XElement ("ref");
 						uri.Value = Path.Combine (sub, filename);
