@@ -93,6 +93,8 @@ namespace Folio.Tests
 			using (var manager = NewManager (server)) {
 				server.Add ("mp-v2", "1.0", "<content><asyncDependencies><asyncDependency id=\"mp-menu\" clientDownload=\"true\" /></asyncDependencies></content>");
 				server.Add ("mp-menu", "1.0", file: "menu.txt", text: "the menu");
+				// Not installed yet, its content file can't be read; the next call reads it again.
+				Assert.False (manager.IsMultiPartPackage ("mp-v2"));
 				Assert.True (manager.Install ("mp-v2"));
 
 				Assert.True (manager.IsMultiPartPackage ("mp-v2"));

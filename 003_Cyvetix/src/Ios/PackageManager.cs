@@ -251,7 +251,7 @@ namespace Cyvetix.Ios
         #region GetAsyncDependenciesFromContent Method
         /// <summary>
         /// The list is built only once per instance. Later calls reuse it, whatever package id they
-        /// pass. A read or parse failure leaves it empty rather than null.
+        /// pass. A read or parse failure leaves it null, so the next call reads the file again.
         /// </summary>
         private void GetAsyncDependenciesFromContent(string sPackageID)
         {
@@ -312,7 +312,7 @@ namespace Cyvetix.Ios
                 }
                 catch (Exception ex)
                 {
-                   
+                    asyncDependencies = null;
                 }
             }
             #endregion
