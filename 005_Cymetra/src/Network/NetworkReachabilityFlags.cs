@@ -5,7 +5,7 @@ using System.Net.NetworkInformation;
 namespace Cymetra.Network
 {
 	/// <summary>
-	/// Each member is a single bit (1, 2, 4, 8), so values combine with |, e.g. Reachable|IsWWAN =
+	/// Each member but None is a single bit (1 to 16), so values combine with |, e.g. Reachable|IsWWAN =
 	/// 5. The enum lacks [Flags], so ToString on a combination prints the number.
 	/// </summary>
 	public enum NetworkReachabilityFlags
