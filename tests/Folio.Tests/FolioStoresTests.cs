@@ -363,6 +363,8 @@ namespace Folio.Tests
 		[Fact]
 		public void ClippingStoresTheItemAndTellsWhetherItResolves ()
 		{
+			// A failed save reports through the started app's tracking.
+			FolioApp.Start ();
 			int id = NewPresentationId ();
 			var picture = new ModuleItem { ModuleType = "gallery", ModuleId = "not-loaded", PackageId = "pkg", Id = "pic", Key = "k", Description = "Picture" };
 			var slide = NewCustomSlide ("Welcome");
