@@ -312,7 +312,7 @@ namespace Cyvetix.Folio.Models
 			bool isNew = !Directory.Exists(this.FolderPath);
 			try
 			{
-				if (!Directory.Exists(this.FolderPath))
+				if (isNew)
 				{
 					Directory.CreateDirectory(this.FolderPath);
 				}
